@@ -1,0 +1,845 @@
+namespace com.teldevel.cps.Runtime
+{
+    using System;
+    using System.Collections.Generic;
+
+    public struct LicenseTable : IEncodable
+    {
+        private FieldLocator _locator;
+
+        public void Initialize(int position, CodeStream stream)
+        {
+            _locator = new FieldLocator(position, stream);
+        }
+
+        public static void EnsureRuntimeLoaded()
+        {
+            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+        }
+
+        public LicenseRecord CreateRecord()
+        {
+            LicenseRecord record = new LicenseRecord();
+            CopyTo(record);
+            return record;
+        }
+
+        public static void AddSize(BitWriter writer, uint size)
+        {
+            writer.yo(1, size, 0u);
+        }
+
+        public byte[] GetDataBytes()
+        {
+            return _locator.aaf<byte>(8);
+        }
+
+        public static BlobValue CreateBlobOffset(BitWriter writer, nint data, int length)
+        {
+            writer.urZAlNZAUuthbzq1H(1, length, 1);
+            writer.b5zUyHRXf<byte>(data, length);
+            return writer.yj();
+        }
+
+        public static MessageResult<LicenseTable> FromRecord(BitWriter writer, LicenseRecord record)
+        {
+            if (record == null)
+            {
+                return default(MessageResult<LicenseTable>);
+            }
+            BlobValue data = default(BlobValue);
+            if (record.Data != null)
+            {
+                byte[] bytes = record.Data.ToArray();
+                data = CreateReversedDataVector(writer, bytes);
+            }
+            return CreateTable(writer, record.Id, record.Size, data, record.Flags);
+        }
+
+        public static void AddId(BitWriter writer, uint id)
+        {
+            writer.yo(0, id, 0u);
+        }
+
+        public static LicenseTable Attach(CodeStream stream, LicenseTable table)
+        {
+            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+        }
+
+        public bool SetFlags(uint flags)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(10);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), flags);
+                return true;
+            }
+            return false;
+        }
+
+        public uint Flags
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(10);
+                if (offset == 0)
+                {
+                    return 0u;
+                }
+                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            }
+        }
+
+        public uint Id
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(4);
+                if (offset == 0)
+                {
+                    return 0u;
+                }
+                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            }
+        }
+
+        public static void AddDataOffset(BitWriter writer, BlobValue data)
+        {
+            writer.whGvnVyk4jHfvEl(2, data.RGzDTGZy3vF, 0);
+        }
+
+        public uint Size
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(6);
+                if (offset == 0)
+                {
+                    return 0u;
+                }
+                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            }
+        }
+
+        public byte GetDataByte(int index)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(8);
+            if (offset == 0)
+            {
+                return 0;
+            }
+            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+        }
+
+        public int DataLength
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(8);
+                if (offset == 0)
+                {
+                    return 0;
+                }
+                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+            }
+        }
+
+        public static void StartDataVector(BitWriter writer, int count)
+        {
+            writer.urZAlNZAUuthbzq1H(1, count, 1);
+        }
+
+        public CodeStream Buffer
+        {
+            get
+            {
+                return _locator.y0l21tjAS6VW();
+            }
+        }
+
+        public static MessageResult<LicenseTable> CreateRoot(BitWriter writer)
+        {
+            return new MessageResult<LicenseTable>(writer.suvwjF3dFQVrOT());
+        }
+
+        public bool SetSize(uint size)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(6);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), size);
+                return true;
+            }
+            return false;
+        }
+
+        public static BlobValue CreateDataVector(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.UQBUQY5dI<byte>(data);
+            return writer.yj();
+        }
+
+        public static BlobValue CreateDataSegmentVector(BitWriter writer, ArraySegment<byte> data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
+            writer.xC9Q1ODGn<byte>(data);
+            return writer.yj();
+        }
+
+        public bool SetDataByte(int index, byte value)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(8);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                return true;
+            }
+            return false;
+        }
+
+        public static void AddFlags(BitWriter writer, uint flags)
+        {
+            writer.yo(3, flags, 0u);
+        }
+
+        public void CopyTo(LicenseRecord record)
+        {
+            record.SetId(Id);
+            record.SetSize(Size);
+            record.SetData(new List<byte>());
+            for (int i = 0; i < DataLength; i++)
+            {
+                record.Data.Add(GetDataByte(i));
+            }
+            record.SetFlags(Flags);
+        }
+
+        public ArraySegment<byte>? GetDataSegment()
+        {
+            return _locator.aab(8);
+        }
+
+        public static BlobValue CreateReversedDataVector(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            for (int i = data.Length - 1; i >= 0; i--)
+            {
+                writer.VWzU7R8eYexO1(data[i]);
+            }
+            return writer.yj();
+        }
+
+        public static void StartTable(BitWriter writer)
+        {
+            writer.e3QkkqH_O6vhc3rv(4);
+        }
+
+        public LicenseTable Bind(int position, CodeStream stream)
+        {
+            Initialize(position, stream);
+            return this;
+        }
+
+        public static LicenseTable AttachRoot(CodeStream stream)
+        {
+            return Attach(stream, default(LicenseTable));
+        }
+
+        public static MessageResult<LicenseTable> CreateTable(BitWriter writer, uint id, uint size, BlobValue data, uint flags)
+        {
+            writer.e3QkkqH_O6vhc3rv(4);
+            AddFlags(writer, flags);
+            AddDataOffset(writer, data);
+            AddSize(writer, size);
+            AddId(writer, id);
+            return CreateRoot(writer);
+        }
+
+        public bool SetId(uint id)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(4);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                return true;
+            }
+            return false;
+        }
+    }
+
+    public class LicenseRecord
+    {
+        private uint _id;
+        private uint _size;
+        private List<byte> _data;
+        private uint _flags;
+
+        public List<byte> Data
+        {
+            get
+            {
+                return _data;
+            }
+        }
+
+        public uint Id
+        {
+            get
+            {
+                return _id;
+            }
+        }
+
+        public void SetData(List<byte> data)
+        {
+            _data = data;
+        }
+
+        public uint Size
+        {
+            get
+            {
+                return _size;
+            }
+        }
+
+        public uint Flags
+        {
+            get
+            {
+                return _flags;
+            }
+        }
+
+        public void SetFlags(uint flags)
+        {
+            _flags = flags;
+        }
+
+        public void SetSize(uint size)
+        {
+            _size = size;
+        }
+
+        public LicenseRecord()
+        {
+            SetId(0u);
+            SetSize(0u);
+            SetData(null);
+            SetFlags(0u);
+        }
+
+        public void SetId(uint id)
+        {
+            _id = id;
+        }
+    }
+
+    public static class LicenseTableVerifier
+    {
+        public static bool IsValidLicense(BitReader reader, uint position)
+        {
+            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zl(position, 6, 4ul, 4ul, false) && reader.zg(position, 8, 1ul, false) && reader.zl(position, 10, 4ul, 4ul, false) && reader.zs(position);
+        }
+    }
+
+    public struct ItemTable : IEncodable
+    {
+        private FieldLocator _locator;
+
+        public bool SetValueByte(int index, byte value)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(8);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                return true;
+            }
+            return false;
+        }
+
+        public byte[] GetValueBytes()
+        {
+            return _locator.aaf<byte>(8);
+        }
+
+        public byte[] GetKeyBytes()
+        {
+            return _locator.aaf<byte>(6);
+        }
+
+        public static void StartKeyVector(BitWriter writer, int count)
+        {
+            writer.urZAlNZAUuthbzq1H(1, count, 1);
+        }
+
+        public static BlobValue CreateReversedValue(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            for (int i = data.Length - 1; i >= 0; i--)
+            {
+                writer.VWzU7R8eYexO1(data[i]);
+            }
+            return writer.yj();
+        }
+
+        public int KeyLength
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(6);
+                if (offset == 0)
+                {
+                    return 0;
+                }
+                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+            }
+        }
+
+        public static MessageResult<ItemTable> CreateRoot(BitWriter writer)
+        {
+            return new MessageResult<ItemTable>(writer.suvwjF3dFQVrOT());
+        }
+
+        public static ItemTable AttachRoot(CodeStream stream)
+        {
+            return Attach(stream, default(ItemTable));
+        }
+
+        public void Initialize(int position, CodeStream stream)
+        {
+            _locator = new FieldLocator(position, stream);
+        }
+
+        public static BlobValue CreateBlob(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.UQBUQY5dI<byte>(data);
+            return writer.yj();
+        }
+
+        public static MessageResult<ItemTable> CreateItem(BitWriter writer, uint id, BlobValue key, BlobValue value)
+        {
+            writer.e3QkkqH_O6vhc3rv(3);
+            AddValue(writer, value);
+            AddKey(writer, key);
+            AddId(writer, id);
+            return CreateRoot(writer);
+        }
+
+        public static void StartItem(BitWriter writer)
+        {
+            writer.e3QkkqH_O6vhc3rv(3);
+        }
+
+        public static void AddId(BitWriter writer, uint id)
+        {
+            writer.yo(0, id, 0u);
+        }
+
+        public static void StartValueVector(BitWriter writer, int count)
+        {
+            writer.urZAlNZAUuthbzq1H(1, count, 1);
+        }
+
+        public static MessageResult<ItemTable> FromRecord(BitWriter writer, ItemRecord record)
+        {
+            if (record == null)
+            {
+                return default(MessageResult<ItemTable>);
+            }
+            BlobValue key = default(BlobValue);
+            BlobValue value;
+            if (record.Key != null)
+            {
+                byte[] keyBytes = record.Key.ToArray();
+                key = CreateReversedKey(writer, keyBytes);
+            }
+            value = default(BlobValue);
+            if (record.Value != null)
+            {
+                byte[] valueBytes = record.Value.ToArray();
+                value = CreateReversedValue(writer, valueBytes);
+            }
+            return CreateItem(writer, record.Id, key, value);
+        }
+
+        public bool SetId(uint id)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(4);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                return true;
+            }
+            return false;
+        }
+
+        public ArraySegment<byte>? GetKeySegment()
+        {
+            return _locator.aab(6);
+        }
+
+        public byte GetKeyByte(int index)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(6);
+            if (offset == 0)
+            {
+                return 0;
+            }
+            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+        }
+
+        public static void AddValue(BitWriter writer, BlobValue value)
+        {
+            writer.whGvnVyk4jHfvEl(2, value.RGzDTGZy3vF, 0);
+        }
+
+        public void CopyTo(ItemRecord record)
+        {
+            record.SetId(Id);
+            record.SetKey(new List<byte>());
+            for (int i = 0; i < KeyLength; i++)
+            {
+                record.Key.Add(GetKeyByte(i));
+            }
+            record.SetValue(new List<byte>());
+            for (int i = 0; i < ValueLength; i++)
+            {
+                record.Value.Add(GetValueByte(i));
+            }
+        }
+
+        public ArraySegment<byte>? GetValueSegment()
+        {
+            return _locator.aab(8);
+        }
+
+        public static BlobValue CreateValueBlob(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.UQBUQY5dI<byte>(data);
+            return writer.yj();
+        }
+
+        public byte GetValueByte(int index)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(8);
+            if (offset == 0)
+            {
+                return 0;
+            }
+            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+        }
+
+        public bool SetKeyByte(int index, byte value)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(6);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                return true;
+            }
+            return false;
+        }
+
+        public static void EnsureRuntimeLoaded()
+        {
+            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+        }
+
+        public ItemRecord CreateRecord()
+        {
+            ItemRecord record = new ItemRecord();
+            CopyTo(record);
+            return record;
+        }
+
+        public static BlobValue CreateReversedKey(BitWriter writer, byte[] data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            for (int i = data.Length - 1; i >= 0; i--)
+            {
+                writer.VWzU7R8eYexO1(data[i]);
+            }
+            return writer.yj();
+        }
+
+        public static void AddKey(BitWriter writer, BlobValue key)
+        {
+            writer.whGvnVyk4jHfvEl(1, key.RGzDTGZy3vF, 0);
+        }
+
+        public static ItemTable Attach(CodeStream stream, ItemTable table)
+        {
+            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+        }
+
+        public uint Id
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(4);
+                if (offset == 0)
+                {
+                    return 0u;
+                }
+                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            }
+        }
+
+        public ItemTable Bind(int position, CodeStream stream)
+        {
+            Initialize(position, stream);
+            return this;
+        }
+
+        public static BlobValue CreateBlobSegment(BitWriter writer, ArraySegment<byte> data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
+            writer.xC9Q1ODGn<byte>(data);
+            return writer.yj();
+        }
+
+        public CodeStream Buffer
+        {
+            get
+            {
+                return _locator.y0l21tjAS6VW();
+            }
+        }
+
+        public int ValueLength
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(8);
+                if (offset == 0)
+                {
+                    return 0;
+                }
+                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+            }
+        }
+
+        public static BlobValue CreatePointerBlob(BitWriter writer, nint data, int length)
+        {
+            writer.urZAlNZAUuthbzq1H(1, length, 1);
+            writer.b5zUyHRXf<byte>(data, length);
+            return writer.yj();
+        }
+
+        public static BlobValue CreateRawBlob(BitWriter writer, nint data, int length)
+        {
+            writer.urZAlNZAUuthbzq1H(1, length, 1);
+            writer.b5zUyHRXf<byte>(data, length);
+            return writer.yj();
+        }
+
+        public static BlobValue CreateSegmentBlob(BitWriter writer, ArraySegment<byte> data)
+        {
+            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
+            writer.xC9Q1ODGn<byte>(data);
+            return writer.yj();
+        }
+    }
+
+    public class ItemRecord
+    {
+        private uint _id;
+        private List<byte> _key;
+        private List<byte> _value;
+
+        public ItemRecord()
+        {
+            SetId(0u);
+            SetKey(null);
+            SetValue(null);
+        }
+
+        public void SetKey(List<byte> key)
+        {
+            _key = key;
+        }
+
+        public void SetValue(List<byte> value)
+        {
+            _value = value;
+        }
+
+        public List<byte> Value
+        {
+            get
+            {
+                return _value;
+            }
+        }
+
+        public uint Id
+        {
+            get
+            {
+                return _id;
+            }
+        }
+
+        public void SetId(uint id)
+        {
+            _id = id;
+        }
+
+        public List<byte> Key
+        {
+            get
+            {
+                return _key;
+            }
+        }
+    }
+
+    public static class ItemTableVerifier
+    {
+        public static bool IsValidItem(BitReader reader, uint position)
+        {
+            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zg(position, 6, 1ul, false) && reader.zg(position, 8, 1ul, false) && reader.zs(position);
+        }
+    }
+
+    public struct ChildTable : IEncodable
+    {
+        private FieldLocator _locator;
+
+        public static void StartTable(BitWriter writer)
+        {
+            writer.e3QkkqH_O6vhc3rv(1);
+        }
+
+        public void CopyTo(ChildRecord record)
+        {
+            record.SetId(Id);
+        }
+
+        public static ChildTable Attach(CodeStream stream)
+        {
+            return AttachRoot(stream, default(ChildTable));
+        }
+
+        public static void EnsureRuntimeLoaded()
+        {
+            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+        }
+
+        public static MessageResult<ChildTable> FromRecord(BitWriter writer, ChildRecord record)
+        {
+            if (record == null)
+            {
+                return default(MessageResult<ChildTable>);
+            }
+            return CreateTable(writer, record.Id);
+        }
+
+        public ChildTable Bind(int position, CodeStream stream)
+        {
+            Initialize(position, stream);
+            return this;
+        }
+
+        public bool SetId(uint id)
+        {
+            int offset = _locator.sSXiaP97MZJVKq(4);
+            if (offset != 0)
+            {
+                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                return true;
+            }
+            return false;
+        }
+
+        public uint Id
+        {
+            get
+            {
+                int offset = _locator.sSXiaP97MZJVKq(4);
+                if (offset == 0)
+                {
+                    return 0u;
+                }
+                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            }
+        }
+
+        public ChildRecord CreateRecord()
+        {
+            ChildRecord record = new ChildRecord();
+            CopyTo(record);
+            return record;
+        }
+
+        public CodeStream Buffer
+        {
+            get
+            {
+                return _locator.y0l21tjAS6VW();
+            }
+        }
+
+        public static ChildTable AttachRoot(CodeStream stream, ChildTable table)
+        {
+            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+        }
+
+        public static MessageResult<ChildTable> CreateRoot(BitWriter writer)
+        {
+            return new MessageResult<ChildTable>(writer.suvwjF3dFQVrOT());
+        }
+
+        public static void AddId(BitWriter writer, uint id)
+        {
+            writer.yo(0, id, 0u);
+        }
+
+        public void Initialize(int position, CodeStream stream)
+        {
+            _locator = new FieldLocator(position, stream);
+        }
+
+        public static MessageResult<ChildTable> CreateTable(BitWriter writer, uint id)
+        {
+            writer.e3QkkqH_O6vhc3rv(1);
+            AddId(writer, id);
+            return CreateRoot(writer);
+        }
+    }
+
+    public class ChildRecord
+    {
+        private uint _id;
+
+        public void SetId(uint id)
+        {
+            _id = id;
+        }
+
+        public ChildRecord()
+        {
+            SetId(0u);
+        }
+
+        public uint Id
+        {
+            get
+            {
+                return _id;
+            }
+        }
+    }
+
+    public static class ChildTableVerifier
+    {
+        public static bool IsValidChild(BitReader reader, uint position)
+        {
+            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zs(position);
+        }
+    }
+}

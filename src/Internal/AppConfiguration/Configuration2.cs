@@ -1,0 +1,38 @@
+using torneTec.Veos.Components.ApplicationCoreServices.Interfaces;
+using System;
+using torneTec.Veos.Components.ApplicationCoreServices.Configuration;
+
+namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration
+{
+    /// <summary>
+    /// Implementation of the <see cref="IConfiguration" /> interface.
+    /// </summary>
+    internal class Configuration2 : IConfiguration
+    {
+        #region Fields
+        private const string InstallationInformationKey = "InstallationInformation";
+
+        private readonly IInstallationInformation installationInformation;
+        #endregion Fields
+
+        #region Properties
+
+        /// <summary>
+        /// Gets an <see cref="IProduct" /> instance of the current product.
+        /// </summary>
+        public IProduct CurrentProduct { get; }
+
+        /// <summary>
+        /// Gets a <see cref="Guid" /> of the current installation set instance.
+        /// </summary>
+        public Guid InstallationSetInstanceGuid { get; }
+        #endregion Properties
+
+        #region Constructors
+        private Configuration2(IInstallationInformation data)
+        {
+            installationInformation = data;
+        }
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace com.teldevel.cps.Runtime
+{
+	public struct EmptyTable : IEncodable
+	{
+		private FieldLocator locator;
+		public static void StartEmpty(BitWriter writer)
+		{
+			writer.e3QkkqH_O6vhc3rv(0);
+		}
+
+		public static void RegisterEmptySchema()
+		{
+			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+		}
+
+		public static MessageResult<EmptyTable> PackEmpty(BitWriter writer, EmptyTableBuilder value)
+		{
+			if(value == null)
+			{
+				return default(MessageResult<EmptyTable>);
+			}
+			StartEmpty(writer);
+			return EndEmpty(writer);
+		}
+
+		public CodeStream Buffer()
+		{
+			return locator.y0l21tjAS6VW();
+		}
+
+		public void Initialize(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public EmptyTable Assign(int position, CodeStream stream)
+		{
+			Initialize(position, stream);
+			return this;
+		}
+
+		public static EmptyTable ReadEmpty(CodeStream stream, EmptyTable value)
+		{
+			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+		}
+
+		public EmptyTableBuilder CreateBuilder()
+		{
+			EmptyTableBuilder builder = new EmptyTableBuilder();
+			FillBuilder(builder);
+			return builder;
+		}
+
+		public void FillBuilder(EmptyTableBuilder builder)
+		{
+		}
+
+		public static EmptyTable FromBuffer(CodeStream stream)
+		{
+			return ReadEmpty(stream, default(EmptyTable));
+		}
+
+		public static MessageResult<EmptyTable> EndEmpty(BitWriter writer)
+		{
+			return new MessageResult<EmptyTable>(writer.suvwjF3dFQVrOT());
+		}
+	}
+
+	public class EmptyTableBuilder
+	{
+		public EmptyTableBuilder()
+		{
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace com.teldevel.cps.Runtime
+{
+	public struct StubTable : IEncodable
+	{
+		private FieldLocator locator;
+		public static void RegisterStubSchema()
+		{
+			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+		}
+
+		public static void StartStub(BitWriter writer)
+		{
+			writer.e3QkkqH_O6vhc3rv(0);
+		}
+
+		public static MessageResult<StubTable> PackStub(BitWriter writer, StubTableBuilder value)
+		{
+			if(value == null)
+			{
+				return default(MessageResult<StubTable>);
+			}
+			StartStub(writer);
+			return EndStub(writer);
+		}
+
+		public CodeStream Buffer()
+		{
+			return locator.y0l21tjAS6VW();
+		}
+
+		public void Initialize(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public StubTable Assign(int position, CodeStream stream)
+		{
+			Initialize(position, stream);
+			return this;
+		}
+
+		public static StubTable ReadStub(CodeStream stream, StubTable value)
+		{
+			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+		}
+
+		public StubTableBuilder CreateBuilder()
+		{
+			StubTableBuilder builder = new StubTableBuilder();
+			FillBuilder(builder);
+			return builder;
+		}
+
+		public void FillBuilder(StubTableBuilder builder)
+		{
+		}
+
+		public static StubTable FromBuffer(CodeStream stream)
+		{
+			return ReadStub(stream, default(StubTable));
+		}
+
+		public static MessageResult<StubTable> EndStub(BitWriter writer)
+		{
+			return new MessageResult<StubTable>(writer.suvwjF3dFQVrOT());
+		}
+	}
+
+	public class StubTableBuilder
+	{
+		public StubTableBuilder()
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+
+namespace com.teldevel.cps.Runtime
+{
+	public static class OffsetVerifier
+	{
+		public static bool VerifyOffset(BitReader reader, uint elemOff)
+		{if(!reader.zt(elemOff)){return false;}
+if(!reader.zs(elemOff)){return false;}return true;
+		}
+	}
+}

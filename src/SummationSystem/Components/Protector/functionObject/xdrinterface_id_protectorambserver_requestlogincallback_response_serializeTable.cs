@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace com.teldevel.cps.Runtime
+{
+	public struct GuardTable : IEncodable
+	{
+		private FieldLocator locator;
+		public static void StartGuard(BitWriter writer)
+		{
+			writer.e3QkkqH_O6vhc3rv(0);
+		}
+
+		public static void RegisterGuardSchema()
+		{
+			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+		}
+
+		public static MessageResult<GuardTable> PackGuard(BitWriter writer, GuardBuilder value)
+		{
+			if(value == null)
+			{
+				return default(MessageResult<GuardTable>);
+			}
+			StartGuard(writer);
+			return EndGuard(writer);
+		}
+
+		public CodeStream Buffer()
+		{
+			return locator.y0l21tjAS6VW();
+		}
+
+		public void Initialize(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public GuardTable Assign(int position, CodeStream stream)
+		{
+			Initialize(position, stream);
+			return this;
+		}
+
+		public static GuardTable ReadGuard(CodeStream stream, GuardTable value)
+		{
+			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+		}
+
+		public GuardBuilder CreateBuilder()
+		{
+			GuardBuilder builder = new GuardBuilder();
+			FillBuilder(builder);
+			return builder;
+		}
+
+		public void FillBuilder(GuardBuilder builder)
+		{
+		}
+
+		public static GuardTable FromBuffer(CodeStream stream)
+		{
+			return ReadGuard(stream, default(GuardTable));
+		}
+
+		public static MessageResult<GuardTable> EndGuard(BitWriter writer)
+		{
+			return new MessageResult<GuardTable>(writer.suvwjF3dFQVrOT());
+		}
+	}
+
+	public class GuardBuilder
+	{
+		public GuardBuilder()
+		{
+		}
+	}
+}

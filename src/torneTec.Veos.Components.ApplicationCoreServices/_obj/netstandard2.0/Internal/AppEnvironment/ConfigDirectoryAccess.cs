@@ -1,0 +1,10 @@
+using torneTec.Veos.Components.ApplicationCoreServices.Environment;
+using torneTec.Veos.Libraries.VeosCore.FileSystem;
+
+namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment
+{
+    internal class ConfigDirectoryAccess : DirectoryAccess, IConfigDirectoryAccess
+    {
+        private static readonly object acDirLocker = new object();
+    }
+}

@@ -1,0 +1,6 @@
+namespace com.teldevel.cps.Runtime {
+    public class EmptyContext {
+        public EmptyContext() {
+        }
+    }
+}

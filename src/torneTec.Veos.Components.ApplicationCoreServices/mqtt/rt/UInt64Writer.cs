@@ -1,0 +1,85 @@
+namespace com.teldevel.cps.Runtime {
+    public struct UInt64Writer : IEncodable {
+        private FieldLocator _locator;
+
+        public ulong Value() {
+            int offset = _locator.sSXiaP97MZJVKq(4);
+            if (offset == 0) {
+                return 0ul;
+            }
+
+            return _locator.y0l21tjAS6VW().xo(offset + _locator.p7vdmR_zCWYrFDEL());
+        }
+
+        public UInt64Holder ToHolder() {
+            UInt64Holder holder = new UInt64Holder();
+            CopyTo(holder);
+            return holder;
+        }
+
+        public static MessageResult<UInt64Writer> CreateFrom(BitWriter writer, UInt64Holder holder) {
+            if (holder == null) {
+                return default(MessageResult<UInt64Writer>);
+            }
+
+            return WriteValue(writer, holder.GetValue());
+        }
+
+        public CodeStream Stream() {
+            return _locator.y0l21tjAS6VW();
+        }
+
+        public static UInt64Writer Read(CodeStream stream) {
+            return ReadFrom(stream, default(UInt64Writer));
+        }
+
+        public void CopyTo(UInt64Holder holder) {
+            holder.SetValue(Value());
+        }
+
+        public bool Write(ulong value) {
+            int offset = _locator.sSXiaP97MZJVKq(4);
+            if (offset != 0) {
+                _locator.y0l21tjAS6VW().xe(offset + _locator.p7vdmR_zCWYrFDEL(), value);
+                return true;
+            }
+
+            return false;
+        }
+
+        public static void Close() {
+            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+        }
+
+        public static UInt64Writer ReadFrom(CodeStream stream, UInt64Writer target) {
+            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+        }
+
+        public UInt64Writer BindTo(int position, CodeStream stream) {
+            Bind(position, stream);
+            return this;
+        }
+
+        public void Bind(int position, CodeStream stream) {
+            _locator = new FieldLocator(position, stream);
+        }
+
+        public static MessageResult<UInt64Writer> Start(BitWriter writer) {
+            return new MessageResult<UInt64Writer>(writer.suvwjF3dFQVrOT());
+        }
+
+        public static void Begin(BitWriter writer) {
+            writer.e3QkkqH_O6vhc3rv(1);
+        }
+
+        public static MessageResult<UInt64Writer> WriteValue(BitWriter writer, ulong value) {
+            writer.e3QkkqH_O6vhc3rv(1);
+            WriteRaw(writer, value);
+            return Start(writer);
+        }
+
+        public static void WriteRaw(BitWriter writer, ulong value) {
+            writer.EVwDkId1sWpCRs(0, value, 0ul);
+        }
+    }
+}
