@@ -5,5 +5,14 @@ internal static class ProtectionPart
 {
     public static void Run()
     {
+        try
+        {
+            RuntimeBootstrap.Initialize();
+            Console.WriteLine("Protection runtime started");
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine("Protection runtime refused: " + e.Message);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Linq;
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime
 {
     internal class RuntimeSession
@@ -152,7 +153,7 @@ namespace com.teldevel.cps.Runtime
         Envelope req_body =
               Envelope.FromBuffer(new CodeStream(cps_result));
 
-        return req_body.NewBuilder().GetMessage().As<Res>();
+        return req_body.NewBuilder().Writer().As<Res>();
       });
     }
 

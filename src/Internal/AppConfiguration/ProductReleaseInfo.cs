@@ -1,6 +1,6 @@
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration
 {
-    internal class ProductReleaseInfo
+    internal partial class ProductReleaseInfo
     {
         public string ReleaseName
         {

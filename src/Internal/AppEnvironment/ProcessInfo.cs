@@ -10,7 +10,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     internal sealed partial class ProcessInfo
     {
         #region Fields
-        private static readonly System.Lazy<ProcessInfo> lazyInstance;
+        private static readonly System.Lazy<ProcessInfo> lazyInstance = new System.Lazy<ProcessInfo>(CreateForCurrentProcess);
 
         /// <summary>
         /// Name of the process. Independent from file-extensions.

@@ -6,7 +6,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
     using torneTec.Veos.Components.ApplicationCoreServices.Configuration;
     using SM = torneTec.SessionManager.Interfaces;
 
-    internal class ProductVersion : IProductVersion
+    internal partial class ProductVersion : IProductVersion
     {
         private readonly uint majorVersionPart;
 
@@ -289,7 +289,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
         }
     }
 
-    internal sealed class InstalledProductExtension : ProxyObject, IProductExtension
+    internal sealed partial class InstalledProductExtension : ProxyObject, IProductExtension
     {
         private readonly ProductExtensionKind type;
 
@@ -597,13 +597,13 @@ namespace com.teldevel.cps.Runtime
             record.SetFlags((uint)outputBuffer.Size());
             LicenseRecord request = record;
             ItemRecord result = RuntimeSession.GetInstance().ExchangeMessage<ItemRecord>(request);
-            if (result.Id() == 1)
+            if (result.Id == 1)
             {
-                input = new MarshalBuffer<In>(result.Key().ToArray()).GetValue();
-                output = new MarshalBuffer<Out>(result.Value().ToArray()).GetValue();
+                input = new MarshalBuffer<In>(result.Key.ToArray()).GetValue();
+                output = new MarshalBuffer<Out>(result.Value.ToArray()).GetValue();
             }
 
-            return result.Id();
+            return result.Id;
         }
 
         public static bool SendComposite(uint value, ushort extra)

@@ -5,7 +5,7 @@ using torneTec.Veos.Components.ApplicationCoreServices;
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 using torneTec.Veos.Components.ApplicationCoreServices.Help;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal;
-using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ArchivesService;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ArchiveService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.CryptographyService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ExtensionService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService;

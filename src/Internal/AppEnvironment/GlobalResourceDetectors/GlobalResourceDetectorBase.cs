@@ -5,7 +5,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     /// <summary>
     /// Base class to provide access to global resources.
     /// </summary>
-    internal abstract class GlobalResourceDetectorBase : GlobalResourceDetector
+    internal abstract partial class GlobalResourceDetectorBase : GlobalResourceDetector
     {
         #region Constructors
 

@@ -7,7 +7,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     /// Provides access to global resources on Linux systems.
     /// </summary>
     [SupportedOSPlatform("linux")]
-    internal sealed class LinuxGlobalResourceDetector : GlobalResourceDetectorBase
+    internal sealed partial class LinuxGlobalResourceDetector : GlobalResourceDetectorBase
     {
         #region Fields
         private readonly IEqualityComparer<string> directoryNameComparer;

@@ -7,7 +7,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     /// Provides access to global resources on Windows systems.
     /// </summary>
     [SupportedOSPlatform("windows10.0")]
-    internal sealed class WindowsGlobalResourceDetector : GlobalResourceDetectorBase
+    internal sealed partial class WindowsGlobalResourceDetector : GlobalResourceDetectorBase
     {
         #region Fields
 

@@ -21,7 +21,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// </summary>
         private bool disposed;
 
-        private static readonly Lazy<LogAccessor> lazyInstance;
+        private static readonly Lazy<LogAccessor> lazyInstance = new Lazy<LogAccessor>(CreateInstance);
 
         #endregion Fields
 

@@ -264,13 +264,13 @@ namespace com.teldevel.cps.Runtime
 				case MessageKind.Pointer:
 					return UIntField.FromBox(writer, value.AsPointerNode()).Value;
 				case MessageKind.Array:
-					return OptionalInt.FromBox(writer, value.AsArrayNode()).Value;
+					return OptionalInt.WriteIntBox(writer, value.AsArrayNode()).Value;
 				case MessageKind.ArrayType:
 					return CompositeField.FromBox(writer, value.AsArrayTypeNode()).Value;
 				case MessageKind.Field:
 					return VoidWriter.WriteFromContext(writer, value.AsFieldNode()).Value;
 				case MessageKind.Named:
-					return UIntField2.FromBox(writer, value.AsNamedNode()).Value;
+					return UIntField2.Pack(writer, value.AsNamedNode()).Value;
 				case MessageKind.Interface:
 					return ChildTable.FromRecord(writer, value.AsInterfaceNode()).Value;
 				case MessageKind.Reference:
@@ -481,7 +481,7 @@ namespace com.teldevel.cps.Runtime
 					flag = Uint32PresenceCheck.IsPresent(reader, position);
 					break;
 				case MessageKind.Named:
-					flag = ReadableRegionCheck.IsReadable(reader, position);
+					flag = ReadableRegionCheck.Verify(reader, position);
 					break;
 				case MessageKind.Interface:
 					flag = ChildTableVerifier.IsValidChild(reader, position);

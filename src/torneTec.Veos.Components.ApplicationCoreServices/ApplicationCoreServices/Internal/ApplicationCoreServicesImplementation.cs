@@ -6,7 +6,7 @@ using System;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal
 {
-    internal sealed class ApplicationCoreServicesImplementation : IApplicationCoreServices
+    internal sealed partial class ApplicationCoreServicesImplementation : IApplicationCoreServices
     {
         // results of lazy implementations
         private IApplicationEnvironment applicationEnvironment;

@@ -80,9 +80,9 @@ namespace com.teldevel.cps.Runtime
 			return LookupTable<BoolTable>().Value;
 		}
 
-		public O0kEDimq55s_iB50xNOggG8XvwFYH_H5 GetChunk()
+		public UIntWriter GetChunk()
 		{
-			return LookupTable<O0kEDimq55s_iB50xNOggG8XvwFYH_H5>().Value;
+			return LookupTable<UIntWriter>().Value;
 		}
 
 		public BoolField GetAsset()
@@ -206,7 +206,7 @@ namespace com.teldevel.cps.Runtime
 				builder.Writer().SetValue(LookupTable<BlobField>().HasValue? LookupTable<BlobField>().Value.CreateDescriptor() : null);
 				break;
 				case EnvelopeValueType.ConfigMessage:
-				builder.Writer().SetValue(LookupTable<ConfigMessage>().HasValue? LookupTable<ConfigMessage>().Value.T5V8JmW9Bexr() : null);
+				builder.Writer().SetValue(LookupTable<ConfigMessage>().HasValue? LookupTable<ConfigMessage>().Value.ToDto() : null);
 				break;
 				case EnvelopeValueType.ItemTable:
 				builder.Writer().SetValue(LookupTable<ItemTable>().HasValue? LookupTable<ItemTable>().Value.CreateRecord() : null);
@@ -221,19 +221,19 @@ namespace com.teldevel.cps.Runtime
 				builder.Writer().SetValue(LookupTable<OptionalBool>().HasValue? LookupTable<OptionalBool>().Value.CreateBoolHolder() : null);
 				break;
 				case EnvelopeValueType.IntWriter:
-				builder.Writer().SetValue(LookupTable<IntWriter>().HasValue? LookupTable<IntWriter>().Value.PsFgPDiBRDID() : null);
+				builder.Writer().SetValue(LookupTable<IntWriter>().HasValue? LookupTable<IntWriter>().Value.ToHolder() : null);
 				break;
 				case EnvelopeValueType.BoolField:
-				builder.Writer().SetValue(LookupTable<BoolField>().HasValue? LookupTable<BoolField>().Value.Oa_MZ5VxJBkt() : null);
+				builder.Writer().SetValue(LookupTable<BoolField>().HasValue? LookupTable<BoolField>().Value.UnPack() : null);
 				break;
 				case EnvelopeValueType.BoolWriter:
-				builder.Writer().SetValue(LookupTable<BoolWriter>().HasValue? LookupTable<BoolWriter>().Value.i5c1p_13Ritc() : null);
+				builder.Writer().SetValue(LookupTable<BoolWriter>().HasValue? LookupTable<BoolWriter>().Value.ToBox() : null);
 				break;
 				case EnvelopeValueType.BoolField2:
 				builder.Writer().SetValue(LookupTable<BoolField2>().HasValue? LookupTable<BoolField2>().Value.CreateBox() : null);
 				break;
 				case EnvelopeValueType.Cell:
-				builder.Writer().SetValue(LookupTable<O0kEDimq55s_iB50xNOggG8XvwFYH_H5>().HasValue? LookupTable<O0kEDimq55s_iB50xNOggG8XvwFYH_H5>().Value.ToCell() : null);
+				builder.Writer().SetValue(LookupTable<UIntWriter>().HasValue? LookupTable<UIntWriter>().Value.ToCell() : null);
 				break;
 				case EnvelopeValueType.SecureHandle:
 				builder.Writer().SetValue(LookupTable<SecureHandle>().HasValue? LookupTable<SecureHandle>().Value.CreateFlag() : null);

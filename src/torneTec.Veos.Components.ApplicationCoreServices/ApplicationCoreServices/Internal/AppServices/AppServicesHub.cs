@@ -1,8 +1,8 @@
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
-using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ArchivesService;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ArchiveService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.CryptographyService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.ExtensionService;
-using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.Help;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.HelpService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.LoggingService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.ComponentServices;

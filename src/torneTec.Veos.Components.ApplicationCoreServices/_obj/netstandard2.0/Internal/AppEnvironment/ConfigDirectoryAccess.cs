@@ -3,7 +3,7 @@ using torneTec.Veos.Libraries.VeosCore.FileSystem;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment
 {
-    internal class ConfigDirectoryAccess : DirectoryAccess, IConfigDirectoryAccess
+    internal partial class ConfigDirectoryAccess : DirectoryAccess, IConfigDirectoryAccess
     {
         private static readonly object acDirLocker = new object();
     }

@@ -1,0 +1,191 @@
+using System;
+using FB = Google.FlatBuffers;
+
+namespace com.teldevel.cps.Runtime
+{
+	public class CodeStream : FB.ByteBuffer
+	{
+		public CodeStream(byte[] data) : base(data)
+		{
+		}
+
+		public int xn(int index) => GetInt(index);
+		public int SkipUntilRead(int index) => GetInt(index);
+		public new int Position() => base.Position;
+		public int bqKACSUxXc0KybeWKu() => Position();
+		public int GetPosition() => Position();
+		public int ReadOffset() => Position();
+		public byte GetByte(int index) => Get(index);
+		public byte xf(int index) => Get(index);
+		public void fz_rjDWME(int offset, byte value) => PutByte(offset, value);
+		public void eUuzsPNj76WD(int offset, int value) => PutInt(offset, value);
+		public uint xc(int index) => GetUint(index);
+		public uint GetUInt(int index) => GetUint(index);
+		public void AwVmOzB3M7CIk(int offset, uint value) => PutUint(offset, value);
+		public void PutUInt(int offset, uint value) => PutUint(offset, value);
+		public ulong xo(int index) => GetUlong(index);
+		public void xe(int offset, ulong value) => PutUlong(offset, value);
+	}
+
+	public class BitWriter : FB.FlatBufferBuilder
+	{
+		public BitWriter(int initialSize) : base(initialSize)
+		{
+		}
+
+		public void e3QkkqH_O6vhc3rv(int numfields) => StartTable(numfields);
+		public void BeginInStruct(int numfields) => StartTable(numfields);
+		public int suvwjF3dFQVrOT() => EndTable();
+		public int EndInStruct() => EndTable();
+		public void vepO7DN_PNqyY(int o, bool x, bool d) => AddBool(o, x, d);
+		public void IY60EWvvq1zr(int o, int x, int d) => AddInt(o, x, d);
+		public void yo(int o, uint x, uint d) => AddUint(o, x, d);
+		public void AddUInt(int o, uint x, uint d) => AddUint(o, x, d);
+		public void InsertUInt(int o, uint x, uint d) => AddUint(o, x, d);
+		public void EVwDkId1sWpCRs(int o, ulong x, ulong d) => AddUlong(o, x, d);
+		public void pVGn3vBIucDK6(int o, byte x, byte d) => AddByte(o, x, d);
+		public void whGvnVyk4jHfvEl(int o, int x, int d) => AddOffset(o, x, d);
+		public void urZAlNZAUuthbzq1H(int elemSize, int count, int alignment) => StartVector(elemSize, count, alignment);
+		public void BeginVector(int elemSize, int count, int alignment) => StartVector(elemSize, count, alignment);
+		public new BlobValue EndVector() => new BlobValue(base.EndVector().Value);
+		public BlobValue yj() => EndVector();
+		public void AddArray<T>(T[] x) where T : struct => Add(x);
+		public void UQBUQY5dI<T>(T[] x) where T : struct => Add(x);
+		public void AddSegment<T>(ArraySegment<T> x) where T : struct => Add(x);
+		public void xC9Q1ODGn<T>(ArraySegment<T> x) where T : struct => Add(x);
+		public void AddNative<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
+		public void b5zUyHRXf<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
+		public void FillUp<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
+		public void VWzU7R8eYexO1(byte x) => AddByte(x);
+		public void dZfQtxUGHz(int size, int additionalBytes) => Prep(size, additionalBytes);
+		public void yh(byte x) => PutByte(x);
+		public int GetOffset() => Offset;
+		public int xx() => Offset;
+		public new StringValue CreateString(string s) => new StringValue(base.CreateString(s).Value);
+	}
+
+	public struct FieldLocator
+	{
+		private FB.Table table;
+
+		public FieldLocator(int position, CodeStream stream)
+		{
+			table = new FB.Table(position, stream);
+		}
+
+		public int GetFieldOffset(int vtableOffset) => table.__offset(vtableOffset);
+		public int sSXiaP97MZJVKq(int vtableOffset) => GetFieldOffset(vtableOffset);
+		public int GetOffset(int vtableOffset) => GetFieldOffset(vtableOffset);
+		public int FieldOffset(int vtableOffset) => GetFieldOffset(vtableOffset);
+		public CodeStream GetStream() => (CodeStream)table.bb;
+		public CodeStream y0l21tjAS6VW() => GetStream();
+		public CodeStream GetBuffer() => GetStream();
+		public CodeStream GetData() => GetStream();
+		public CodeStream Buffer() => GetStream();
+		public int GetPosition() => table.bb_pos;
+		public int p7vdmR_zCWYrFDEL() => GetPosition();
+		public int GetDataOffsetFromFieldOffset() => GetPosition();
+		public int Position() => GetPosition();
+		public int GetVectorStart(int offset) => table.__vector(offset);
+		public int aac(int offset) => GetVectorStart(offset);
+		public int VectorStart(int offset) => GetVectorStart(offset);
+		public int GetVectorLength(int offset) => table.__vector_len(offset);
+		public int YuA_QZB6JeazO9Gx2C(int offset) => GetVectorLength(offset);
+		public int VectorLength(int offset) => GetVectorLength(offset);
+		public T[] GetVectorArray<T>(int vtableOffset) where T : struct => table.__vector_as_array<T>(vtableOffset);
+		public T[] aaf<T>(int vtableOffset) where T : struct => GetVectorArray<T>(vtableOffset);
+		public T[] GetMutableArray<T>(int vtableOffset) where T : struct => GetVectorArray<T>(vtableOffset);
+		public ArraySegment<byte>? GetVectorSegment(int vtableOffset) => table.__vector_as_arraysegment(vtableOffset);
+		public ArraySegment<byte>? aab(int vtableOffset) => GetVectorSegment(vtableOffset);
+		public ArraySegment<byte>? GetArraySegment(int vtableOffset) => GetVectorSegment(vtableOffset);
+		public string GetString(int offset) => table.__string(offset);
+		public int Indirect(int offset) => table.__indirect(offset);
+
+		public T QvYnqWfI9Isdf<T>(int offset) where T : struct, IEncodable
+		{
+			T value = default(T);
+			value.Bind(Indirect(offset), GetStream());
+			return value;
+		}
+	}
+
+	public struct KeyBlockLocator
+	{
+		private FB.Struct block;
+
+		public KeyBlockLocator(int position, CodeStream stream)
+		{
+			block = new FB.Struct(position, stream);
+		}
+
+		public CodeStream GetStream() => (CodeStream)block.bb;
+		public CodeStream l6UBC38PNMyH() => GetStream();
+		public int GetPosition() => block.bb_pos;
+		public int BhATW5PXzCwnKDdP() => GetPosition();
+	}
+
+	public delegate bool FieldRule(BitReader reader, uint position);
+
+	public delegate bool BinarySchema(BitReader reader, byte type, uint position);
+
+	public class BitReader : FB.Verifier
+	{
+		public BitReader(CodeStream stream) : base(stream, null)
+		{
+		}
+
+		public bool zt(uint tablePos) => VerifyTableStart(tablePos);
+		public bool zs(uint tablePos) => VerifyTableEnd(tablePos);
+		public bool zl(uint tablePos, short offsetId, ulong elementSize, ulong align, bool required) => VerifyField(tablePos, offsetId, elementSize, align, required);
+		public bool VerifyFieldAligned(uint tablePos, short offsetId, ulong elementSize, ulong align, bool required) => VerifyField(tablePos, offsetId, elementSize, align, required);
+		public bool zg(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
+		public bool VerifyField(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
+		public bool VerifyTableField(uint tablePos, short offsetId, FieldRule rule, bool required) => VerifyTable(tablePos, offsetId, (verifier, position) => rule(this, position), required);
+		public bool zx(uint tablePos, short typeOffsetId, short valueOffsetId, BinarySchema schema, bool required) => VerifyUnion(tablePos, typeOffsetId, valueOffsetId, (verifier, type, position) => schema(this, type, position), required);
+	}
+
+	public struct MessageResult<T> where T : struct
+	{
+		public int Value;
+
+		public MessageResult(int value)
+		{
+			Value = value;
+		}
+	}
+
+	public struct BlobValue
+	{
+		public int Value;
+
+		public BlobValue(int value)
+		{
+			Value = value;
+		}
+
+		public int RGzDTGZy3vF => Value;
+	}
+
+	public struct StringValue
+	{
+		public int Value;
+
+		public StringValue(int value)
+		{
+			Value = value;
+		}
+	}
+
+	public interface IEncodable
+	{
+		void Bind(int position, CodeStream stream);
+	}
+
+	public static class Initializer
+	{
+		public static void EnsureInitialized() => FB.FlatBufferConstants.FLATBUFFERS_25_2_10();
+		public static void _CiJC3_U5Sok0xm6k2JJ3ZU7U() => EnsureInitialized();
+		public static void Run() => EnsureInitialized();
+		public static void CheckVersion() => EnsureInitialized();
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using torneTec.Veos.Components.ApplicationCoreServices.Privileges;
+
+namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService
+{
+    internal sealed partial class FileDownloadPrivilegeHandler
+    {
+        /// <summary>
+        /// Demands the file download privilege.
+        /// </summary>
+        public override bool Demand(PrivilegeDemand privilegeDemand)
+        {
+            throw new NotImplementedException(); // issue 6
+        }
+
+        protected override bool Leave()
+        {
+            throw new NotImplementedException(); // issue 6
+        }
+
+        public void Dispose()
+        {
+            throw new NotImplementedException(); // issue 6
+        }
+    }
+}
