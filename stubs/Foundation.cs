@@ -101,13 +101,13 @@ namespace torneTec.Veos.Components.Foundation.Contracts.Services
 
 namespace torneTec.Veos.Components.Foundation.Logging
 {
+    using System.Diagnostics;
+    using System.IO;
+
     /// <summary>Where the framework keeps the central log.</summary>
     public static class CentralLog
     {
-        /// <summary>Gets the path of the central log file of the named service.</summary>
-        public static string GetLogFilePath(string serviceName)
-        {
-            throw new System.NotImplementedException(); // issue 4
-        }
+        /// <summary>Gets the path of this process's central log file, in the user's temporary folder.</summary>
+        public static string FilePath => Path.Combine(Path.GetTempPath(), "torneTec", "VEOS", "Log", Process.GetCurrentProcess().ProcessName + ".log");
     }
 }

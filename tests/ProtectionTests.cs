@@ -14,14 +14,14 @@ public class ProtectionTests
         Assert.NotNull(RuntimeSession.GetInstance());
         string folder = Directory.CreateTempSubdirectory().FullName;
         File.Copy(Directory.GetFiles(AppContext.BaseDirectory, "libcpsrt.so", SearchOption.AllDirectories).Single(), Path.Combine(folder, "libcpsrtcopy.so"));
-        Environment.SetEnvironmentVariable("TELDEVEL_LIBRARY_PATH", folder);
+        System.Environment.SetEnvironmentVariable("TELDEVEL_LIBRARY_PATH", folder);
         try
         {
             Assert.NotNull(LibraryLocator.LoadLibrary("cpsrtcopy").GetDelegate<NativeInterop.NativeRequestHandler>("Init"));
         }
         finally
         {
-            Environment.SetEnvironmentVariable("TELDEVEL_LIBRARY_PATH", null);
+            System.Environment.SetEnvironmentVariable("TELDEVEL_LIBRARY_PATH", null);
         }
         Assert.Null(LibraryLocator.LoadLibrary("cpsrtcopy"));
     }

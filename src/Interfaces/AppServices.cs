@@ -7,6 +7,15 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Help
     /// </summary>
     public interface IHelpAccessor
     {
+        /// <summary>
+        /// Gets the manager of the print help.
+        /// </summary>
+        IHelpManager PrintManager { get; }
+
+        /// <summary>
+        /// Gets the manager of the online help.
+        /// </summary>
+        IHelpManager OnlineManager { get; }
     }
 
     /// <summary>
@@ -47,6 +56,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.ArchivesService
     /// </summary>
     public interface IEncryptedArchiveService
     {
+        /// <summary>
+        /// Gets the encrypted archives of the installation.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IProductArchive> ProductArchives { get; }
     }
 
     /// <summary>
@@ -68,6 +81,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.CryptographyService
     /// </summary>
     public interface ICryptographyServiceAccessor
     {
+        /// <summary>
+        /// Gets the cryptography services: one for each key version and one for the key of the product version.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IBinaryCryptographyService> CryptographyServices { get; }
     }
 
     /// <summary>
@@ -95,6 +112,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.ExtensionService
     /// </summary>
     public interface IExtensionAccessor
     {
+        /// <summary>
+        /// Gets the hooks registered for the <paramref name="function" />.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IHookInformation> GetHooks(HookFunction function);
     }
 
     /// <summary>
@@ -102,6 +123,15 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.ExtensionService
     /// </summary>
     public enum HookFunction
     {
+        /// <summary>
+        /// The application starts.
+        /// </summary>
+        ApplicationStart,
+
+        /// <summary>
+        /// The application exits.
+        /// </summary>
+        ApplicationExit
     }
 
     /// <summary>

@@ -181,6 +181,15 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Configuration
     /// </summary>
     public enum ProductExtensionKind
     {
+        /// <summary>
+        /// A patch.
+        /// </summary>
+        Patch,
+
+        /// <summary>
+        /// A hotfix.
+        /// </summary>
+        Hotfix,
     }
 
     /// <summary>

@@ -88,6 +88,15 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Privileges
     /// </summary>
     public enum PrivilegeDemand
     {
+        /// <summary>
+        /// The access is checked once.
+        /// </summary>
+        Once,
+
+        /// <summary>
+        /// The access is checked again on each update until the privilege is released.
+        /// </summary>
+        Continuous
     }
 
     /// <summary>
@@ -95,6 +104,20 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Privileges
     /// </summary>
     public enum PrivilegeStatus
     {
+        /// <summary>
+        /// The privilege is granted.
+        /// </summary>
+        Granted,
+
+        /// <summary>
+        /// The privilege is denied.
+        /// </summary>
+        Denied,
+
+        /// <summary>
+        /// The privilege is released.
+        /// </summary>
+        Released
     }
 
     /// <summary>

@@ -27,6 +27,25 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
 
         #endregion Fields
 
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ApplicationInformation" /> class from the assembly of the tool and the
+        /// current product of the <paramref name="configuration" />.
+        /// </summary>
+        internal ApplicationInformation(IConfiguration configuration)
+        {
+            this.configuration = configuration;
+            assembly = typeof(ApplicationInformation).Assembly;
+            Vendor = assembly.GetCustomAttribute<AssemblyCompanyAttribute>().Company;
+            ApplicationVersion = assembly.GetName().Version;
+            ApplicationVersionAsString = ApplicationVersion.ToString();
+            ProductVersionAsString = configuration.CurrentProduct.Version;
+            ApplicationName = Vendor + Space + configuration.CurrentProduct.DisplayName;
+        }
+
+        #endregion Constructors
+
         #region Properties
         /// <summary>
         /// Gets the AssemblyVersion of the executing tool dll.

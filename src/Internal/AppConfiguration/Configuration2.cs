@@ -32,7 +32,19 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
         private Configuration2(IInstallationInformation data)
         {
             installationInformation = data;
+            CurrentProduct = data.CurrentProduct;
+            InstallationSetInstanceGuid = data.InstallationSetId;
         }
         #endregion Constructors
+
+        #region Internals
+        /// <summary>
+        /// Creates the configuration of the installation that the session manager of the <paramref name="parameters" /> describes.
+        /// </summary>
+        internal static Configuration2 Create(ApplicationCoreServicesParameters parameters)
+        {
+            return new Configuration2(new InstallationInformation(parameters));
+        }
+        #endregion Internals
     }
 }

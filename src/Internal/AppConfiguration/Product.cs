@@ -1,3 +1,4 @@
+using System.Reflection;
 using torneTec.Veos.Components.ApplicationCoreServices.Configuration;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration
@@ -44,6 +45,33 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
         private readonly IProductVersion effectiveProductVersion;
 
         #endregion Fields
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Product" /> class: the default product, named and versioned by the
+        /// <paramref name="assembly" />, where no product is installed.
+        /// </summary>
+        internal Product(Assembly assembly, ApplicationCoreServicesParameters parameters)
+        {
+            AssemblyName name = assembly.GetName();
+            isDefault = true;
+            installationExtensions = new IProductExtension[0];
+            hasLabel = ProductReleaseInfo.TryGetLabel(parameters, out label);
+            displayName = name.Name;
+            uniqueName = name.Name;
+            version = name.Version.ToString();
+            description = string.Empty;
+            relativePath = string.Empty;
+            majorVersion = (uint)name.Version.Major;
+            minorVersion = (uint)name.Version.Minor;
+            maintenanceVersion = (uint)name.Version.Build;
+            buildVersion = (uint)name.Version.Revision;
+            user = System.Environment.UserName;
+            releaseName = string.Empty;
+        }
+
+        #endregion Constructors
 
         #region Properties
 

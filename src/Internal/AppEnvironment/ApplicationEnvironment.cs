@@ -3,6 +3,9 @@ using torneTec.Veos.Components.ApplicationCoreServices.Configuration;
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
 using System;
+using System.IO;
+using torneTec.Veos.Components.Foundation.Logging;
+using torneTec.Veos.Libraries.VeosCore.SessionManager;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment
 {
@@ -37,6 +40,33 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
 
         private IDirectoryAccess logDirectory;
         #endregion Fields
+
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ApplicationEnvironment" /> class: the root directory of the installation that
+        /// the restricted session manager of the <paramref name="parameters" /> describes, the temporary directory (one per process
+        /// if <paramref name="isMultiInstanceProcess" />), the user and global user directories of the product and the log directory.
+        /// </summary>
+        internal ApplicationEnvironment(ApplicationCoreServicesParameters parameters, IConfiguration configuration, IApplicationInformation applicationInformation, System.Lazy<IEnvironmentAccessor3> lazyEnvironmentAccessor, bool isMultiInstanceProcess)
+        {
+            IProduct product = configuration.CurrentProduct;
+            this.parameters = parameters;
+            this.configuration = configuration;
+            this.applicationInformation = applicationInformation;
+            this.lazyEnvironmentAccessor = lazyEnvironmentAccessor;
+            this.isMultiInstanceProcess = isMultiInstanceProcess;
+            applicationVendor = applicationInformation.GetVendorsShortName();
+            ProductVersion = new Version((int)product.MajorVersion, (int)product.MinorVersion, (int)product.MaintenanceVersion, (int)product.BuildVersion);
+            RestrictedVeosSessionManager sessionManager = (RestrictedVeosSessionManager)(parameters.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager());
+            applicationRootDirectory = new ApplicationRootDirectory(new DirectoryInfo(sessionManager.InstallationSet.RootDirectory));
+            temporaryDirectory = new TemporaryDirectory(ProcessInfo.Instance, this, lazyEnvironmentAccessor.Value, isMultiInstanceProcess);
+            string productFolder = Path.Combine(applicationVendor, product.DisplayName, product.ReleaseName);
+            UserDocumentsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), productFolder);
+            UserSettingsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), productFolder);
+            GlobalUserSettingsDirectory = new GlobalUserSettingsDirectory(Directory.CreateDirectory(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), applicationVendor, product.DisplayName)));
+            LogDirectory = new DirectoryAccess(Directory.CreateDirectory(Path.GetDirectoryName(CentralLog.FilePath)));
+        }
+        #endregion Constructors
 
         #region Properties
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
@@ -31,9 +30,20 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
 
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ApplicationRootDirectory" /> class with the folders of the installation root <paramref name="directory" />.
+        /// </summary>
         internal ApplicationRootDirectory(DirectoryInfo directory) : base(directory)
         {
-            throw new NotImplementedException(); // issue 5
+            simulatorExtensions = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "SimulatorExtensions")));
+            demoFiles = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Demos")));
+            simulator = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Simulator")));
+            x64 = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "x64")));
+            messages = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Messages")));
+            x86 = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "x86")));
+            build = new BuildDirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Build")));
+            config = new ConfigDirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Config")));
+            tools = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Tools")));
         }
 
         #endregion Constructors
@@ -55,9 +65,15 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
 
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GlobalUserSettingsDirectory" /> class with the folders of <paramref name="directory" />.
+        /// </summary>
         internal GlobalUserSettingsDirectory(DirectoryInfo directory) : base(directory)
         {
-            throw new NotImplementedException(); // issue 5
+            targetCode = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "TargetCode")));
+            demoFiles = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Demos")));
+            decryptedDemoFiles = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "DecryptedDemos")));
+            utilities = new DirectoryAccess(new DirectoryInfo(Path.Combine(directory.FullName, "Utilities")));
         }
 
         #endregion Constructors
@@ -68,6 +84,20 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
         #region Constructors
 
         internal ConfigDirectoryAccess(DirectoryInfo directory) : base(directory)
+        {
+        }
+
+        #endregion Constructors
+    }
+
+    /// <summary>
+    /// Implementation of the <see cref="IBuildDirectoryAccess" /> interface.
+    /// </summary>
+    internal class BuildDirectoryAccess : DirectoryAccess, IBuildDirectoryAccess
+    {
+        #region Constructors
+
+        internal BuildDirectoryAccess(DirectoryInfo directory) : base(directory)
         {
         }
 

@@ -1,3 +1,4 @@
+using System.IO;
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
 
@@ -52,5 +53,28 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
         /// <inheritdoc cref="IDirectoryAccess.IsReadOnly"/>
         public bool IsReadOnly { get; set; }
         #endregion Properties
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SystemDirectory" /> class for the folder <paramref name="directoryName" /> in the
+        /// system directory <paramref name="originalPath" />; the folder is created where the system directory is there (not empty).
+        /// </summary>
+        internal SystemDirectory(string originalPath, string directoryName)
+        {
+            this.originalPath = originalPath;
+            this.directoryName = directoryName;
+            FullPath = Path.Combine(originalPath, directoryName);
+            Name = Path.GetFileName(FullPath);
+            if (originalPath.Length != 0)
+            {
+                directoryAccess = new DirectoryAccess(Directory.CreateDirectory(FullPath));
+                IsRoot = directoryAccess.IsRoot;
+                Parent = directoryAccess.Parent;
+                Exists = directoryAccess.Exists;
+            }
+        }
+
+        #endregion Constructors
     }
 }

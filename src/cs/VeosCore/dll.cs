@@ -187,6 +187,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
             if (ProductReleaseInfo.TryGetLabel(parameters, out parameterLabel))
             {
                 this.label = parameterLabel;
+                this.HasLabel = true;
             }
 
             extensions = new List<IProductExtension>();
@@ -648,6 +649,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct UIntField2 : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => Init(position, stream);
         private FieldLocator table;
 
         public bool MutateValue(uint value)
@@ -783,6 +785,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct BoolField : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => Init(position, stream);
         private FieldLocator table;
 
         public static void StartBoolField(BitWriter builder)

@@ -3,6 +3,7 @@ namespace com.teldevel.cps.Runtime
 {
 	public struct OptionalBool : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
 		public static void Bootstrap()
 		{
@@ -130,6 +131,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public struct OptionalInt : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
 		public static void WriteInt(BitWriter writer, int value)
 		{
@@ -257,6 +259,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public struct RecordField : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
 		public static void Bootstrap()
 		{
@@ -549,6 +552,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public struct EmptyField : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
 		public EmptyField WithLocation(int position, CodeStream stream)
 		{
@@ -628,6 +632,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public struct KeyRecordField : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
 		public static void WriteKeyId(BitWriter writer, MessageResult<Block16Writer> keyId)
 		{
@@ -775,6 +780,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public struct KeyBlock : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private KeyBlockLocator locator;
 		public static MessageResult<KeyBlock> WriteKeyBytes(BitWriter writer, ByteBuffer buffer)
 		{

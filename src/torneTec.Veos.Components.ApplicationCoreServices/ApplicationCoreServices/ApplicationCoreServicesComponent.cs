@@ -48,6 +48,29 @@ namespace torneTec.Veos.Components
         private readonly ApplicationCoreServicesParameters parameters;
 
         /// <summary>
+        /// Initializes a new instance of the <see cref="ApplicationCoreServicesComponent"/> class.
+        /// </summary>
+        public ApplicationCoreServicesComponent()
+        {
+            this.parameters = new ApplicationCoreServicesParameters();
+            this.loggingService = new ComponentLoggingService(this.parameters, this);
+            this.environmentService = new ApplicationEnvironmentService();
+            this.versionService = new ApplicationVersionService();
+            this.applicationCore = new ApplicationCoreServicesImplementation();
+        }
+
+        /// <summary>
+        /// Gets the implementation of the <see cref="IApplicationCoreServices"/> interface.
+        /// </summary>
+        public IApplicationCoreServices ApplicationCoreServices
+        {
+            get
+            {
+                return this.applicationCore;
+            }
+        }
+
+        /// <summary>
         /// Gets the ApplicationCoreServices parameters.
         /// </summary>
         public ApplicationCoreServicesParameters Parameters
@@ -87,6 +110,7 @@ namespace torneTec.Veos.Components
         /// </summary>
         public override void Start()
         {
+            this.applicationCore.Load(this.parameters, this.environmentService);
         }
 
         /// <summary>

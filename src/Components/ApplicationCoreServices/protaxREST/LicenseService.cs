@@ -5,6 +5,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct LicenseTable : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
         private FieldLocator _locator;
 
         public void Initialize(int position, CodeStream stream)
@@ -346,6 +347,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct ItemTable : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
         private FieldLocator _locator;
 
         public bool SetValueByte(int index, byte value)
@@ -708,6 +710,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct ChildTable : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
         private FieldLocator _locator;
 
         public static void StartTable(BitWriter writer)

@@ -7,27 +7,65 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     internal abstract partial class GlobalResourceDetectorBase
     {
         /// <summary>
-        /// Finds the global resource folder named <paramref name="name" /> under the installation root.
+        /// Finds the global resource folder named <paramref name="name" /> under the installation root (null if there is none).
         /// </summary>
         public override IDirectoryAccess FindGlobalResourceByName(string name)
         {
-            throw new NotImplementedException(); // issue 5
+            foreach (DirectoryInfo directory in GetGlobalResourcesInstallationRoot().EnumerateDirectories())
+            {
+                if (DirectoryNameComparer.Equals(directory.Name, name))
+                {
+                    return new DirectoryAccess(directory);
+                }
+            }
+
+            return null;
         }
     }
 
     internal sealed partial class LinuxGlobalResourceDetector
     {
+        #region Fields
+        private readonly string installationRoot;
+        #endregion Fields
+
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LinuxGlobalResourceDetector" /> class for the installation root; names are case-sensitive.
+        /// </summary>
+        internal LinuxGlobalResourceDetector(string installationRoot)
+        {
+            this.installationRoot = installationRoot;
+            directoryNameComparer = StringComparer.Ordinal;
+        }
+        #endregion Constructors
+
         protected override DirectoryInfo GetGlobalResourcesInstallationRoot()
         {
-            throw new NotImplementedException(); // issue 5
+            return new DirectoryInfo(installationRoot);
         }
     }
 
     internal sealed partial class WindowsGlobalResourceDetector
     {
+        #region Fields
+        private readonly string installationRoot;
+        #endregion Fields
+
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WindowsGlobalResourceDetector" /> class for the installation root; names ignore case.
+        /// </summary>
+        internal WindowsGlobalResourceDetector(string installationRoot)
+        {
+            this.installationRoot = installationRoot;
+            directoryNameComparer = StringComparer.OrdinalIgnoreCase;
+        }
+        #endregion Constructors
+
         protected override DirectoryInfo GetGlobalResourcesInstallationRoot()
         {
-            throw new NotImplementedException(); // issue 5
+            return new DirectoryInfo(installationRoot);
         }
     }
 }

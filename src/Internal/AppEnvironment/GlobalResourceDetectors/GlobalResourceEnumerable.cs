@@ -1,3 +1,5 @@
+using torneTec.Veos.Libraries.VeosCore.SessionManager;
+
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment.GlobalResourceDetectors
 {
     /// <summary>
@@ -9,5 +11,32 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
 
         private ApplicationCoreServicesParameters parameters;
         #endregion Fields
+
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GlobalResourceEnumerable" /> class.
+        /// </summary>
+        internal GlobalResourceEnumerable(ApplicationCoreServicesParameters parameters)
+        {
+            this.parameters = parameters;
+        }
+        #endregion Constructors
+
+        #region Methods
+        /// <summary>
+        /// Creates the <see cref="GlobalResourceDetector" /> of this platform for the root of the installation that the restricted
+        /// session manager describes (null on a platform without one).
+        /// </summary>
+        internal GlobalResourceDetector CreateDetector()
+        {
+            string root = ((RestrictedVeosSessionManager)(parameters.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager())).InstallationSet.RootDirectory;
+            if (System.OperatingSystem.IsWindowsVersionAtLeast(10))
+            {
+                return new WindowsGlobalResourceDetector(root);
+            }
+
+            return System.OperatingSystem.IsLinux() ? new LinuxGlobalResourceDetector(root) : null;
+        }
+        #endregion Methods
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
     /// <summary>
     /// Implementation of the <see cref="IProductArchive" />.
     /// </summary>
-    internal sealed class ProductArchive : IProductArchive
+    internal sealed partial class ProductArchive : IProductArchive
     {
         #region Fields
         private readonly string filePath;

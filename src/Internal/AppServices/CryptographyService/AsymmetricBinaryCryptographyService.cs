@@ -6,7 +6,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
     /// <summary>
     /// Asymmetric cryptography service for encryption and decryption of data in binary stream format.
     /// </summary>
-    internal class AsymmetricBinaryCryptographyService : IBinaryCryptographyService
+    internal partial class AsymmetricBinaryCryptographyService : IBinaryCryptographyService
     {
         #region Properties
 

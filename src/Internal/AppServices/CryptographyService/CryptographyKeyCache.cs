@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.CryptographyService
 {
-    internal class CryptographyKeyCache
+    internal partial class CryptographyKeyCache
     {
         internal AsymmetricAlgorithm Algorithm { get; }
 

@@ -1,13 +1,37 @@
-using System;
+using System.Collections.Generic;
+using System.Linq;
+using torneTec.Veos.Components.ApplicationCoreServices.CryptographyService;
 using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.CryptographyService
 {
     internal sealed partial class CryptographyServiceAccessor
     {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CryptographyServiceAccessor"/> class with the keys <paramref name="name"/> of the
+        /// configuration folder: a service for each key version and one under the <paramref name="name"/> for the product version.
+        /// </summary>
         private CryptographyServiceAccessor(IApplicationEnvironment environment, string name)
         {
-            throw new NotImplementedException(); // issue 6
+            CryptographyKeyCache keyCache = new CryptographyKeyCache(environment.ApplicationRootDirectory.ConfigFolder.FullPath, name, environment.ProductVersion);
+            this.cryptographyServices = keyCache.AlgorithmsByVersion.ToDictionary(key => key.Key.ToString(), key => (IBinaryCryptographyService)new AsymmetricBinaryCryptographyService(key.Value, key.Key.ToString(), true));
+            if (keyCache.IsSupported)
+            {
+                this.cryptographyServices.Add(name, new AsymmetricBinaryCryptographyService(keyCache.Algorithm, keyCache.Version.ToString(), false));
+            }
         }
+
+        #endregion Constructors
+
+        #region Properties
+
+        /// <summary>
+        /// Gets the cryptography services: one for each key version and one for the key of the product version.
+        /// </summary>
+        public IEnumerable<IBinaryCryptographyService> CryptographyServices => this.cryptographyServices.Values;
+
+        #endregion Properties
     }
 }

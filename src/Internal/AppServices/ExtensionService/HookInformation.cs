@@ -2,7 +2,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
 {
     using torneTec.Veos.Components.ApplicationCoreServices.ExtensionService;
 
-    class HookInformation : IHookInformation
+    partial class HookInformation : IHookInformation
     {
         public ushort MaxDurationInSeconds => maxDurationInSeconds;
 

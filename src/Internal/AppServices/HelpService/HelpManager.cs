@@ -5,7 +5,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
     /// <summary>
     /// This class manages an associated help file.
     /// </summary>
-    internal sealed class HelpManager : IHelpManager
+    internal sealed partial class HelpManager : IHelpManager
     {
         #region Properties
 

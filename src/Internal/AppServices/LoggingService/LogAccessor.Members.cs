@@ -1,17 +1,29 @@
-using System;
+using torneTec.Veos.Components.Foundation.Logging;
+using torneTec.Veos.Libraries.VeosCore.Logging;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.LoggingService
 {
     internal sealed partial class LogAccessor
     {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LogAccessor"/> class with the central log.
+        /// </summary>
         private LogAccessor()
         {
-            throw new NotImplementedException(); // issue 6
+            this.logFile = new LogFile(CentralLog.FilePath);
         }
+
+        #endregion Constructors
+
+        #region Methods
 
         public void Dispose()
         {
-            throw new NotImplementedException(); // issue 6
+            this.disposed = true;
         }
+
+        #endregion Methods
     }
 }

@@ -92,7 +92,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
             }
             public static IProductAccessUpdateHandle Instance
             {
-                get;
+                get { lock (instanceLock) { return cachedInstance ??= new DefaultProductAccessUpdateHandle(); } }
             }
             private static readonly object instanceLock = new object();
 

@@ -5,6 +5,7 @@ namespace com.teldevel.cps.Runtime
 {
 	public struct SecureHandle : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => SetBuffer(position, stream);
 		private FieldLocator _locator;
 
 		public static SecureHandle FromSource(CodeStream stream)

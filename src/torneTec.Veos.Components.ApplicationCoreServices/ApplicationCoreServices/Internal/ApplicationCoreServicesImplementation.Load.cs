@@ -1,4 +1,8 @@
 using System;
+using torneTec.Common.Configuration;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment;
+using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices;
 using torneTec.Veos.Components.Foundation.Contracts.Services;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal
@@ -7,10 +11,27 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal
     {
         /// <summary>
         /// Loads the configuration, the application information, the environment and the application services once.
+        /// Loaded by the component's environment service, the process may hold several instances: its temporary directory is its own.
         /// </summary>
         internal void Load(ApplicationCoreServicesParameters parameters, IApplicationEnvironmentService environmentService)
         {
-            throw new NotImplementedException();
+            lock (mutex)
+            {
+                if (!this.CanLoad)
+                {
+                    return;
+                }
+
+                this.wasConfigurationLoadingRequested = true;
+                this.parameters = parameters;
+                this.serviceImplementationMode = environmentService != null;
+                this.envAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.EnvironmentAccessorFactory?.Invoke() ?? new EnvironmentAccessor());
+                this.configuration = Configuration2.Create(parameters);
+                this.isConfigurationFilePresent = this.configuration.CurrentProduct.IsInstalled;
+                this.applicationInformation = new ApplicationInformation(this.configuration);
+                this.applicationEnvironment = new ApplicationEnvironment(parameters, this.configuration, this.applicationInformation, this.envAccessor, this.serviceImplementationMode);
+                this.applicationServices = AppServicesHub.Create(parameters, this.applicationEnvironment, environmentService);
+            }
         }
     }
 }

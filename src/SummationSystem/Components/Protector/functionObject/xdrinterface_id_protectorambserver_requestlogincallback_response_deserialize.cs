@@ -40,6 +40,7 @@ namespace com.teldevel.cps.Runtime
 
 	public struct Envelope : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		public RecordField GetNode()
 		{
 			return LookupTable<RecordField>().Value;

@@ -5,6 +5,7 @@ namespace com.teldevel.cps.Runtime
 {
 	public struct StubTable : IEncodable
 	{
+		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		private FieldLocator locator;
 		public static void RegisterStubSchema()
 		{

@@ -141,6 +141,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct ConfigMessage : IEncodable
     {
+        void IEncodable.Bind(int position, CodeStream stream) => BindCursor(position, stream);
         private FieldLocator field;
 
         public ConfigMessage AttachCursor( int index, CodeStream bb )

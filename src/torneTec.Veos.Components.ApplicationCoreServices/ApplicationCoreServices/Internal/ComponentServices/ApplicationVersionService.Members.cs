@@ -1,4 +1,6 @@
-using System;
+using System.Diagnostics;
+using System.Reflection;
+using torneTec.Veos.Libraries.VeosCore.Infrastructure;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.ComponentServices
 {
@@ -9,7 +11,13 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.ComponentSer
         /// </summary>
         private void LoadApplicationVersion()
         {
-            throw new NotImplementedException(); // issue 4
+            this.executingAssembly = Assembly.GetExecutingAssembly();
+            FileVersionInfo versionInfo = AssemblyVersionInformation.Get(this.executingAssembly);
+            this.VersionMajorPart = (uint)versionInfo.FileMajorPart;
+            this.VersionMinorPart = (uint)versionInfo.FileMinorPart;
+            this.VersionMaintenancePart = (uint)versionInfo.FileBuildPart;
+            this.VersionBuildRevisionPart = (uint)versionInfo.FilePrivatePart;
+            this.SpecialBuildLabel = versionInfo.SpecialBuild;
         }
     }
 }

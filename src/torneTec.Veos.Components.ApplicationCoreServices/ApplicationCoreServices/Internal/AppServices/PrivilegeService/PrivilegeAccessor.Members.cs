@@ -1,12 +1,14 @@
-using System;
-
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService
 {
     internal sealed partial class PrivilegeAccessor
     {
         private PrivilegeAccessor(ApplicationCoreServicesParameters parameters)
         {
-            throw new NotImplementedException(); // issue 6
+            this.simulationPrivilege = new PrivilegeService2(parameters, "Simulation");
+            this.modelingPrivilege = new PrivilegeService2(parameters, "Modeling");
+            this.adaptivePrivilege = new PrivilegeService2(parameters, "Adaptive");
+            this.bypassingAccessPrivilege = new PrivilegeService2(parameters, "BypassingAccess");
+            this.fileDownloadPrivilege = new FileDownloadPrivilegeHandler(parameters, "FileDownload");
         }
     }
 }

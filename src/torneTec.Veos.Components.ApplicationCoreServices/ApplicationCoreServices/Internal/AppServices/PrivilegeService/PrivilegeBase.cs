@@ -4,7 +4,7 @@ using System.Timers;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService
 {
-    internal abstract class PrivilegeBase : IPrivilege
+    internal abstract partial class PrivilegeBase : IPrivilege
     {
         private const uint RefreshInterval = 2;
 

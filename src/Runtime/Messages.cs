@@ -1,0 +1,518 @@
+using System;
+using System.Runtime.InteropServices;
+using Google.FlatBuffers;
+
+namespace com.teldevel.cps.Runtime
+{
+	public enum MessageKind : byte
+	{
+		None,
+		Primitive,
+		String,
+		Class,
+		Object,
+		Enum,
+		Pointer,
+		Array,
+		ArrayType,
+		Field,
+		Named,
+		Interface,
+		Reference,
+		Struct,
+		Event,
+		Delegate,
+		Module,
+		GuardBuilder = Primitive,
+		IntBox2 = String,
+		BufferHolder = Class,
+		KeyRecord = Object,
+		LicenseRecord = Enum,
+		UIntBox = Pointer,
+		IntBox = Array,
+		CompositeBox = ArrayType,
+		EmptyContext = Field,
+		UIntValue2 = Named,
+		ChildRecord = Interface,
+		UIntHolder = Reference,
+		UIntHolder2 = Struct,
+		UInt64Holder = Event,
+		StubTableBuilder = Delegate,
+		CounterBuilder = Module
+	}
+
+	public enum FieldKind
+	{
+		None
+	}
+
+	public struct RootTable : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public static RootTable FromBuffer(CodeStream stream)
+		{
+			RootTable table = default(RootTable);
+			table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
+			return table;
+		}
+
+		public MessageKind ValueType()
+		{
+			int offset = locator.GetFieldOffset(4);
+			if (offset == 0)
+			{
+				return MessageKind.None;
+			}
+			return (MessageKind) locator.GetStream().GetByte(offset + locator.GetPosition());
+		}
+
+		public System.Nullable<TTable> LookupTable<TTable>() where TTable : struct, IEncodable
+		{
+			int offset = locator.GetFieldOffset(6);
+			if (offset == 0)
+			{
+				return default(System.Nullable<TTable>);
+			}
+			return new System.Nullable<TTable>(locator.QvYnqWfI9Isdf<TTable>(offset + locator.GetPosition()));
+		}
+
+		public static Offset<RootTable> Unpack(BitWriter writer, TableBuilder builder)
+		{
+			int valueOffset = TaggedValue.WriteValue(writer, builder.UnionTable());
+			writer.StartTable(2);
+			writer.AddOffset(1, valueOffset, 0);
+			writer.AddByte(0, (byte) builder.UnionTable().Kind(), 0);
+			return new Offset<RootTable>(writer.EndTable());
+		}
+	}
+
+	public class TableBuilder
+	{
+		private TaggedValue unionTable;
+		public TaggedValue UnionTable()
+		{
+			return unionTable;
+		}
+
+		public void SetUnionTable(TaggedValue value)
+		{
+			unionTable = value;
+		}
+	}
+
+	public class UnionValue
+	{
+		private EnvelopeValueType kind;
+		private object value;
+		public EnvelopeValueType Kind()
+		{
+			return kind;
+		}
+
+		public void SetKind(EnvelopeValueType newKind)
+		{
+			kind = newKind;
+		}
+
+		public void SetValue(object newValue)
+		{
+			value = newValue;
+		}
+
+		public T As<T>() where T : class
+		{
+			return value as T;
+		}
+
+		public static int Verify(BitWriter writer, UnionValue value)
+		{
+			switch (value.Kind())
+			{
+				case EnvelopeValueType.EmptyField:
+					return EmptyField.WriteEmptyMessage(writer, value.As<EmptyMessage>()).Value;
+				case EnvelopeValueType.BlobField:
+					return BlobField.WriteDescriptor(writer, value.As<ByteBuffer2>()).Value;
+				case EnvelopeValueType.ConfigMessage:
+					return ConfigMessage.WrapConfig(writer, value.As<ConfigDto>()).Value;
+				case EnvelopeValueType.ItemTable:
+					return ItemTable.FromRecord(writer, value.As<ItemRecord>()).Value;
+				case EnvelopeValueType.BoolElement:
+					return BoolElement.WriteBox(writer, value.As<BoolCell>()).Value;
+				case EnvelopeValueType.RecordField:
+					return RecordField.WriteRecord(writer, value.As<RecordData>()).Value;
+				case EnvelopeValueType.OptionalBool:
+					return OptionalBool.WriteBoolHolder(writer, value.As<BoolHolder>()).Value;
+				case EnvelopeValueType.IntWriter:
+					return IntWriter.WriteFromHolder(writer, value.As<IntHolder>()).Value;
+				case EnvelopeValueType.BoolField:
+					return BoolField.Pack(writer, value.As<BoolValue>()).Value;
+				case EnvelopeValueType.BoolWriter:
+					return BoolWriter.WriteFromBox(writer, value.As<BoolBox2>()).Value;
+				case EnvelopeValueType.BoolField2:
+					return BoolField2.WriteBox(writer, value.As<BoolBox>()).Value;
+				case EnvelopeValueType.Cell:
+					return UIntWriter.WriteFromCell(writer, value.As<UIntCell>()).Value;
+				case EnvelopeValueType.SecureHandle:
+					return SecureHandle.WriteFlagOutcome(writer, value.As<FlagHolder>()).Value;
+				case EnvelopeValueType.BoolTable:
+					return BoolTable.PackBool(writer, value.As<BoolBuilder>()).Value;
+				case EnvelopeValueType.EmptyTable:
+					return EmptyTable.PackEmpty(writer, value.As<EmptyTableBuilder>()).Value;
+				default:
+					return 0;
+			}
+		}
+	}
+
+	public static class UnionVerifier
+	{
+		public static bool VerifyUnionMember(BitReader reader, byte type, uint position)
+		{
+			switch ((EnvelopeValueType) type)
+			{
+				case EnvelopeValueType.EmptyField:
+					return EmptyFieldChecks.IsValidEmpty(reader, position);
+				case EnvelopeValueType.BlobField:
+					return FixedFieldValidator.IsValidFlag(reader, position);
+				case EnvelopeValueType.ConfigMessage:
+					return ConfigValidator.IsValidConfig(reader, position);
+				case EnvelopeValueType.ItemTable:
+					return ItemTableVerifier.IsValidItem(reader, position);
+				case EnvelopeValueType.BoolElement:
+				case EnvelopeValueType.BoolField2:
+				case EnvelopeValueType.BoolField:
+					return WritableRegionCheck.Verify(reader, position);
+				case EnvelopeValueType.RecordField:
+					return RecordFieldChecks.IsValidRecord(reader, position);
+				case EnvelopeValueType.OptionalBool:
+					return BoolFieldChecks2.IsValidBool(reader, position);
+				case EnvelopeValueType.IntWriter:
+					return Uint32CheckAlt.IsValid(reader, position);
+				case EnvelopeValueType.BoolWriter:
+					return Uint32BitCheck.IsValidBit(reader, position);
+				case EnvelopeValueType.Cell:
+					return Uint32CheckB.IsValid(reader, position);
+				case EnvelopeValueType.SecureHandle:
+					return HeaderValidator.IsValidHeader(reader, position);
+				case EnvelopeValueType.BoolTable:
+					return FieldWidthVerifier.VerifyFieldWidth(reader, position);
+				case EnvelopeValueType.EmptyTable:
+					return RootTableVerifier.VerifyRootTable(reader, position);
+				default:
+					return true;
+			}
+		}
+	}
+
+	public struct IntField : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public int GetValue()
+		{
+			int offset = locator.GetFieldOffset(4);
+			return offset == 0 ? 0 : locator.GetStream().GetInt(offset + locator.GetPosition());
+		}
+
+		public static MessageResult<IntField> FromBox(BitWriter writer, IntBox2 box)
+		{
+			if (box == null)
+			{
+				return default(MessageResult<IntField>);
+			}
+			writer.StartTable(1);
+			writer.AddInt(0, box.ReadValue(), 0);
+			return new MessageResult<IntField>(writer.EndTable());
+		}
+	}
+
+	public class IntBox2
+	{
+		private int value;
+		public int ReadValue()
+		{
+			return value;
+		}
+
+		public void WriteValue(int newValue)
+		{
+			value = newValue;
+		}
+	}
+
+	public static class ValueFieldChecks
+	{
+		public static bool IsValidValue(BitReader reader, uint table)
+		{
+			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyTableEnd(table);
+		}
+	}
+
+	public struct UIntField : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public uint GetValue()
+		{
+			int offset = locator.GetFieldOffset(4);
+			return offset == 0 ? 0u : locator.GetStream().GetUint(offset + locator.GetPosition());
+		}
+
+		public static MessageResult<UIntField> FromBox(BitWriter writer, UIntBox box)
+		{
+			if (box == null)
+			{
+				return default(MessageResult<UIntField>);
+			}
+			writer.StartTable(1);
+			writer.AddUInt(0, box.ReadValue(), 0u);
+			return new MessageResult<UIntField>(writer.EndTable());
+		}
+	}
+
+	public class UIntBox
+	{
+		private uint value;
+		public uint ReadValue()
+		{
+			return value;
+		}
+
+		public void WriteValue(uint newValue)
+		{
+			value = newValue;
+		}
+	}
+
+	public static class UIntFieldChecks
+	{
+		public static bool IsValidUInt(BitReader reader, uint table)
+		{
+			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyTableEnd(table);
+		}
+	}
+
+	public struct CompositeField : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public uint GetUInt()
+		{
+			int offset = locator.GetFieldOffset(4);
+			return offset == 0 ? 0u : locator.GetStream().GetUint(offset + locator.GetPosition());
+		}
+
+		public ushort GetUShort()
+		{
+			int offset = locator.GetFieldOffset(6);
+			return offset == 0 ? (ushort) 0 : locator.GetStream().GetUshort(offset + locator.GetPosition());
+		}
+
+		public static MessageResult<CompositeField> FromBox(BitWriter writer, CompositeBox box)
+		{
+			if (box == null)
+			{
+				return default(MessageResult<CompositeField>);
+			}
+			writer.StartTable(2);
+			writer.AddUInt(0, box.ReadUInt(), 0u);
+			writer.AddUshort(1, box.ReadUShort(), 0);
+			return new MessageResult<CompositeField>(writer.EndTable());
+		}
+	}
+
+	public class CompositeBox
+	{
+		private uint value;
+		private ushort extra;
+		public uint ReadUInt()
+		{
+			return value;
+		}
+
+		public void WriteUInt(uint newValue)
+		{
+			value = newValue;
+		}
+
+		public ushort ReadUShort()
+		{
+			return extra;
+		}
+
+		public void WriteUShort(ushort newExtra)
+		{
+			extra = newExtra;
+		}
+	}
+
+	public static class CompositeFieldChecks
+	{
+		public static bool IsValidComposite(BitReader reader, uint table)
+		{
+			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyField(table, 6, 2u, 2u, false) && reader.VerifyTableEnd(table);
+		}
+	}
+
+	public struct BlobField : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public ByteBuffer2 CreateDescriptor()
+		{
+			ByteBuffer2 descriptor = new ByteBuffer2();
+			descriptor.SetBytes(new System.Collections.Generic.List<byte>(locator.GetVectorArray<byte>(4) ?? new byte[0]));
+			return descriptor;
+		}
+
+		public static MessageResult<BlobField> WriteDescriptor(BitWriter writer, ByteBuffer2 descriptor)
+		{
+			if (descriptor == null)
+			{
+				return default(MessageResult<BlobField>);
+			}
+			BlobValue bytes = descriptor.GetBytes() == null ? default(BlobValue) : BinaryValue.EncodeBytes(writer, descriptor.GetBytes().ToArray());
+			writer.StartTable(1);
+			writer.AddOffset(0, bytes.Value, 0);
+			return new MessageResult<BlobField>(writer.EndTable());
+		}
+	}
+
+	public struct BoolElement : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public BoolCell CreateBox()
+		{
+			int offset = locator.GetFieldOffset(4);
+			BoolCell cell = new BoolCell();
+			cell.WriteValue(offset != 0 && locator.GetStream().GetByte(offset + locator.GetPosition()) != 0);
+			return cell;
+		}
+
+		public static MessageResult<BoolElement> WriteBox(BitWriter writer, BoolCell cell)
+		{
+			if (cell == null)
+			{
+				return default(MessageResult<BoolElement>);
+			}
+			writer.StartTable(1);
+			writer.AddBool(0, cell.ReadValue(), false);
+			return new MessageResult<BoolElement>(writer.EndTable());
+		}
+	}
+
+	public class BoolCell
+	{
+		private bool value;
+		public bool ReadValue()
+		{
+			return value;
+		}
+
+		public void WriteValue(bool newValue)
+		{
+			value = newValue;
+		}
+	}
+
+	public struct BoolField2 : IEncodable
+	{
+		private FieldLocator locator;
+		public void Bind(int position, CodeStream stream)
+		{
+			locator = new FieldLocator(position, stream);
+		}
+
+		public BoolBox CreateBox()
+		{
+			int offset = locator.GetFieldOffset(4);
+			BoolBox box = new BoolBox();
+			box.WriteFlag(offset != 0 && locator.GetStream().GetByte(offset + locator.GetPosition()) != 0);
+			return box;
+		}
+
+		public static MessageResult<BoolField2> WriteBox(BitWriter writer, BoolBox box)
+		{
+			if (box == null)
+			{
+				return default(MessageResult<BoolField2>);
+			}
+			writer.StartTable(1);
+			writer.AddBool(0, box.ReadFlag(), false);
+			return new MessageResult<BoolField2>(writer.EndTable());
+		}
+	}
+
+	public class BoolBox
+	{
+		private bool flag;
+		public bool ReadFlag()
+		{
+			return flag;
+		}
+
+		public void WriteFlag(bool newFlag)
+		{
+			flag = newFlag;
+		}
+	}
+
+	public class MarshalBuffer<T>
+	{
+		private readonly byte[] bytes;
+		public MarshalBuffer() : this(new byte[Marshal.SizeOf<T>()])
+		{
+		}
+
+		public MarshalBuffer(byte[] data)
+		{
+			bytes = data;
+		}
+
+		public MarshalBuffer(T value) : this()
+		{
+			MemoryPinner.PinAndRun(bytes, pointer => Marshal.StructureToPtr(value, pointer, false));
+		}
+
+		public byte[] ToBytes()
+		{
+			return bytes;
+		}
+
+		public int Size()
+		{
+			return bytes.Length;
+		}
+
+		public T GetValue()
+		{
+			return MemoryPinner.PinAndInvoke(bytes, pointer => Marshal.PtrToStructure<T>(pointer));
+		}
+	}
+}
