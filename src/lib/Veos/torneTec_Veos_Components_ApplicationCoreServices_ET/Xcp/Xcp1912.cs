@@ -141,7 +141,7 @@ namespace com.teldevel.cps.Runtime
 
     public struct ConfigMessage : IEncodable
     {
-        void IEncodable.Bind(int position, CodeStream stream) => BindCursor(position, stream);
+        void IEncodable.Bind( int index, CodeStream bb ) => BindCursor( index, bb );
         private FieldLocator field;
 
         public ConfigMessage AttachCursor( int index, CodeStream bb )
