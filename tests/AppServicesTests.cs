@@ -11,6 +11,7 @@ using torneTec.Veos.Libraries.VeosCore.Logging;
 namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
 
 /// <summary>The application services of the started component: privileges, help, log, archives, cryptography, hooks.</summary>
+[Collection(nameof(CoreServicesTests))]
 public class AppServicesTests
 {
     /// <summary>Does the host's part: creates and starts the component.</summary>
