@@ -7,6 +7,7 @@ internal static class ProtectionPart
     {
         try
         {
+            Console.WriteLine("Protection runtime cpsrt loaded: " + (com.teldevel.cps.Runtime.RuntimeSession.GetInstance() != null));
             RuntimeBootstrap.Initialize();
             Console.WriteLine("Protection runtime started");
         }

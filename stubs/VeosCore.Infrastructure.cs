@@ -1,6 +1,5 @@
 // Stands in for torneTec.Veos.Libraries.VeosCore.Infrastructure and .Windows (the maker's base library):
-// the version resource of an assembly file and the process's main window.
-using System;
+// the version resource of an assembly file; the Windows namespace that the privileges import.
 using System.Diagnostics;
 using System.Reflection;
 
@@ -19,10 +18,8 @@ namespace torneTec.Veos.Libraries.VeosCore.Infrastructure
 
 namespace torneTec.Veos.Libraries.VeosCore.Windows
 {
-    /// <summary>The main window of this process.</summary>
+    /// <summary>The windows of this process (the component uses none of their members).</summary>
     public static class ApplicationWindow
     {
-        /// <summary>Gets the handle of this process's main window (zero if it has none).</summary>
-        public static IntPtr MainWindowHandle => Process.GetCurrentProcess().MainWindowHandle;
     }
 }
