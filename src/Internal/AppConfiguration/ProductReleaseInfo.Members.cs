@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using torneTec.Veos.Components.ApplicationCoreServices.Configuration;
-using torneTec.Common.Configuration;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration
 {
@@ -52,7 +51,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
         /// </summary>
         internal static bool TryGetLabel(ApplicationCoreServicesParameters parameters, out string label)
         {
-            label = (parameters.EnvironmentAccessorFactory?.Invoke() ?? new EnvironmentAccessor()).GetEnvironmentVariable(VersionLabelVariable);
+            label = parameters.CreateEnvironmentAccessor().GetEnvironmentVariable(VersionLabelVariable);
             return !string.IsNullOrEmpty(label);
         }
 

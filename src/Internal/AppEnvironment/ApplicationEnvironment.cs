@@ -57,7 +57,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
             this.isMultiInstanceProcess = isMultiInstanceProcess;
             applicationVendor = applicationInformation.GetVendorsShortName();
             ProductVersion = new Version((int)product.MajorVersion, (int)product.MinorVersion, (int)product.MaintenanceVersion, (int)product.BuildVersion);
-            RestrictedVeosSessionManager sessionManager = (RestrictedVeosSessionManager)(parameters.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager());
+            RestrictedVeosSessionManager sessionManager = parameters.CreateRestrictedVeosSessionManager();
             applicationRootDirectory = new ApplicationRootDirectory(new DirectoryInfo(sessionManager.InstallationSet.RootDirectory));
             temporaryDirectory = new TemporaryDirectory(ProcessInfo.Instance, this, lazyEnvironmentAccessor.Value, isMultiInstanceProcess);
             string productFolder = Path.Combine(applicationVendor, product.DisplayName, product.ReleaseName);

@@ -4,6 +4,7 @@ using torneTec.Common.RHFoundation.Interfaces;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.PrivilegeService;
 using torneTec.Veos.Components.ApplicationCoreServices.Interfaces;
+using torneTec.Veos.Libraries.VeosCore.SessionManager;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices
 {
@@ -62,6 +63,22 @@ namespace torneTec.Veos.Components.ApplicationCoreServices
         /// </summary>
         public ApplicationCoreServicesParameters()
         {
+        }
+
+        /// <summary>
+        /// Creates the restricted veos session manager by its factory, else the session manager library's own.
+        /// </summary>
+        internal RestrictedVeosSessionManager CreateRestrictedVeosSessionManager()
+        {
+            return (RestrictedVeosSessionManager)(this.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager());
+        }
+
+        /// <summary>
+        /// Creates the environment accessor by its factory, else the configuration library's own.
+        /// </summary>
+        internal IEnvironmentAccessor3 CreateEnvironmentAccessor()
+        {
+            return this.EnvironmentAccessorFactory?.Invoke() ?? new EnvironmentAccessor();
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using torneTec.Veos.Libraries.VeosCore.SessionManager;
-
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment.GlobalResourceDetectors
 {
     /// <summary>
@@ -29,7 +27,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
         /// </summary>
         internal GlobalResourceDetector CreateDetector()
         {
-            string root = ((RestrictedVeosSessionManager)(parameters.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager())).InstallationSet.RootDirectory;
+            string root = parameters.CreateRestrictedVeosSessionManager().InstallationSet.RootDirectory;
             if (System.OperatingSystem.IsWindowsVersionAtLeast(10))
             {
                 return new WindowsGlobalResourceDetector(root);

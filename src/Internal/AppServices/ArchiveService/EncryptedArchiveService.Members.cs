@@ -24,7 +24,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
             {
                 if (!this.isInitialized)
                 {
-                    RestrictedVeosSessionManager sessionManager = (RestrictedVeosSessionManager)(this.parameters.RestrictedVeosSessionManagerFactory?.Invoke() ?? new RestrictedVeosSessionManager());
+                    RestrictedVeosSessionManager sessionManager = this.parameters.CreateRestrictedVeosSessionManager();
                     this.encryptedArchives = sessionManager.InstallationSet.EncryptedArchives;
                     this.isInitialized = true;
                 }

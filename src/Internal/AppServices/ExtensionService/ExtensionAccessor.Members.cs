@@ -21,7 +21,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
 
         private ExtensionAccessor(ApplicationCoreServicesParameters parameters)
         {
-            this.lazyEnvironmentAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.EnvironmentAccessorFactory?.Invoke() ?? new EnvironmentAccessor());
+            this.lazyEnvironmentAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.CreateEnvironmentAccessor());
             this.hooks = new Dictionary<HookFunction, IEnumerable<IHookInformation>>();
             foreach (HookFunction function in Enum.GetValues<HookFunction>())
             {

@@ -25,7 +25,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal
                 this.wasConfigurationLoadingRequested = true;
                 this.parameters = parameters;
                 this.serviceImplementationMode = environmentService != null;
-                this.envAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.EnvironmentAccessorFactory?.Invoke() ?? new EnvironmentAccessor());
+                this.envAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.CreateEnvironmentAccessor());
                 this.configuration = Configuration2.Create(parameters);
                 this.isConfigurationFilePresent = this.configuration.CurrentProduct.IsInstalled;
                 this.applicationInformation = new ApplicationInformation(this.configuration);
