@@ -2,7 +2,6 @@ using System.Reflection;
 using torneTec.Veos.Components.ApplicationCoreServices.Interfaces;
 using torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironment.GlobalResourceDetectors;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
-using Xunit;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
 
@@ -14,8 +13,21 @@ public class InstallationSettingCollection
 
 /// <summary>The core services through the component: configuration and installed product, application information, environment, global resources.</summary>
 [Collection(nameof(CoreServicesTests))]
-public class CoreServicesTests
+public class CoreServicesTests : IDisposable
 {
+    private readonly List<string> folders = new();
+
+    /// <summary>Deletes the folders that the test created.</summary>
+    public void Dispose() => folders.ForEach(folder => Directory.Delete(folder, true));
+
+    /// <summary>Creates a new empty folder, deleted after the test.</summary>
+    private string Folder()
+    {
+        string folder = Directory.CreateTempSubdirectory().FullName;
+        folders.Add(folder);
+        return folder;
+    }
+
     /// <summary>Runs <paramref name="action" /> on the installation in <paramref name="root" /> (null: the running application's folder).</summary>
     private static T OnInstallation<T>(string root, Func<T> action, string label = null)
     {
@@ -41,9 +53,9 @@ public class CoreServicesTests
     }
 
     /// <summary>Builds an installation folder whose description lists <paramref name="extensions" />.</summary>
-    private static string Installation(string extensions = "")
+    private string Installation(string extensions = "")
     {
-        string root = Directory.CreateTempSubdirectory().FullName;
+        string root = Folder();
         File.WriteAllText(Path.Combine(root, "installation.json"), "{\"Id\":\"0b7e3f52-8d0c-4c59-9a4e-1f6f0d2c7a11\",\"ReleaseName\":\"2031-B\",\"Product\":"
             + "{\"UniqueName\":\"tt.Sim\",\"DisplayName\":\"Sim\",\"Version\":\"7.3.2.15\",\"Extensions\":[" + extensions + "]}}");
         return root;
@@ -71,12 +83,15 @@ public class CoreServicesTests
     [Fact]
     public void V4_WithoutDescriptionNoProductIsInstalled()
     {
-        var core = OnInstallation(Directory.CreateTempSubdirectory().FullName, Start);
+        var core = OnInstallation(Folder(), Start);
         var product = core.ApplicationConfiguration.CurrentProduct;
         Assert.False(core.IsConfigurationAvailable || product.IsInstalled || product.HasLabel);
         Assert.Equal(Guid.Empty, core.ApplicationConfiguration.InstallationSetInstanceGuid);
         Assert.Equal(typeof(ApplicationCoreServicesComponent).Assembly.GetName().Name, product.UniqueName);
         Assert.Null(product.GetHighestProductExtension());
+        var effective = product.EffectiveProductVersion;
+        Assert.Equal(typeof(ApplicationCoreServicesComponent).Assembly.GetName().Version, new Version((int)effective.MajorVersionPart, (int)effective.MinorVersionPart, (int)effective.MaintenanceVersionPart, (int)effective.BuildVersionPart));
+        Assert.Equal((0u, 0u), (effective.PatchLevel, effective.HotfixLevel));
     }
 
     [Fact]
@@ -97,24 +112,39 @@ public class CoreServicesTests
     [Fact]
     public void V6_EnvironmentDirectoriesAreRealPaths()
     {
-        string root = Installation();
+        string root = Installation(), home = Folder();
         Directory.CreateDirectory(Path.Combine(root, "Config"));
-        var environment = OnInstallation(root, Start).ApplicationEnvironment;
+        string[] names = { "HOME", "XDG_CONFIG_HOME", "XDG_DATA_HOME" };
+        string[] saved = names.Select(System.Environment.GetEnvironmentVariable).ToArray();
+        System.Environment.SetEnvironmentVariable("HOME", home);
+        System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+        System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+        Environment.IApplicationEnvironment environment;
+        try
+        {
+            environment = OnInstallation(root, Start).ApplicationEnvironment;
+        }
+        finally
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                System.Environment.SetEnvironmentVariable(names[i], saved[i]);
+            }
+        }
+
         var rootDirectory = environment.ApplicationRootDirectory;
         Assert.Equal(root, rootDirectory.FullPath);
         Assert.True(rootDirectory.ConfigFolder.Exists);
         Assert.False(rootDirectory.ToolsFolder.Exists);
         Assert.Equal(Path.Combine(root, "Tools"), rootDirectory.ToolsFolder.FullPath);
         Assert.EndsWith("_" + System.Environment.ProcessId, environment.TemporaryDirectory.FullPath);
-        string settings = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-        Assert.Equal(Path.Combine(settings, "torneTec", "Sim", "2031-B"), environment.UserSettingsDirectory.FullPath);
-        foreach (IDirectoryAccess directory in new IDirectoryAccess[] { environment.TemporaryDirectory, environment.UserSettingsDirectory, environment.GlobalUserSettingsDirectory, environment.LogDirectory })
+        Assert.Equal(Path.Combine(home, "Documents", "torneTec", "Sim", "2031-B"), environment.UserDocumentsDirectory.FullPath);
+        Assert.Equal(Path.Combine(home, ".config", "torneTec", "Sim", "2031-B"), environment.UserSettingsDirectory.FullPath);
+        Assert.Equal(Path.Combine(home, ".local", "share", "torneTec", "Sim"), environment.GlobalUserSettingsDirectory.FullPath);
+        foreach (IDirectoryAccess directory in new IDirectoryAccess[] { environment.TemporaryDirectory, environment.UserDocumentsDirectory, environment.UserSettingsDirectory, environment.GlobalUserSettingsDirectory, environment.LogDirectory })
         {
             Assert.True(Directory.Exists(directory.FullPath), directory.FullPath);
         }
-
-        bool hasDocuments = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments).Length != 0;
-        Assert.Equal(hasDocuments, ((IFileSystemAccess)environment.UserDocumentsDirectory).IsAccessible && Directory.Exists(environment.UserDocumentsDirectory.FullPath));
     }
 
     [Theory]

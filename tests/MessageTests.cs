@@ -7,7 +7,9 @@ public class MessageTests
 {
     private static T With<T>(T value, Action<T> set) { set(value); return value; }
     private static List<byte> Bytes(params byte[] bytes) => new(bytes);
-    private static Func<RootTable, object> Req<T>(Func<T, object> read) where T : struct, IEncodable => root => read(root.LookupTable<T>().Value);
+    private static int At(FieldLocator table, int field) => table.GetPosition() + table.GetFieldOffset(field);
+    private static FieldLocator Union(FieldLocator root) => new FieldLocator(root.Indirect(At(root, 6)), root.GetStream());
+    private static Func<FieldLocator, object> Req<T>(Func<T, object> read) where T : struct, IEncodable => root => read(root.QvYnqWfI9Isdf<T>(At(root, 6)));
     private static Func<UnionValue, object> Rep<T>(Func<T, object> read) where T : class => value => read(value.As<T>());
 
     private static byte[] Request(TaggedValue message)
@@ -30,33 +32,33 @@ public class MessageTests
         return writer.SizedByteArray();
     }
 
-    public static TheoryData<TaggedValue, Func<RootTable, object>, object> Requests => new()
+    public static TheoryData<TaggedValue, Func<FieldLocator, object>, object> Requests => new()
     {
-        { TaggedValue.FromPrimitiveNode(new GuardBuilder()), root => root.LookupTable<GuardTable>().HasValue, true },
-        { TaggedValue.FromStringNode(With(new IntBox2(), b => b.WriteValue(-5))), Req<IntField>(t => t.GetValue()), -5 },
+        { TaggedValue.FromPrimitiveNode(new GuardBuilder()), root => root.GetFieldOffset(6) != 0, true },
+        { TaggedValue.FromStringNode(With(new IntBox2(), b => b.WriteValue(-5))), root => root.GetStream().GetInt(At(Union(root), 4)), -5 },
         { TaggedValue.FromClassNode(With(new BufferHolder(), h => h.SetPayload(With(new ByteBuffer2(), b => b.SetBytes(Bytes(1, 2, 3)))))), Req<ContainerMessage>(t => t.Payload().Value.ToBytes()), new byte[] { 1, 2, 3 } },
         { TaggedValue.FromObjectNode(With(new KeyRecord(), r => { r.GetKeyId().Bytes()[15] = 7; r.GetKeyBlock().GetBytes()[63] = 9; })), Req<KeyRecordField>(t => (t.GetKeyId().Value.ReadByte(15), t.GetKeyBlock().Value.GetByte(63))), ((byte)7, (byte)9) },
         { TaggedValue.FromEnumNode(With(new LicenseRecord(), r => { r.SetId(3); r.SetSize(4); r.SetData(Bytes(5, 6)); r.SetFlags(8); })), Req<LicenseTable>(t => (t.Id, t.Size, t.GetDataBytes()[1], t.Flags)), (3u, 4u, (byte)6, 8u) },
-        { TaggedValue.FromPointerNode(With(new UIntBox(), b => b.WriteValue(11u))), Req<UIntField>(t => t.GetValue()), 11u },
+        { TaggedValue.FromPointerNode(With(new UIntBox(), b => b.WriteValue(11u))), root => root.GetStream().GetUint(At(Union(root), 4)), 11u },
         { TaggedValue.FromArrayNode(With(new IntBox(), b => b.SetValue(12))), Req<OptionalInt>(t => t.GetValue()), 12 },
-        { TaggedValue.FromArrayTypeNode(With(new CompositeBox(), b => { b.WriteUInt(13u); b.WriteUShort(14); })), Req<CompositeField>(t => (t.GetUInt(), t.GetUShort())), (13u, (ushort)14) },
-        { TaggedValue.FromFieldNode(new EmptyContext()), root => root.LookupTable<VoidWriter>().HasValue, true },
+        { TaggedValue.FromArrayTypeNode(With(new CompositeBox(), b => { b.WriteUInt(13u); b.WriteUShort(14); })), root => (root.GetStream().GetUint(At(Union(root), 4)), root.GetStream().GetUshort(At(Union(root), 6))), (13u, (ushort)14) },
+        { TaggedValue.FromFieldNode(new EmptyContext()), root => root.GetFieldOffset(6) != 0, true },
         { TaggedValue.FromNamedNode(With(new UIntValue2(), b => b.SetValue(15u))), Req<UIntField2>(t => t.GetValue()), 15u },
         { TaggedValue.FromInterfaceNode(With(new ChildRecord(), r => r.SetId(16u))), Req<ChildTable>(t => t.Id), 16u },
         { TaggedValue.FromReferenceNode(With(new UIntHolder(), h => h.SetValue(17u))), Req<UIntValue>(t => t.Value()), 17u },
         { TaggedValue.FromStructNode(With(new UIntHolder2(), h => h.SetValue(18u))), Req<UIntSetter>(t => t.Value()), 18u },
         { TaggedValue.FromEventNode(With(new UInt64Holder(), h => h.SetValue(ulong.MaxValue))), Req<UInt64Writer>(t => t.Value()), ulong.MaxValue },
-        { TaggedValue.FromDelegateNode(new StubTableBuilder()), root => root.LookupTable<StubTable>().HasValue, true },
+        { TaggedValue.FromDelegateNode(new StubTableBuilder()), root => root.GetFieldOffset(6) != 0, true },
         { TaggedValue.FromModuleNode(With(new CounterBuilder(), b => b.SetCount(-25))), Req<CounterTable>(t => t.Count()), -25 },
     };
 
     [Theory, MemberData(nameof(Requests))]
-    public void M1_RequestKindAndValueComeBack(TaggedValue message, Func<RootTable, object> read, object expected)
+    public void M1_RequestKindAndValueComeBack(TaggedValue message, Func<FieldLocator, object> read, object expected)
     {
         CodeStream stream = new CodeStream(Request(message));
-        RootTable root = RootTable.FromBuffer(stream);
-        Assert.Equal(message.Kind(), root.ValueType());
-        Assert.True(new BitReader(stream).zx((uint)stream.GetInt(0), 4, 6, TagValidator.Verify, true));
+        FieldLocator root = new FieldLocator(stream.GetInt(0), stream);
+        Assert.Equal((byte)message.Kind(), stream.GetByte(At(root, 4)));
+        Assert.True(new BitReader(stream).zx((uint)root.GetPosition(), 4, 6, TagValidator.Verify, true));
         Assert.Equal(expected, read(root));
     }
 
@@ -96,7 +98,11 @@ public class MessageTests
     {
         byte[] bytes = Reply(EnvelopeValueType.ItemTable, With(new ItemRecord(), v => { v.SetId(1); v.SetKey(Bytes(0xA1, 0xA2, 0xA3)); v.SetValue(Bytes(4)); }));
         Assert.True(Verify(bytes));
-        Assert.False(Verify(bytes[..^4]));
+        int end = bytes.AsSpan().IndexOf(new byte[] { 0xA1, 0xA2, 0xA3 }) + 3; // the padding after it is no part of the reply
+        for (int length = 0; length < end; length++)
+        {
+            Assert.False(Verify(bytes[..length]), $"cut at {length}");
+        }
         bytes[bytes.AsSpan().IndexOf(new byte[] { 3, 0, 0, 0, 0xA1 })] = 200;
         Assert.False(Verify(bytes));
     }

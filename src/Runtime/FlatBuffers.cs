@@ -141,8 +141,8 @@ namespace com.teldevel.cps.Runtime
 		public bool zg(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
 		public bool VerifyField(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
 		public bool VerifyTableField(uint tablePos, short offsetId, FieldRule rule, bool required) => VerifyTable(tablePos, offsetId, (verifier, position) => rule(this, position), required);
-		// the package's VerifyUnion hands on the byte at the value field as the type; the type field is read here
-		public bool zx(uint tablePos, short typeOffsetId, short valueOffsetId, BinarySchema schema, bool required) => VerifyUnion(tablePos, typeOffsetId, valueOffsetId, (verifier, type, position) => schema(this, Buf.Get((int)tablePos + new FB.Table((int)tablePos, Buf).__offset(typeOffsetId)), position), required);
+		// the package's VerifyUnion hands on the byte at the value field as the type, and reads that field unchecked: the type field is read here, the value field's bounds checked first
+		public bool zx(uint tablePos, short typeOffsetId, short valueOffsetId, BinarySchema schema, bool required) => zl(tablePos, valueOffsetId, 4, 4, required) && VerifyUnion(tablePos, typeOffsetId, valueOffsetId, (verifier, type, position) => schema(this, Buf.Get((int)tablePos + new FB.Table((int)tablePos, Buf).__offset(typeOffsetId)), position), required);
 	}
 
 	public struct MessageResult<T> where T : struct

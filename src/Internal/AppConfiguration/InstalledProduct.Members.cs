@@ -9,7 +9,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
         /// Initializes a new instance of the <see cref="ProductVersion" /> class with the effective version of the product:
         /// its version parts and release, raised by the levels of its highest extension.
         /// </summary>
-        internal ProductVersion(InstalledProduct product)
+        internal ProductVersion(IProduct product)
         {
             IProductExtension highest = product.GetHighestProductExtension();
             this.majorVersionPart = product.MajorVersion;

@@ -69,6 +69,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfigura
             buildVersion = (uint)name.Version.Revision;
             user = System.Environment.UserName;
             releaseName = string.Empty;
+            effectiveProductVersion = new ProductVersion(this);
         }
 
         #endregion Constructors

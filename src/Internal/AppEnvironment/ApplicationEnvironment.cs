@@ -61,9 +61,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
             applicationRootDirectory = new ApplicationRootDirectory(new DirectoryInfo(sessionManager.InstallationSet.RootDirectory));
             temporaryDirectory = new TemporaryDirectory(ProcessInfo.Instance, this, lazyEnvironmentAccessor.Value, isMultiInstanceProcess);
             string productFolder = Path.Combine(applicationVendor, product.DisplayName, product.ReleaseName);
-            UserDocumentsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), productFolder);
-            UserSettingsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), productFolder);
-            GlobalUserSettingsDirectory = new GlobalUserSettingsDirectory(Directory.CreateDirectory(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), applicationVendor, product.DisplayName)));
+            UserDocumentsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments, System.Environment.SpecialFolderOption.DoNotVerify), productFolder);
+            UserSettingsDirectory = new SystemDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData, System.Environment.SpecialFolderOption.DoNotVerify), productFolder);
+            GlobalUserSettingsDirectory = new GlobalUserSettingsDirectory(Directory.CreateDirectory(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.DoNotVerify), applicationVendor, product.DisplayName)));
             LogDirectory = new DirectoryAccess(Directory.CreateDirectory(Path.GetDirectoryName(CentralLog.FilePath)));
         }
         #endregion Constructors

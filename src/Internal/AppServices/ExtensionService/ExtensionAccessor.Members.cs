@@ -19,15 +19,14 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
 
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ExtensionAccessor"/> class, which reads the hooks through the environment
+        /// accessor of the <paramref name="parameters"/>.
+        /// </summary>
         private ExtensionAccessor(ApplicationCoreServicesParameters parameters)
         {
-            this.lazyEnvironmentAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.CreateEnvironmentAccessor());
-            this.hooks = new Dictionary<HookFunction, IEnumerable<IHookInformation>>();
-            foreach (HookFunction function in Enum.GetValues<HookFunction>())
-            {
-                string definitions = this.lazyEnvironmentAccessor.Value.GetEnvironmentVariable(HookVariablePrefix + function) ?? string.Empty;
-                this.hooks[function] = definitions.Split(';', StringSplitOptions.RemoveEmptyEntries).Select(definition => (IHookInformation)new HookInformation(definition)).ToList();
-            }
+            lazyEnvironmentAccessor = new Lazy<IEnvironmentAccessor3>(() => parameters.CreateEnvironmentAccessor());
+            hooks = new Dictionary<HookFunction, IEnumerable<IHookInformation>>();
         }
 
         #endregion Constructors
@@ -35,11 +34,18 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         #region Methods
 
         /// <summary>
-        /// Gets the hooks registered for the <paramref name="function"/>.
+        /// Gets the hooks registered for the <paramref name="function"/>, read from the environment the first time they are asked for.
         /// </summary>
         public IEnumerable<IHookInformation> GetHooks(HookFunction function)
         {
-            return this.hooks[function];
+            if (!hooks.TryGetValue(function, out IEnumerable<IHookInformation> functionHooks))
+            {
+                string definitions = lazyEnvironmentAccessor.Value.GetEnvironmentVariable(HookVariablePrefix + function) ?? string.Empty;
+                functionHooks = definitions.Split(';', StringSplitOptions.RemoveEmptyEntries).Select(definition => (IHookInformation)new HookInformation(definition)).ToList();
+                hooks[function] = functionHooks;
+            }
+
+            return functionHooks;
         }
 
         #endregion Methods
