@@ -14,8 +14,6 @@ namespace torneTec.Veos.Libraries.VeosCore.Logging
     /// <summary>A log kept in a file.</summary>
     public interface ILogFile
     {
-        /// <summary>Gets the path of the log file.</summary>
-        string FilePath { get; }
     }
 
     /// <summary>A log file appending lines.</summary>
@@ -30,9 +28,6 @@ namespace torneTec.Veos.Libraries.VeosCore.Logging
             this.filePath = Path.GetFullPath(filePath);
             Directory.CreateDirectory(Path.GetDirectoryName(this.filePath));
         }
-
-        /// <inheritdoc />
-        public string FilePath => filePath;
 
         /// <inheritdoc />
         public void WriteLine(string message)

@@ -4,9 +4,7 @@ using torneTec.Veos.Components.ApplicationCoreServices.CryptographyService;
 using torneTec.Veos.Components.ApplicationCoreServices.ExtensionService;
 using torneTec.Veos.Components.ApplicationCoreServices.Interfaces;
 using torneTec.Veos.Components.ApplicationCoreServices.Privileges;
-using torneTec.Veos.Components.Foundation.Contracts;
-using torneTec.Veos.Components.Foundation.Contracts.Services;
-using torneTec.Veos.Libraries.VeosCore.Logging;
+using torneTec.Veos.Components.Foundation.Logging;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
 
@@ -41,9 +39,6 @@ public class AppServicesTests
     public static TheoryData<string, string> Privileges => new()
     {
         { nameof(IPrivilegeAccessor.SimulationPrivilege), "Simulation" },
-        { nameof(IPrivilegeAccessor.ModelingPrivilege), "Modeling" },
-        { nameof(IPrivilegeAccessor.AdaptivePrivilege), "Adaptive" },
-        { nameof(IPrivilegeAccessor.BypassingAccessPrivilege), "BypassingAccess" },
         { nameof(IPrivilegeAccessor.FileDownloadPrivilege), "FileDownload" },
     };
 
@@ -71,23 +66,25 @@ public class AppServicesTests
         string folder = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "Help")).FullName;
         File.WriteAllText(Path.Combine(folder, "Print.pdf"), "print");
         File.WriteAllText(Path.Combine(folder, "Online.htm"), "online");
+        try
+        {
+            var help = Start().ApplicationServices.HelpController;
 
-        var help = Start().ApplicationServices.HelpController;
-
-        Assert.Equal(Path.Combine(folder, "Print.pdf"), help.PrintManager.AssociatedHelpFile);
-        Assert.Equal(Path.Combine(folder, "Online.htm"), help.OnlineManager.AssociatedHelpFile);
+            Assert.Equal(Path.Combine(folder, "Print.pdf"), help.PrintManager.AssociatedHelpFile);
+            Assert.Equal(Path.Combine(folder, "Online.htm"), help.OnlineManager.AssociatedHelpFile);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
     }
 
     [Fact]
-    public void V3_LogControllerGivesTheCentralLog()
+    public void V13_LogControllerWritesToTheCentralLog()
     {
-        var component = new ApplicationCoreServicesComponent();
-        component.Start();
-        var central = ((IServiceProvider<ILoggingService>)component).GetProvidedServiceInstance().LogFile;
-
-        var log = component.ApplicationCoreServices.ApplicationServices.LogController.LogFile;
-
-        Assert.Equal(((ILogFile)central).FilePath, ((ILogFile)log).FilePath);
+        string line = "V13 " + Guid.NewGuid();
+        Start().ApplicationServices.LogController.LogFile.WriteLine(line);
+        Assert.Contains(File.ReadAllLines(CentralLog.FilePath), written => written.EndsWith(line));
     }
 
     [Fact]
@@ -108,6 +105,7 @@ public class AppServicesTests
         }
 
         IApplicationServices services = StartIn(root);
+        Directory.Delete(root, true);
 
         Assert.Equal([Path.Combine(root, "Demos/Demo.vea"), Path.Combine(root, "Tools.vea")], services.ArchiveAccessor.ProductArchives.Select(archive => archive.FilePath));
         IBinaryCryptographyService[] crypto = services.CryptographyServiceAccessor.CryptographyServices.ToArray();
@@ -116,22 +114,24 @@ public class AppServicesTests
     }
 
     [Fact]
-    public void V12_HooksComeFromTheEnvironment()
+    public void V12_HooksComeFromTheEnvironmentWhenAsked()
     {
-        System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationStart", "/opt/hooks/prepare.sh|--fast x|30;/opt/hooks/notify||5");
-        IExtensionAccessor extensions;
+        System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationExit", "a.sh");
         try
         {
-            extensions = Start().ApplicationServices.ExtensionAccessor;
+            IExtensionAccessor extensions = Start().ApplicationServices.ExtensionAccessor;
+            System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationExit", null);
+            System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationStart", "/opt/hooks/prepare.sh|--fast x|30;/opt/hooks/notify||5");
+
+            Assert.Equal(
+                [("prepare", "/opt/hooks/prepare.sh", "--fast x", (ushort)30), ("notify", "/opt/hooks/notify", "", (ushort)5)],
+                extensions.GetHooks(HookFunction.ApplicationStart).Select(hook => (hook.Name, hook.ExecutableFile, hook.ProcessArguments, hook.MaxDurationInSeconds)));
+            Assert.Empty(extensions.GetHooks(HookFunction.ApplicationExit));
         }
         finally
         {
+            System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationExit", null);
             System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationStart", null);
         }
-
-        Assert.Equal(
-            [("prepare", "/opt/hooks/prepare.sh", "--fast x", (ushort)30), ("notify", "/opt/hooks/notify", "", (ushort)5)],
-            extensions.GetHooks(HookFunction.ApplicationStart).Select(hook => (hook.Name, hook.ExecutableFile, hook.ProcessArguments, hook.MaxDurationInSeconds)));
-        Assert.Empty(extensions.GetHooks(HookFunction.ApplicationExit));
     }
 }

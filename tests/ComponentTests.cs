@@ -1,7 +1,7 @@
 using torneTec.Veos.Components.Foundation.Contracts;
 using torneTec.Veos.Components.Foundation.Contracts.Services;
-using torneTec.Veos.Libraries.VeosCore.Logging;
-using Xunit;
+using System.Diagnostics;
+using torneTec.Veos.Components.Foundation.Logging;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
 
@@ -35,19 +35,18 @@ public class ComponentTests
     }
 
     [Fact]
-    public void V2_VersionPartsAreTheAssemblyVersion()
+    public void V2_VersionPartsAreTheAssemblyFileVersion()
     {
         var version = Take<IApplicationVersionService>(StartComponent());
-        var expected = typeof(ApplicationCoreServicesComponent).Assembly.GetName().Version;
-        Assert.Equal(expected, new Version((int)version.VersionMajorPart, (int)version.VersionMinorPart, (int)version.VersionMaintenancePart, (int)version.VersionBuildRevisionPart));
+        var expected = FileVersionInfo.GetVersionInfo(typeof(ApplicationCoreServicesComponent).Assembly.Location);
+        Assert.Equal((expected.FileMajorPart, expected.FileMinorPart, expected.FileBuildPart, expected.FilePrivatePart), ((int)version.VersionMajorPart, (int)version.VersionMinorPart, (int)version.VersionMaintenancePart, (int)version.VersionBuildRevisionPart));
     }
 
     [Fact]
     public void V3_CentralLogNamesTheStartingPart()
     {
-        var component = StartComponent();
-        var logging = ((IServiceProvider<ILoggingService>)component).GetProvidedServiceInstance();
-        string path = ((ILogFile)logging.LogFile).FilePath;
+        var logging = ((IServiceProvider<ILoggingService>)StartComponent()).GetProvidedServiceInstance();
+        string path = CentralLog.FilePath;
         int before = File.Exists(path) ? File.ReadAllLines(path).Length : 0;
         ((IApplicationService)logging).Start();
         Assert.Contains(File.ReadAllLines(path).Skip(before), line => line.Contains(typeof(ApplicationCoreServicesComponent).FullName));

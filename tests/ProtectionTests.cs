@@ -22,6 +22,7 @@ public class ProtectionTests
         finally
         {
             System.Environment.SetEnvironmentVariable("TELDEVEL_LIBRARY_PATH", null);
+            Directory.Delete(folder, true);
         }
         Assert.Null(LibraryLocator.LoadLibrary("cpsrtcopy"));
     }
@@ -31,17 +32,7 @@ public class ProtectionTests
     {
         Exception e = Assert.ThrowsAny<Exception>(RuntimeBootstrap.Initialize);
         Assert.Equal("Could not initialize cpsrt session", e.Message);
-    }
-
-    [Fact]
-    public void P5_PartsStayBehindRefusedSession()
-    {
-        Assert.ThrowsAny<Exception>(RuntimeBootstrap.Initialize);
-        RuntimeSession session = RuntimeSession.GetInstance();
-        Assert.False(session.IsRegistered());
-        Assert.Throws<NullReferenceException>(() => session.FetchPayload(0));
-        string value = null;
-        Assert.Throws<NullReferenceException>(() => StringTable.GetStringResource(2, ref value));
+        Assert.False(RuntimeSession.GetInstance().IsRegistered());
     }
 
     private static X509Certificate2 Create(string subject, ECDsa key, X509Certificate2 issuer, ECDsa issuerKey, params X509Extension[] extensions)

@@ -46,41 +46,8 @@ namespace com.teldevel.cps.Runtime
 		None
 	}
 
-	public struct RootTable : IEncodable
+	public struct RootTable
 	{
-		private FieldLocator locator;
-		public void Bind(int position, CodeStream stream)
-		{
-			locator = new FieldLocator(position, stream);
-		}
-
-		public static RootTable FromBuffer(CodeStream stream)
-		{
-			RootTable table = default(RootTable);
-			table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
-			return table;
-		}
-
-		public MessageKind ValueType()
-		{
-			int offset = locator.GetFieldOffset(4);
-			if (offset == 0)
-			{
-				return MessageKind.None;
-			}
-			return (MessageKind) locator.GetStream().GetByte(offset + locator.GetPosition());
-		}
-
-		public System.Nullable<TTable> LookupTable<TTable>() where TTable : struct, IEncodable
-		{
-			int offset = locator.GetFieldOffset(6);
-			if (offset == 0)
-			{
-				return default(System.Nullable<TTable>);
-			}
-			return new System.Nullable<TTable>(locator.QvYnqWfI9Isdf<TTable>(offset + locator.GetPosition()));
-		}
-
 		public static Offset<RootTable> Unpack(BitWriter writer, TableBuilder builder)
 		{
 			int valueOffset = TaggedValue.WriteValue(writer, builder.UnionTable());
@@ -209,20 +176,8 @@ namespace com.teldevel.cps.Runtime
 		}
 	}
 
-	public struct IntField : IEncodable
+	public struct IntField
 	{
-		private FieldLocator locator;
-		public void Bind(int position, CodeStream stream)
-		{
-			locator = new FieldLocator(position, stream);
-		}
-
-		public int GetValue()
-		{
-			int offset = locator.GetFieldOffset(4);
-			return offset == 0 ? 0 : locator.GetStream().GetInt(offset + locator.GetPosition());
-		}
-
 		public static MessageResult<IntField> FromBox(BitWriter writer, IntBox2 box)
 		{
 			if (box == null)
@@ -257,20 +212,8 @@ namespace com.teldevel.cps.Runtime
 		}
 	}
 
-	public struct UIntField : IEncodable
+	public struct UIntField
 	{
-		private FieldLocator locator;
-		public void Bind(int position, CodeStream stream)
-		{
-			locator = new FieldLocator(position, stream);
-		}
-
-		public uint GetValue()
-		{
-			int offset = locator.GetFieldOffset(4);
-			return offset == 0 ? 0u : locator.GetStream().GetUint(offset + locator.GetPosition());
-		}
-
 		public static MessageResult<UIntField> FromBox(BitWriter writer, UIntBox box)
 		{
 			if (box == null)
@@ -305,26 +248,8 @@ namespace com.teldevel.cps.Runtime
 		}
 	}
 
-	public struct CompositeField : IEncodable
+	public struct CompositeField
 	{
-		private FieldLocator locator;
-		public void Bind(int position, CodeStream stream)
-		{
-			locator = new FieldLocator(position, stream);
-		}
-
-		public uint GetUInt()
-		{
-			int offset = locator.GetFieldOffset(4);
-			return offset == 0 ? 0u : locator.GetStream().GetUint(offset + locator.GetPosition());
-		}
-
-		public ushort GetUShort()
-		{
-			int offset = locator.GetFieldOffset(6);
-			return offset == 0 ? (ushort) 0 : locator.GetStream().GetUshort(offset + locator.GetPosition());
-		}
-
 		public static MessageResult<CompositeField> FromBox(BitWriter writer, CompositeBox box)
 		{
 			if (box == null)
