@@ -83,6 +83,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     {
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ConfigDirectoryAccess" /> class for the <paramref name="directory" />.
+        /// </summary>
         internal ConfigDirectoryAccess(DirectoryInfo directory) : base(directory)
         {
         }
@@ -97,6 +100,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     {
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BuildDirectoryAccess" /> class for the <paramref name="directory" />.
+        /// </summary>
         internal BuildDirectoryAccess(DirectoryInfo directory) : base(directory)
         {
         }

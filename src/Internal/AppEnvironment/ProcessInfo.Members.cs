@@ -6,6 +6,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
     {
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ProcessInfo" /> class with the id and name of the <paramref name="process" />.
+        /// </summary>
         private ProcessInfo(Process process)
         {
             id = process.Id;

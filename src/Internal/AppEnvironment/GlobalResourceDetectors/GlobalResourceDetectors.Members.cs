@@ -40,6 +40,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
         }
         #endregion Constructors
 
+        /// <summary>
+        /// Gets the installation root, in which the global resources are searched.
+        /// </summary>
         protected override DirectoryInfo GetGlobalResourcesInstallationRoot()
         {
             return new DirectoryInfo(installationRoot);
@@ -63,6 +66,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppEnvironme
         }
         #endregion Constructors
 
+        /// <summary>
+        /// Gets the installation root, in which the global resources are searched.
+        /// </summary>
         protected override DirectoryInfo GetGlobalResourcesInstallationRoot()
         {
             return new DirectoryInfo(installationRoot);

@@ -8,6 +8,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
     internal sealed partial class EncryptedArchiveService
     {
         #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EncryptedArchiveService"/> class, which asks the restricted session manager of the
+        /// <paramref name="parameters"/> for the archives.
+        /// </summary>
         private EncryptedArchiveService(ApplicationCoreServicesParameters parameters)
         {
             this.parameters = parameters;
@@ -22,13 +26,13 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         {
             get
             {
-                if (!this.isInitialized)
+                if (!isInitialized)
                 {
-                    RestrictedVeosSessionManager sessionManager = this.parameters.CreateRestrictedVeosSessionManager();
-                    this.encryptedArchives = sessionManager.InstallationSet.EncryptedArchives;
-                    this.isInitialized = true;
+                    RestrictedVeosSessionManager sessionManager = parameters.CreateRestrictedVeosSessionManager();
+                    encryptedArchives = sessionManager.InstallationSet.EncryptedArchives;
+                    isInitialized = true;
                 }
-                return this.encryptedArchives.Select(archive => new ProductArchive(archive.FilePath));
+                return encryptedArchives.Select(archive => new ProductArchive(archive.FilePath));
             }
         }
         #endregion Properties

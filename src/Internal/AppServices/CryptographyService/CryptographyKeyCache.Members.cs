@@ -17,21 +17,21 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// </summary>
         internal CryptographyKeyCache(string folder, string name, Version productVersion)
         {
-            this.algorithmsByVersion = new Dictionary<Version, AsymmetricAlgorithm>();
+            algorithmsByVersion = new Dictionary<Version, AsymmetricAlgorithm>();
             foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder, name + "_*.pem") : Array.Empty<string>())
             {
                 RSA key = RSA.Create();
                 key.ImportFromPem(File.ReadAllText(file));
-                this.algorithmsByVersion[Version.Parse(Path.GetFileNameWithoutExtension(file).Substring(name.Length + 1))] = key;
+                algorithmsByVersion[Version.Parse(Path.GetFileNameWithoutExtension(file).Substring(name.Length + 1))] = key;
             }
-            this.Version = this.algorithmsByVersion.Keys.Where(keyVersion => keyVersion <= productVersion).Max();
-            this.IsSupported = this.Version != null;
-            this.Algorithm = this.IsSupported ? this.algorithmsByVersion[this.Version] : null;
+            Version = algorithmsByVersion.Keys.Where(keyVersion => keyVersion <= productVersion).Max();
+            IsSupported = Version != null;
+            Algorithm = IsSupported ? algorithmsByVersion[Version] : null;
         }
 
         /// <summary>
         /// Gets the keys by version.
         /// </summary>
-        internal IReadOnlyDictionary<Version, AsymmetricAlgorithm> AlgorithmsByVersion => this.algorithmsByVersion;
+        internal IReadOnlyDictionary<Version, AsymmetricAlgorithm> AlgorithmsByVersion => algorithmsByVersion;
     }
 }

@@ -16,10 +16,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         private CryptographyServiceAccessor(IApplicationEnvironment environment, string name)
         {
             CryptographyKeyCache keyCache = new CryptographyKeyCache(environment.ApplicationRootDirectory.ConfigFolder.FullPath, name, environment.ProductVersion);
-            this.cryptographyServices = keyCache.AlgorithmsByVersion.ToDictionary(key => key.Key.ToString(), key => (IBinaryCryptographyService)new AsymmetricBinaryCryptographyService(key.Value, key.Key.ToString(), true));
+            cryptographyServices = keyCache.AlgorithmsByVersion.ToDictionary(key => key.Key.ToString(), key => (IBinaryCryptographyService)new AsymmetricBinaryCryptographyService(key.Value, key.Key.ToString(), true));
             if (keyCache.IsSupported)
             {
-                this.cryptographyServices.Add(name, new AsymmetricBinaryCryptographyService(keyCache.Algorithm, keyCache.Version.ToString(), false));
+                cryptographyServices.Add(name, new AsymmetricBinaryCryptographyService(keyCache.Algorithm, keyCache.Version.ToString(), false));
             }
         }
 
@@ -30,7 +30,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// <summary>
         /// Gets the cryptography services: one for each key version and one for the key of the product version.
         /// </summary>
-        public IEnumerable<IBinaryCryptographyService> CryptographyServices => this.cryptographyServices.Values;
+        public IEnumerable<IBinaryCryptographyService> CryptographyServices => cryptographyServices.Values;
 
         #endregion Properties
     }

@@ -7,10 +7,13 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
     {
         #region Constructors
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="HelpAccessor"/> class with the managers of the print and the online help.
+        /// </summary>
         private HelpAccessor(ApplicationCoreServicesParameters parameters)
         {
             this.parameters = parameters;
-            this.helpManagers = new Dictionary<string, IHelpManager>
+            helpManagers = new Dictionary<string, IHelpManager>
             {
                 { PrintManagerKey, new HelpManager(parameters, PrintManagerKey) },
                 { OnlineManagerKey, new HelpManager(parameters, OnlineManagerKey) }
@@ -24,23 +27,26 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// <summary>
         /// Gets the manager of the print help.
         /// </summary>
-        public IHelpManager PrintManager => this.helpManagers[PrintManagerKey];
+        public IHelpManager PrintManager => helpManagers[PrintManagerKey];
 
         /// <summary>
         /// Gets the manager of the online help.
         /// </summary>
-        public IHelpManager OnlineManager => this.helpManagers[OnlineManagerKey];
+        public IHelpManager OnlineManager => helpManagers[OnlineManagerKey];
 
         #endregion Properties
 
         #region Methods
 
+        /// <summary>
+        /// Releases the help managers.
+        /// </summary>
         public void Dispose()
         {
-            if (!this.disposed)
+            if (!disposed)
             {
-                this.helpManagers.Clear();
-                this.disposed = true;
+                helpManagers.Clear();
+                disposed = true;
             }
         }
 

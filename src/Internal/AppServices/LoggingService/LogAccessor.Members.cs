@@ -19,6 +19,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
 
         #region Methods
 
+        /// <summary>
+        /// Marks the log accessor as disposed.
+        /// </summary>
         public void Dispose()
         {
             this.disposed = true;

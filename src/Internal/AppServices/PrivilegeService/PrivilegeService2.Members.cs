@@ -13,14 +13,14 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// </summary>
         internal PrivilegeService2(ApplicationCoreServicesParameters parameters, string name)
         {
-            this.Name = name;
-            this.CanDemand = true;
-            this.PrimaryHandler = parameters.ProductAccessHandleFactory?.Invoke() ?? new RuntimeInformationSupport(true);
-            this.SecondaryHandler = parameters.ProductAccessVerificationHandleFactory?.Invoke() ?? new RuntimeInformationSupport(true);
-            this.CookieInformationProvider = parameters.ProductAccessInformationFactory?.Invoke() ?? new RuntimeInformationSupport(true);
-            this.Description = this.CookieInformationProvider.GetInformation(name);
-            this.Timer = new Timer((parameters.ProductAccessUpdateFactory ?? GetProductAccessUpdateHandle)().UpdateInterval * 1000);
-            this.Timer.Elapsed += this.OnUpdateTimerElapsed;
+            Name = name;
+            CanDemand = true;
+            PrimaryHandler = parameters.ProductAccessHandleFactory?.Invoke() ?? new RuntimeInformationSupport(true);
+            SecondaryHandler = parameters.ProductAccessVerificationHandleFactory?.Invoke() ?? new RuntimeInformationSupport(true);
+            CookieInformationProvider = parameters.ProductAccessInformationFactory?.Invoke() ?? new RuntimeInformationSupport(true);
+            Description = CookieInformationProvider.GetInformation(name);
+            Timer = new Timer((parameters.ProductAccessUpdateFactory ?? GetProductAccessUpdateHandle)().UpdateInterval * 1000);
+            Timer.Elapsed += OnUpdateTimerElapsed;
         }
 
         #endregion Constructors
@@ -34,18 +34,18 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         {
             lock (SyncRoot)
             {
-                if (this.disposed || !this.CanDemand)
+                if (disposed || !CanDemand)
                 {
-                    return this.isAccessGranted;
+                    return isAccessGranted;
                 }
-                this.CanDemand = false;
-                this.isAccessGranted = this.PrimaryHandler.RequestAccess(this.Name);
-                this.OnPrivilegeUpdate(this.isAccessGranted ? PrivilegeStatus.Granted : PrivilegeStatus.Denied, this.CookieInformationProvider.GetInformation(this.Name));
+                CanDemand = false;
+                isAccessGranted = PrimaryHandler.RequestAccess(Name);
+                OnPrivilegeUpdate(isAccessGranted ? PrivilegeStatus.Granted : PrivilegeStatus.Denied, CookieInformationProvider.GetInformation(Name));
                 if (privilegeDemand == PrivilegeDemand.Continuous)
                 {
-                    this.Timer.Start();
+                    Timer.Start();
                 }
-                return this.isAccessGranted;
+                return isAccessGranted;
             }
         }
 
@@ -54,21 +54,24 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         /// </summary>
         public override bool Release()
         {
-            return this.Leave();
+            return Leave();
         }
 
+        /// <summary>
+        /// Leaves the demanded product access privilege: stops its verification and raises the release.
+        /// </summary>
         protected override bool Leave()
         {
             lock (SyncRoot)
             {
-                if (!this.CanLeave)
+                if (!CanLeave)
                 {
                     return false;
                 }
-                this.Timer.Stop();
-                this.isAccessGranted = false;
-                this.CanDemand = true;
-                this.OnPrivilegeUpdate(PrivilegeStatus.Released, this.CookieInformationProvider.GetInformation(this.Name));
+                Timer.Stop();
+                isAccessGranted = false;
+                CanDemand = true;
+                OnPrivilegeUpdate(PrivilegeStatus.Released, CookieInformationProvider.GetInformation(Name));
                 return true;
             }
         }
@@ -80,22 +83,25 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         {
             lock (SyncRoot)
             {
-                if (this.CanDemand || this.SecondaryHandler.RequestAccess(this.Name) == this.isAccessGranted)
+                if (CanDemand || SecondaryHandler.RequestAccess(Name) == isAccessGranted)
                 {
                     return;
                 }
-                this.isAccessGranted = !this.isAccessGranted;
-                this.OnPrivilegeUpdate(this.isAccessGranted ? PrivilegeStatus.Granted : PrivilegeStatus.Denied, this.CookieInformationProvider.GetInformation(this.Name));
+                isAccessGranted = !isAccessGranted;
+                OnPrivilegeUpdate(isAccessGranted ? PrivilegeStatus.Granted : PrivilegeStatus.Denied, CookieInformationProvider.GetInformation(Name));
             }
         }
 
+        /// <summary>
+        /// Leaves the privilege and releases its timer.
+        /// </summary>
         public void Dispose()
         {
-            if (!this.disposed)
+            if (!disposed)
             {
-                this.Leave();
-                this.Timer.Dispose();
-                this.disposed = true;
+                Leave();
+                Timer.Dispose();
+                disposed = true;
             }
         }
 

@@ -92,7 +92,17 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
             }
             public static IProductAccessUpdateHandle Instance
             {
-                get { lock (instanceLock) { return cachedInstance ??= new DefaultProductAccessUpdateHandle(); } }
+                get
+                {
+                    lock (instanceLock)
+                    {
+                        if (cachedInstance == null)
+                        {
+                            cachedInstance = new DefaultProductAccessUpdateHandle();
+                        }
+                        return cachedInstance;
+                    }
+                }
             }
             private static readonly object instanceLock = new object();
 

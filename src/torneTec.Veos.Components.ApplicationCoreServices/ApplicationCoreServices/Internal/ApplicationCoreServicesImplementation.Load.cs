@@ -11,7 +11,8 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal
     {
         /// <summary>
         /// Loads the configuration, the application information, the environment and the application services once.
-        /// Loaded by the component's environment service, the process may hold several instances: its temporary directory is its own.
+        /// Loaded by the component's Start(); given the component's environment service, the process may hold several instances: its
+        /// temporary directory is its own.
         /// </summary>
         internal void Load(ApplicationCoreServicesParameters parameters, IApplicationEnvironmentService environmentService)
         {

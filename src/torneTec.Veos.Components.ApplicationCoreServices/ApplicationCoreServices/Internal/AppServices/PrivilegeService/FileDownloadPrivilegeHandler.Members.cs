@@ -37,6 +37,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
             }
         }
 
+        /// <summary>
+        /// Leaves the demanded file download privilege and raises the release.
+        /// </summary>
         protected override bool Leave()
         {
             lock (syncLock)
@@ -52,6 +55,9 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
             }
         }
 
+        /// <summary>
+        /// Leaves the privilege.
+        /// </summary>
         public void Dispose()
         {
             if (!this.isDisposed)

@@ -2,6 +2,10 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
 {
     internal sealed partial class PrivilegeAccessor
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PrivilegeAccessor"/> class with the product access privileges and the file
+        /// download privilege.
+        /// </summary>
         private PrivilegeAccessor(ApplicationCoreServicesParameters parameters)
         {
             this.simulationPrivilege = new PrivilegeService2(parameters, "Simulation");
