@@ -18,6 +18,11 @@ public class ProtectionTests
         try
         {
             Assert.NotNull(LibraryLocator.LoadLibrary("cpsrtcopy").GetDelegate<NativeInterop.NativeRequestHandler>("Init"));
+            File.Copy(Path.Combine(folder, "libcpsrtcopy.so"), Path.Combine(folder, "libcps_wupi_stub.so"));
+            LibraryLocator.LoadProtectionLibrary();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Contains(Path.Combine(folder, "libcps_wupi_stub.so"), File.ReadAllText("/proc/self/maps"));
         }
         finally
         {
@@ -68,6 +73,7 @@ public class ProtectionTests
     [Theory]
     [InlineData("CN=LPK, O=6001348", "LPK", "6001348")]
     [InlineData("O=TELDEVEL-SYSTEMS", "", "TELDEVEL-SYSTEMS")]
+    [InlineData("CN=LPK, OU=\"A, B\", OU=C, O=6001348", "LPK", "6001348")]
     public void P6_ParserReadsCommonNameAndOrganization(string name, string commonName, string organization)
     {
         Assert.Equal(commonName, DistinguishedNameParser.GetCommonName(name));

@@ -185,7 +185,7 @@ namespace com.teldevel.cps.Runtime
 		{
 			if (GetEnvironmentLibraryPath() != null)
 			{
-				LoadLibrary("cps_wupi_stub");
+				LoadLibrary("cps_wupi_stub")?.MarkReleased();
 				LoadFromPlatformSubfolders();
 			}
 			return LoadLibrary("wibuscriptprotection");

@@ -431,19 +431,20 @@ namespace com.teldevel.cps.Runtime
 
 		private static System.Collections.Generic.Dictionary<string, string> ParseDistinguishedName(string distinguishedName)
 		{
-			return distinguishedName
-				.Split(new string[]{Separator}, StringSplitOptions.None)
+			return System.Text.RegularExpressions.Regex
+				.Split(distinguishedName, Separator + "(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)")
 				.Select(
 					part =>
 					{
-						string[] keyValue = part.Split(new string[] { KeyValueSeparator }, StringSplitOptions.None);
+						string[] keyValue = part.Split(new string[] { KeyValueSeparator }, 2, StringSplitOptions.None);
 						return new
 						{
 							Key = keyValue[0].Trim(),
 							Value = keyValue[1].Trim()
 						};
 					})
-				.ToDictionary(pair => pair.Key, pair => pair.Value);
+				.GroupBy(pair => pair.Key)
+				.ToDictionary(group => group.Key, group => group.First().Value);
 		}
 	}
 }

@@ -34,14 +34,17 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppServices.
         #region Methods
 
         /// <summary>
-        /// Gets the hooks registered for the <paramref name="function"/>, read from the environment the first time they are asked for.
+        /// Gets the hooks registered for the <paramref name="function"/>, read from the environment the first time they are asked for;
+        /// a definition without its three parts or with a duration that is no number is left out.
         /// </summary>
         public IEnumerable<IHookInformation> GetHooks(HookFunction function)
         {
             if (!hooks.TryGetValue(function, out IEnumerable<IHookInformation> functionHooks))
             {
                 string definitions = lazyEnvironmentAccessor.Value.GetEnvironmentVariable(HookVariablePrefix + function) ?? string.Empty;
-                functionHooks = definitions.Split(';', StringSplitOptions.RemoveEmptyEntries).Select(definition => (IHookInformation)new HookInformation(definition)).ToList();
+                functionHooks = definitions.Split(';', StringSplitOptions.RemoveEmptyEntries)
+                    .Where(definition => definition.Split('|') is [_, _, string duration, ..] && ushort.TryParse(duration, out _))
+                    .Select(definition => (IHookInformation)new HookInformation(definition)).ToList();
                 hooks[function] = functionHooks;
             }
 
