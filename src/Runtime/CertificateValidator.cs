@@ -39,7 +39,7 @@ namespace com.teldevel.cps.Runtime
 				X509ChainStatusFlags.InvalidBasicConstraints,
 				X509ChainStatusFlags.HasNotSupportedCriticalExtension
 			};
-			if (PlatformInfo.o6U9H3r5kZ3TMR5())
+			if (PlatformInfo.IsWindows())
 			{
 				allowedStatuses.Add(X509ChainStatusFlags.InvalidExtension);
 			}

@@ -28,11 +28,11 @@ namespace com.teldevel.cps.Runtime
 
 		private static LibraryNamingScheme GetNamingScheme()
 		{
-			if (PlatformInfo.o6U9H3r5kZ3TMR5())
+			if (PlatformInfo.IsWindows())
 			{
 				return new WindowsNamingScheme();
 			}
-			if (PlatformInfo.mBTVNbmdDYWjC())
+			if (PlatformInfo.IsLinux())
 			{
 				return new LinuxNamingScheme();
 			}
@@ -86,7 +86,7 @@ namespace com.teldevel.cps.Runtime
             string? sdkPath;
             string? programFiles;
 
-            if (!PlatformInfo.o6U9H3r5kZ3TMR5())
+            if (!PlatformInfo.IsWindows())
             {
                 return;
             }
@@ -147,28 +147,28 @@ namespace com.teldevel.cps.Runtime
 		{
 			List<string> subfolders = new List<string>();
 			string architecture = "x86";
-			if (PlatformInfo.wt())
+			if (PlatformInfo.Is64BitProcess())
 			{
 				architecture = "x64";
 			}
 
-			if (PlatformInfo.vnESIX3134N())
+			if (PlatformInfo.IsArm())
 			{
 				architecture = "armhf";
 			}
 
-			if (PlatformInfo.uAdPwStBrGik3())
+			if (PlatformInfo.IsArm64())
 			{
 				architecture = "aarch64";
 			}
 
 			string platform = "win";
-			if (PlatformInfo.mBTVNbmdDYWjC())
+			if (PlatformInfo.IsLinux())
 			{
 				platform = "lin";
 			}
 
-			if (PlatformInfo.oa4fs0kO8aZL1())
+			if (PlatformInfo.IsMacOS())
 			{
 				platform = "mac";
 			}
@@ -199,7 +199,7 @@ namespace com.teldevel.cps.Runtime
 			searchPaths.Add("");
 
 			AddAxProtectorSdkPaths(searchPaths);
-			if (PlatformInfo.oa4fs0kO8aZL1())
+			if (PlatformInfo.IsMacOS())
 			{
 				searchPaths.Add("/usr/local/lib/");
 			}
@@ -231,7 +231,7 @@ namespace com.teldevel.cps.Runtime
 
 			public override string GetArchitectureSuffix()
 			{
-				if (!PlatformInfo.wt())
+				if (!PlatformInfo.Is64BitProcess())
 				{
 					return "32";
 				}

@@ -5,32 +5,32 @@ namespace com.teldevel.cps.Runtime
 
 	internal static class PlatformInfo
 	{
-		internal static bool o6U9H3r5kZ3TMR5()
+		internal static bool IsWindows()
 		{
 			return RuntimeInformation.IsOSPlatform(OSPlatform.Windows);
 		}
 
-		internal static bool mBTVNbmdDYWjC()
+		internal static bool IsLinux()
 		{
 			return RuntimeInformation.IsOSPlatform(OSPlatform.Linux);
 		}
 
-		internal static bool oa4fs0kO8aZL1()
+		internal static bool IsMacOS()
 		{
 			return RuntimeInformation.IsOSPlatform(OSPlatform.OSX);
 		}
 
-		internal static bool wt()
+		internal static bool Is64BitProcess()
 		{
 			return Environment.Is64BitProcess;
 		}
 
-		internal static bool vnESIX3134N()
+		internal static bool IsArm()
 		{
 			return RuntimeInformation.ProcessArchitecture == Architecture.Arm;
 		}
 
-		internal static bool uAdPwStBrGik3()
+		internal static bool IsArm64()
 		{
 			return RuntimeInformation.ProcessArchitecture == Architecture.Arm64;
 		}
@@ -38,11 +38,11 @@ namespace com.teldevel.cps.Runtime
 
 	public interface INativeBridge
 	{
-		IntPtr QdXZt_lDZF(string path);
+		IntPtr Open(string path);
 
-		IntPtr bUj5JchlMVV636o(IntPtr handle, string name);
+		IntPtr GetSymbol(IntPtr handle, string name);
 
-		void HTf6iWDT2fGn(IntPtr handle);
+		void Close(IntPtr handle);
 	}
 
 	internal class WindowsNativeBridge : INativeBridge
@@ -56,17 +56,17 @@ namespace com.teldevel.cps.Runtime
 		[DllImport("kernel32")]
 		private static extern bool FreeLibrary(IntPtr handle);
 
-		public IntPtr QdXZt_lDZF(string path)
+		public IntPtr Open(string path)
 		{
 			return LoadLibraryW(path);
 		}
 
-		public IntPtr bUj5JchlMVV636o(IntPtr handle, string name)
+		public IntPtr GetSymbol(IntPtr handle, string name)
 		{
 			return GetProcAddress(handle, name);
 		}
 
-		public void HTf6iWDT2fGn(IntPtr handle)
+		public void Close(IntPtr handle)
 		{
 			FreeLibrary(handle);
 		}
@@ -83,17 +83,17 @@ namespace com.teldevel.cps.Runtime
 		[DllImport("libdl")]
 		private static extern int dlclose(IntPtr handle);
 
-		public IntPtr QdXZt_lDZF(string path)
+		public IntPtr Open(string path)
 		{
 			return dlopen(path, 2);
 		}
 
-		public IntPtr bUj5JchlMVV636o(IntPtr handle, string name)
+		public IntPtr GetSymbol(IntPtr handle, string name)
 		{
 			return dlsym(handle, name);
 		}
 
-		public void HTf6iWDT2fGn(IntPtr handle)
+		public void Close(IntPtr handle)
 		{
 			dlclose(handle);
 		}
@@ -119,17 +119,17 @@ namespace com.teldevel.cps.Runtime
 			dlerror();
 		}
 
-		public IntPtr QdXZt_lDZF(string path)
+		public IntPtr Open(string path)
 		{
 			return dlopen(path, 2);
 		}
 
-		public IntPtr bUj5JchlMVV636o(IntPtr handle, string name)
+		public IntPtr GetSymbol(IntPtr handle, string name)
 		{
 			return dlsym(handle, name);
 		}
 
-		public void HTf6iWDT2fGn(IntPtr handle)
+		public void Close(IntPtr handle)
 		{
 			dlclose(handle);
 		}
@@ -146,17 +146,17 @@ namespace com.teldevel.cps.Runtime
 		[DllImport("libc")]
 		private static extern int dlclose(IntPtr handle);
 
-		public IntPtr QdXZt_lDZF(string path)
+		public IntPtr Open(string path)
 		{
 			return dlopen(path, 2);
 		}
 
-		public IntPtr bUj5JchlMVV636o(IntPtr handle, string name)
+		public IntPtr GetSymbol(IntPtr handle, string name)
 		{
 			return dlsym(handle, name);
 		}
 
-		public void HTf6iWDT2fGn(IntPtr handle)
+		public void Close(IntPtr handle)
 		{
 			dlclose(handle);
 		}

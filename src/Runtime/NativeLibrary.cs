@@ -38,7 +38,7 @@ namespace com.teldevel.cps.Runtime
 	{
 		public static NativeLibraryHandle Open(string path)
 		{
-			IntPtr libraryHandle = BridgeFactory.CreateBridge().QdXZt_lDZF(path);
+			IntPtr libraryHandle = BridgeFactory.CreateBridge().Open(path);
 			if (libraryHandle == IntPtr.Zero)
 			{
 				return null;
@@ -69,13 +69,13 @@ namespace com.teldevel.cps.Runtime
 			{
 				if (!released)
 				{
-					bridge.HTf6iWDT2fGn(handle);
+					bridge.Close(handle);
 				}
 			}
 
 			public T GetDelegate<T>(string name) where T : Delegate
 			{
-				var functionPointer = bridge.bUj5JchlMVV636o(handle, name);
+				var functionPointer = bridge.GetSymbol(handle, name);
 				var d = Marshal.GetDelegateForFunctionPointer(functionPointer, typeof(T));
 				return d as T;
 			}
@@ -86,11 +86,11 @@ namespace com.teldevel.cps.Runtime
 	{
 		public static INativeBridge CreateBridge()
 		{
-			if (PlatformInfo.o6U9H3r5kZ3TMR5())
+			if (PlatformInfo.IsWindows())
 			{
 				return new WindowsNativeBridge();
 			}
-			if (PlatformInfo.oa4fs0kO8aZL1())
+			if (PlatformInfo.IsMacOS())
 			{
 				return new MacNativeBridge();
 			}
