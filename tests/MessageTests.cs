@@ -9,7 +9,7 @@ public class MessageTests
     private static List<byte> Bytes(params byte[] bytes) => new(bytes);
     private static int At(FieldLocator table, int field) => table.GetPosition() + table.GetFieldOffset(field);
     private static FieldLocator Union(FieldLocator root) => new FieldLocator(root.Indirect(At(root, 6)), root.GetStream());
-    private static Func<FieldLocator, object> Req<T>(Func<T, object> read) where T : struct, IEncodable => root => read(root.QvYnqWfI9Isdf<T>(At(root, 6)));
+    private static Func<FieldLocator, object> Req<T>(Func<T, object> read) where T : struct, IEncodable => root => read(root.GetUnion<T>(At(root, 6)));
     private static Func<UnionValue, object> Rep<T>(Func<T, object> read) where T : class => value => read(value.As<T>());
 
     private static byte[] Request(TaggedValue message)
@@ -58,7 +58,7 @@ public class MessageTests
         CodeStream stream = new CodeStream(Request(message));
         FieldLocator root = new FieldLocator(stream.GetInt(0), stream);
         Assert.Equal((byte)message.Kind(), stream.GetByte(At(root, 4)));
-        Assert.True(new BitReader(stream).zx((uint)root.GetPosition(), 4, 6, TagValidator.Verify, true));
+        Assert.True(new BitReader(stream).VerifyUnionField((uint)root.GetPosition(), 4, 6, TagValidator.Verify, true));
         Assert.Equal(expected, read(root));
     }
 

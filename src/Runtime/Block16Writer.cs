@@ -16,7 +16,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public CodeStream Stream() {
-            return _locator.l6UBC38PNMyH();
+            return _locator.GetStream();
         }
 
         public Block16Writer BindTo(int position, CodeStream stream) {
@@ -38,20 +38,20 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public void WriteByte(int index, byte value) {
-            _locator.l6UBC38PNMyH().fz_rjDWME(_locator.BhATW5PXzCwnKDdP() + index, value);
+            _locator.GetStream().PutByte(_locator.GetPosition() + index, value);
         }
 
         public byte ReadByte(int index) {
-            return _locator.l6UBC38PNMyH().xf(_locator.BhATW5PXzCwnKDdP() + index);
+            return _locator.GetStream().Get(_locator.GetPosition() + index);
         }
 
         public static MessageResult<Block16Writer> WriteBytes(BitWriter writer, byte[] bytes) {
-            writer.dZfQtxUGHz(1, 16);
+            writer.Prep(1, 16);
             for (int index = 16; index > 0; index--) {
-                writer.yh(bytes[index - 1]);
+                writer.PutByte(bytes[index - 1]);
             }
 
-            return new MessageResult<Block16Writer>(writer.xx());
+            return new MessageResult<Block16Writer>(writer.Offset);
         }
     }
 }

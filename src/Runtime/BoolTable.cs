@@ -9,17 +9,17 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void StartBool(BitWriter writer)
 		{
-			writer.e3QkkqH_O6vhc3rv(1);
+			writer.StartTable(1);
 		}
 
 		public static void AddValue(BitWriter writer, bool value)
 		{
-			writer.vepO7DN_PNqyY(0, value, false);
+			writer.AddBool(0, value, false);
 		}
 
 		public static void RegisterBoolSchema()
 		{
-			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+			Initializer.EnsureInitialized();
 		}
 
 		public static MessageResult<BoolTable> PackBool(BitWriter writer, BoolBuilder value)
@@ -34,10 +34,10 @@ namespace com.teldevel.cps.Runtime
 
 		public bool TrySetValue(bool value)
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(4);
+			int lenFieldPos = locator.GetFieldOffset(4);
 			if(lenFieldPos != 0)
 			{
-				locator.y0l21tjAS6VW().fz_rjDWME((lenFieldPos + locator.p7vdmR_zCWYrFDEL()), (byte) (value? 1 : 0));
+				locator.GetStream().PutByte((lenFieldPos + locator.GetPosition()), (byte) (value? 1 : 0));
 				return true;
 			}
 			 else
@@ -48,12 +48,12 @@ namespace com.teldevel.cps.Runtime
 
 		public bool Value()
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(4);
+			int lenFieldPos = locator.GetFieldOffset(4);
 			if(lenFieldPos == 0)
 			{
 				return false;
 			}
-			return locator.y0l21tjAS6VW().xf((lenFieldPos + locator.p7vdmR_zCWYrFDEL())) != (byte) 0;
+			return locator.GetStream().Get((lenFieldPos + locator.GetPosition())) != (byte) 0;
 		}
 
 		public static BoolTable FromBuffer(CodeStream stream)
@@ -63,14 +63,14 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<BoolTable> CreateBool(BitWriter writer, bool value)
 		{
-			writer.e3QkkqH_O6vhc3rv(1);
+			writer.StartTable(1);
 			AddValue(writer, value);
 			return EndBool(writer);
 		}
 
 		public CodeStream Buffer()
 		{
-			return locator.y0l21tjAS6VW();
+			return locator.GetStream();
 		}
 
 		public void Initialize(int position, CodeStream stream)
@@ -86,7 +86,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static BoolTable ReadBool(CodeStream stream, BoolTable value)
 		{
-			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
 		}
 
 		public BoolBuilder CreateBuilder()
@@ -103,7 +103,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<BoolTable> EndBool(BitWriter writer)
 		{
-			return new MessageResult<BoolTable>(writer.suvwjF3dFQVrOT());
+			return new MessageResult<BoolTable>(writer.EndTable());
 		}
 	}
 

@@ -3,9 +3,9 @@ namespace com.teldevel.cps.Runtime {
         private FieldLocator _locator;
 
         public bool Write(bool value) {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0) {
-                _locator.y0l21tjAS6VW().fz_rjDWME(offset + _locator.p7vdmR_zCWYrFDEL(), (byte)(value ? 1 : 0));
+                _locator.GetStream().PutByte(offset + _locator.GetPosition(), (byte)(value ? 1 : 0));
                 return true;
             }
 
@@ -13,7 +13,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static BoolWriter Load(CodeStream stream, BoolWriter target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public void Bind(int position, CodeStream stream) {
@@ -21,7 +21,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<BoolWriter> Create(BitWriter writer, bool value) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             WriteBool(writer, value);
             return Start(writer);
         }
@@ -31,7 +31,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
 
         public BoolWriter BindTo(int position, CodeStream stream) {
@@ -40,12 +40,12 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public bool Value() {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset == 0) {
                 return false;
             }
 
-            return _locator.y0l21tjAS6VW().xf(offset + _locator.p7vdmR_zCWYrFDEL()) != 0;
+            return _locator.GetStream().Get(offset + _locator.GetPosition()) != 0;
         }
 
         public BoolBox2 ToBox() {
@@ -55,19 +55,19 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<BoolWriter> Start(BitWriter writer) {
-            return new MessageResult<BoolWriter>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<BoolWriter>(writer.EndTable());
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public static void WriteBool(BitWriter writer, bool value) {
-            writer.vepO7DN_PNqyY(0, value, false);
+            writer.AddBool(0, value, false);
         }
 
         public static BoolWriter Read(CodeStream stream) {

@@ -9,12 +9,12 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void StartCounter(BitWriter writer)
 		{
-			writer.e3QkkqH_O6vhc3rv(1);
+			writer.StartTable(1);
 		}
 
 		public static void RegisterCounterSchema()
 		{
-			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+			Initializer.EnsureInitialized();
 		}
 
 		public static MessageResult<CounterTable> PackCounter(BitWriter writer, CounterBuilder value)
@@ -29,10 +29,10 @@ namespace com.teldevel.cps.Runtime
 
 		public bool TrySetCount(int count)
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(4);
+			int lenFieldPos = locator.GetFieldOffset(4);
 			if(lenFieldPos != 0)
 			{
-				locator.y0l21tjAS6VW().eUuzsPNj76WD((lenFieldPos + locator.p7vdmR_zCWYrFDEL()), count);
+				locator.GetStream().PutInt((lenFieldPos + locator.GetPosition()), count);
 				return true;
 			}
 			 else
@@ -43,12 +43,12 @@ namespace com.teldevel.cps.Runtime
 
 		public int Count()
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(4);
+			int lenFieldPos = locator.GetFieldOffset(4);
 			if(lenFieldPos == 0)
 			{
 				return 0;
 			}
-			return locator.y0l21tjAS6VW().xn((lenFieldPos + locator.p7vdmR_zCWYrFDEL()));
+			return locator.GetStream().GetInt((lenFieldPos + locator.GetPosition()));
 		}
 
 		public static CounterTable FromBuffer(CodeStream stream)
@@ -58,19 +58,19 @@ namespace com.teldevel.cps.Runtime
 
 		public static void AddCountValue(BitWriter writer, int count)
 		{
-			writer.IY60EWvvq1zr(0, count, 0);
+			writer.AddInt(0, count, 0);
 		}
 
 		public static MessageResult<CounterTable> CreateCounter(BitWriter writer, int count)
 		{
-			writer.e3QkkqH_O6vhc3rv(1);
+			writer.StartTable(1);
 			AddCountValue(writer, count);
 			return EndCounter(writer);
 		}
 
 		public CodeStream Buffer()
 		{
-			return locator.y0l21tjAS6VW();
+			return locator.GetStream();
 		}
 
 		public void Initialize(int position, CodeStream stream)
@@ -86,7 +86,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static CounterTable ReadCounter(CodeStream stream, CounterTable value)
 		{
-			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
 		}
 
 		public CounterBuilder CreateBuilder()
@@ -103,7 +103,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<CounterTable> EndCounter(BitWriter writer)
 		{
-			return new MessageResult<CounterTable>(writer.suvwjF3dFQVrOT());
+			return new MessageResult<CounterTable>(writer.EndTable());
 		}
 	}
 

@@ -9,12 +9,12 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void StartEmpty(BitWriter writer)
 		{
-			writer.e3QkkqH_O6vhc3rv(0);
+			writer.StartTable(0);
 		}
 
 		public static void RegisterEmptySchema()
 		{
-			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+			Initializer.EnsureInitialized();
 		}
 
 		public static MessageResult<EmptyTable> PackEmpty(BitWriter writer, EmptyTableBuilder value)
@@ -29,7 +29,7 @@ namespace com.teldevel.cps.Runtime
 
 		public CodeStream Buffer()
 		{
-			return locator.y0l21tjAS6VW();
+			return locator.GetStream();
 		}
 
 		public void Initialize(int position, CodeStream stream)
@@ -45,7 +45,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static EmptyTable ReadEmpty(CodeStream stream, EmptyTable value)
 		{
-			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
 		}
 
 		public EmptyTableBuilder CreateBuilder()
@@ -66,7 +66,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<EmptyTable> EndEmpty(BitWriter writer)
 		{
-			return new MessageResult<EmptyTable>(writer.suvwjF3dFQVrOT());
+			return new MessageResult<EmptyTable>(writer.EndTable());
 		}
 	}
 

@@ -129,12 +129,12 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<Envelope> EndTable(BitWriter writer)
 		{
-			return new MessageResult<Envelope>(writer.suvwjF3dFQVrOT());
+			return new MessageResult<Envelope>(writer.EndTable());
 		}
 
 		public static MessageResult<Envelope> CreateEnvelope(BitWriter writer, EnvelopeValueType choice, int dataOffset)
 		{
-			writer.e3QkkqH_O6vhc3rv(2);
+			writer.StartTable(2);
 			AddCount(writer, dataOffset);
 			AddUnionType(writer, choice);
 			return EndTable(writer);
@@ -148,7 +148,7 @@ namespace com.teldevel.cps.Runtime
 
 		public CodeStream Buffer()
 		{
-			return locator.y0l21tjAS6VW();
+			return locator.GetStream();
 		}
 
 		public Envelope Assign(int position, CodeStream stream)
@@ -159,7 +159,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static Envelope ReadRoot(CodeStream stream, Envelope value)
 		{
-			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
 		}
 
 		public static Envelope FromBuffer(CodeStream stream)
@@ -169,22 +169,22 @@ namespace com.teldevel.cps.Runtime
 
 		public static void AddCount(BitWriter writer, int dataOffset)
 		{
-			writer.whGvnVyk4jHfvEl(1, dataOffset, 0);
+			writer.AddOffset(1, dataOffset, 0);
 		}
 
 		public static void AddUnionType(BitWriter writer, EnvelopeValueType choice)
 		{
-			writer.pVGn3vBIucDK6(0, (byte) choice, 0);
+			writer.AddByte(0, (byte) choice, 0);
 		}
 
 		public EnvelopeValueType ValueType()
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(4);
+			int lenFieldPos = locator.GetFieldOffset(4);
 			if(lenFieldPos == 0)
 			{
 				return EnvelopeValueType.None;
 			}
-			return (EnvelopeValueType) (locator.y0l21tjAS6VW().xf((lenFieldPos + locator.p7vdmR_zCWYrFDEL())));
+			return (EnvelopeValueType) (locator.GetStream().Get((lenFieldPos + locator.GetPosition())));
 		}
 
 		public EnvelopeBuilder NewBuilder()
@@ -250,22 +250,22 @@ namespace com.teldevel.cps.Runtime
 
 		public System.Nullable<TTable> LookupTable<TTable>() where TTable : struct, IEncodable
 		{
-			int lenFieldPos = locator.sSXiaP97MZJVKq(6);
+			int lenFieldPos = locator.GetFieldOffset(6);
 			if(lenFieldPos == 0)
 			{
 				return default (System.Nullable<TTable>);
 			}
-			return new System.Nullable<TTable> (locator.QvYnqWfI9Isdf<TTable>(lenFieldPos + locator.p7vdmR_zCWYrFDEL()));
+			return new System.Nullable<TTable> (locator.GetUnion<TTable>(lenFieldPos + locator.GetPosition()));
 		}
 
 		public static void StartEnvelope(BitWriter writer)
 		{
-			writer.e3QkkqH_O6vhc3rv(2);
+			writer.StartTable(2);
 		}
 
 		public static void RegisterSchema()
 		{
-			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+			Initializer.EnsureInitialized();
 		}
 	}
 

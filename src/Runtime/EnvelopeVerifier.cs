@@ -5,10 +5,10 @@ namespace com.teldevel.cps.Runtime
 	public static class EnvelopeVerifier
 	{
 		public static bool VerifyEnvelope(BitReader reader, uint elemOff)
-		{if(!reader.zt(elemOff)){return false;}
-if(!reader.zl(elemOff, 4, 1ul, 1ul, false)){return false;}
-if(!reader.zx(elemOff, 4, 6, new BinarySchema(UnionVerifier.VerifyUnionMember), false)){return false;}
-if(!reader.zs(elemOff)){return false;}return true;
+		{if(!reader.VerifyTableStart(elemOff)){return false;}
+if(!reader.VerifyField(elemOff, 4, 1ul, 1ul, false)){return false;}
+if(!reader.VerifyUnionField(elemOff, 4, 6, new BinarySchema(UnionVerifier.VerifyUnionMember), false)){return false;}
+if(!reader.VerifyTableEnd(elemOff)){return false;}return true;
 		}
 	}
 }

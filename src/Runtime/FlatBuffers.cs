@@ -9,22 +9,13 @@ namespace com.teldevel.cps.Runtime
 		{
 		}
 
-		public int xn(int index) => GetInt(index);
 		public int SkipUntilRead(int index) => GetInt(index);
 		public new int Position() => base.Position;
-		public int bqKACSUxXc0KybeWKu() => Position();
 		public int GetPosition() => Position();
 		public int ReadOffset() => Position();
 		public byte GetByte(int index) => Get(index);
-		public byte xf(int index) => Get(index);
-		public void fz_rjDWME(int offset, byte value) => PutByte(offset, value);
-		public void eUuzsPNj76WD(int offset, int value) => PutInt(offset, value);
-		public uint xc(int index) => GetUint(index);
 		public uint GetUInt(int index) => GetUint(index);
-		public void AwVmOzB3M7CIk(int offset, uint value) => PutUint(offset, value);
 		public void PutUInt(int offset, uint value) => PutUint(offset, value);
-		public ulong xo(int index) => GetUlong(index);
-		public void xe(int offset, ulong value) => PutUlong(offset, value);
 	}
 
 	public class BitWriter : FB.FlatBufferBuilder
@@ -33,34 +24,17 @@ namespace com.teldevel.cps.Runtime
 		{
 		}
 
-		public void e3QkkqH_O6vhc3rv(int numfields) => StartTable(numfields);
 		public void BeginInStruct(int numfields) => StartTable(numfields);
-		public int suvwjF3dFQVrOT() => EndTable();
 		public int EndInStruct() => EndTable();
-		public void vepO7DN_PNqyY(int o, bool x, bool d) => AddBool(o, x, d);
-		public void IY60EWvvq1zr(int o, int x, int d) => AddInt(o, x, d);
-		public void yo(int o, uint x, uint d) => AddUint(o, x, d);
 		public void AddUInt(int o, uint x, uint d) => AddUint(o, x, d);
 		public void InsertUInt(int o, uint x, uint d) => AddUint(o, x, d);
-		public void EVwDkId1sWpCRs(int o, ulong x, ulong d) => AddUlong(o, x, d);
-		public void pVGn3vBIucDK6(int o, byte x, byte d) => AddByte(o, x, d);
-		public void whGvnVyk4jHfvEl(int o, int x, int d) => AddOffset(o, x, d);
-		public void urZAlNZAUuthbzq1H(int elemSize, int count, int alignment) => StartVector(elemSize, count, alignment);
 		public void BeginVector(int elemSize, int count, int alignment) => StartVector(elemSize, count, alignment);
 		public new BlobValue EndVector() => new BlobValue(base.EndVector().Value);
-		public BlobValue yj() => EndVector();
 		public void AddArray<T>(T[] x) where T : struct => Add(x);
-		public void UQBUQY5dI<T>(T[] x) where T : struct => Add(x);
 		public void AddSegment<T>(ArraySegment<T> x) where T : struct => Add(x);
-		public void xC9Q1ODGn<T>(ArraySegment<T> x) where T : struct => Add(x);
 		public void AddNative<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
-		public void b5zUyHRXf<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
 		public void FillUp<T>(IntPtr ptr, int sizeInBytes) where T : struct => Add<T>(ptr, sizeInBytes);
-		public void VWzU7R8eYexO1(byte x) => AddByte(x);
-		public void dZfQtxUGHz(int size, int additionalBytes) => Prep(size, additionalBytes);
-		public void yh(byte x) => PutByte(x);
 		public int GetOffset() => Offset;
-		public int xx() => Offset;
 		public new StringValue CreateString(string s) => new StringValue(base.CreateString(s).Value);
 	}
 
@@ -74,34 +48,27 @@ namespace com.teldevel.cps.Runtime
 		}
 
 		public int GetFieldOffset(int vtableOffset) => table.__offset(vtableOffset);
-		public int sSXiaP97MZJVKq(int vtableOffset) => GetFieldOffset(vtableOffset);
 		public int GetOffset(int vtableOffset) => GetFieldOffset(vtableOffset);
 		public int FieldOffset(int vtableOffset) => GetFieldOffset(vtableOffset);
 		public CodeStream GetStream() => (CodeStream)table.bb;
-		public CodeStream y0l21tjAS6VW() => GetStream();
 		public CodeStream GetBuffer() => GetStream();
 		public CodeStream GetData() => GetStream();
 		public CodeStream Buffer() => GetStream();
 		public int GetPosition() => table.bb_pos;
-		public int p7vdmR_zCWYrFDEL() => GetPosition();
 		public int GetDataOffsetFromFieldOffset() => GetPosition();
 		public int Position() => GetPosition();
 		public int GetVectorStart(int offset) => table.__vector(offset);
-		public int aac(int offset) => GetVectorStart(offset);
 		public int VectorStart(int offset) => GetVectorStart(offset);
 		public int GetVectorLength(int offset) => table.__vector_len(offset);
-		public int YuA_QZB6JeazO9Gx2C(int offset) => GetVectorLength(offset);
 		public int VectorLength(int offset) => GetVectorLength(offset);
 		public T[] GetVectorArray<T>(int vtableOffset) where T : struct => table.__vector_as_array<T>(vtableOffset);
-		public T[] aaf<T>(int vtableOffset) where T : struct => GetVectorArray<T>(vtableOffset);
 		public T[] GetMutableArray<T>(int vtableOffset) where T : struct => GetVectorArray<T>(vtableOffset);
 		public ArraySegment<byte>? GetVectorSegment(int vtableOffset) => table.__vector_as_arraysegment(vtableOffset);
-		public ArraySegment<byte>? aab(int vtableOffset) => GetVectorSegment(vtableOffset);
 		public ArraySegment<byte>? GetArraySegment(int vtableOffset) => GetVectorSegment(vtableOffset);
 		public string GetString(int offset) => table.__string(offset);
 		public int Indirect(int offset) => table.__indirect(offset);
 
-		public T QvYnqWfI9Isdf<T>(int offset) where T : struct, IEncodable
+		public T GetUnion<T>(int offset) where T : struct, IEncodable
 		{
 			T value = default(T);
 			value.Bind(Indirect(offset), GetStream());
@@ -119,9 +86,7 @@ namespace com.teldevel.cps.Runtime
 		}
 
 		public CodeStream GetStream() => (CodeStream)block.bb;
-		public CodeStream l6UBC38PNMyH() => GetStream();
 		public int GetPosition() => block.bb_pos;
-		public int BhATW5PXzCwnKDdP() => GetPosition();
 	}
 
 	public delegate bool FieldRule(BitReader reader, uint position);
@@ -134,15 +99,11 @@ namespace com.teldevel.cps.Runtime
 		{
 		}
 
-		public bool zt(uint tablePos) => VerifyTableStart(tablePos);
-		public bool zs(uint tablePos) => VerifyTableEnd(tablePos);
-		public bool zl(uint tablePos, short offsetId, ulong elementSize, ulong align, bool required) => VerifyField(tablePos, offsetId, elementSize, align, required);
 		public bool VerifyFieldAligned(uint tablePos, short offsetId, ulong elementSize, ulong align, bool required) => VerifyField(tablePos, offsetId, elementSize, align, required);
-		public bool zg(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
 		public bool VerifyField(uint tablePos, short offsetId, ulong elementSize, bool required) => VerifyVectorOfData(tablePos, offsetId, elementSize, required);
 		public bool VerifyTableField(uint tablePos, short offsetId, FieldRule rule, bool required) => VerifyTable(tablePos, offsetId, (verifier, position) => rule(this, position), required);
 		// the package's VerifyUnion hands on the byte at the value field as the type, and reads that field unchecked: the type field is read here, the value field's bounds checked first
-		public bool zx(uint tablePos, short typeOffsetId, short valueOffsetId, BinarySchema schema, bool required) => zl(tablePos, valueOffsetId, 4, 4, required) && VerifyUnion(tablePos, typeOffsetId, valueOffsetId, (verifier, type, position) => schema(this, Buf.Get((int)tablePos + new FB.Table((int)tablePos, Buf).__offset(typeOffsetId)), position), required);
+		public bool VerifyUnionField(uint tablePos, short typeOffsetId, short valueOffsetId, BinarySchema schema, bool required) => VerifyField(tablePos, valueOffsetId, 4, 4, required) && VerifyUnion(tablePos, typeOffsetId, valueOffsetId, (verifier, type, position) => schema(this, Buf.Get((int)tablePos + new FB.Table((int)tablePos, Buf).__offset(typeOffsetId)), position), required);
 	}
 
 	public struct MessageResult<T> where T : struct
@@ -163,8 +124,6 @@ namespace com.teldevel.cps.Runtime
 		{
 			Value = value;
 		}
-
-		public int RGzDTGZy3vF => Value;
 	}
 
 	public struct StringValue
@@ -185,7 +144,6 @@ namespace com.teldevel.cps.Runtime
 	public static class Initializer
 	{
 		public static void EnsureInitialized() => FB.FlatBufferConstants.FLATBUFFERS_25_2_10();
-		public static void _CiJC3_U5Sok0xm6k2JJ3ZU7U() => EnsureInitialized();
 		public static void Run() => EnsureInitialized();
 		public static void CheckVersion() => EnsureInitialized();
 	}

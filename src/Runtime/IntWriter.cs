@@ -17,13 +17,13 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public bool Write(int value) {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0) {
-                _locator.y0l21tjAS6VW().eUuzsPNj76WD(offset + _locator.p7vdmR_zCWYrFDEL(), value);
+                _locator.GetStream().PutInt(offset + _locator.GetPosition(), value);
                 return true;
             }
 
@@ -31,30 +31,30 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public int Value() {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset == 0) {
                 return 0;
             }
 
-            return _locator.y0l21tjAS6VW().xn(offset + _locator.p7vdmR_zCWYrFDEL());
+            return _locator.GetStream().GetInt(offset + _locator.GetPosition());
         }
 
         public static void WriteInitial(BitWriter writer, int value) {
-            writer.IY60EWvvq1zr(0, value, 0);
+            writer.AddInt(0, value, 0);
         }
 
         public static MessageResult<IntWriter> WriteFromInt(BitWriter writer, int value) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             WriteInitial(writer, value);
             return Start(writer);
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
 
         public static IntWriter ReadFrom(CodeStream stream, IntWriter target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public IntWriter BindTo(int position, CodeStream stream) {
@@ -63,7 +63,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public void CopyTo(IntHolder holder) {
@@ -71,7 +71,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<IntWriter> Start(BitWriter writer) {
-            return new MessageResult<IntWriter>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<IntWriter>(writer.EndTable());
         }
 
         public static MessageResult<IntWriter> WriteFromHolder(BitWriter writer, IntHolder holder) {

@@ -15,7 +15,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public LicenseRecord CreateRecord()
@@ -27,19 +27,19 @@ namespace com.teldevel.cps.Runtime
 
         public static void AddSize(BitWriter writer, uint size)
         {
-            writer.yo(1, size, 0u);
+            writer.AddUint(1, size, 0u);
         }
 
         public byte[] GetDataBytes()
         {
-            return _locator.aaf<byte>(8);
+            return _locator.GetVectorArray<byte>(8);
         }
 
         public static BlobValue CreateBlobOffset(BitWriter writer, nint data, int length)
         {
-            writer.urZAlNZAUuthbzq1H(1, length, 1);
-            writer.b5zUyHRXf<byte>(data, length);
-            return writer.yj();
+            writer.StartVector(1, length, 1);
+            writer.Add<byte>(data, length);
+            return writer.EndVector();
         }
 
         public static MessageResult<LicenseTable> FromRecord(BitWriter writer, LicenseRecord record)
@@ -59,20 +59,20 @@ namespace com.teldevel.cps.Runtime
 
         public static void AddId(BitWriter writer, uint id)
         {
-            writer.yo(0, id, 0u);
+            writer.AddUint(0, id, 0u);
         }
 
         public static LicenseTable Attach(CodeStream stream, LicenseTable table)
         {
-            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public bool SetFlags(uint flags)
         {
-            int offset = _locator.sSXiaP97MZJVKq(10);
+            int offset = _locator.GetFieldOffset(10);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), flags);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), flags);
                 return true;
             }
             return false;
@@ -82,12 +82,12 @@ namespace com.teldevel.cps.Runtime
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(10);
+                int offset = _locator.GetFieldOffset(10);
                 if (offset == 0)
                 {
                     return 0u;
                 }
-                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+                return _locator.GetStream().GetUint(offset + _locator.GetPosition());
             }
         }
 
@@ -95,80 +95,80 @@ namespace com.teldevel.cps.Runtime
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(4);
+                int offset = _locator.GetFieldOffset(4);
                 if (offset == 0)
                 {
                     return 0u;
                 }
-                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+                return _locator.GetStream().GetUint(offset + _locator.GetPosition());
             }
         }
 
         public static void AddDataOffset(BitWriter writer, BlobValue data)
         {
-            writer.whGvnVyk4jHfvEl(2, data.RGzDTGZy3vF, 0);
+            writer.AddOffset(2, data.Value, 0);
         }
 
         public uint Size
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(6);
+                int offset = _locator.GetFieldOffset(6);
                 if (offset == 0)
                 {
                     return 0u;
                 }
-                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+                return _locator.GetStream().GetUint(offset + _locator.GetPosition());
             }
         }
 
         public byte GetDataByte(int index)
         {
-            int offset = _locator.sSXiaP97MZJVKq(8);
+            int offset = _locator.GetFieldOffset(8);
             if (offset == 0)
             {
                 return 0;
             }
-            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+            return _locator.GetStream().Get(_locator.GetVectorStart(offset) + index);
         }
 
         public int DataLength
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(8);
+                int offset = _locator.GetFieldOffset(8);
                 if (offset == 0)
                 {
                     return 0;
                 }
-                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+                return _locator.GetVectorLength(offset);
             }
         }
 
         public static void StartDataVector(BitWriter writer, int count)
         {
-            writer.urZAlNZAUuthbzq1H(1, count, 1);
+            writer.StartVector(1, count, 1);
         }
 
         public CodeStream Buffer
         {
             get
             {
-                return _locator.y0l21tjAS6VW();
+                return _locator.GetStream();
             }
         }
 
         public static MessageResult<LicenseTable> CreateRoot(BitWriter writer)
         {
-            return new MessageResult<LicenseTable>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<LicenseTable>(writer.EndTable());
         }
 
         public bool SetSize(uint size)
         {
-            int offset = _locator.sSXiaP97MZJVKq(6);
+            int offset = _locator.GetFieldOffset(6);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), size);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), size);
                 return true;
             }
             return false;
@@ -176,24 +176,24 @@ namespace com.teldevel.cps.Runtime
 
         public static BlobValue CreateDataVector(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
-            writer.UQBUQY5dI<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Length, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
 
         public static BlobValue CreateDataSegmentVector(BitWriter writer, ArraySegment<byte> data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
-            writer.xC9Q1ODGn<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Count, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
 
         public bool SetDataByte(int index, byte value)
         {
-            int offset = _locator.sSXiaP97MZJVKq(8);
+            int offset = _locator.GetFieldOffset(8);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                _locator.GetStream().PutByte(_locator.GetVectorStart(offset) + index, value);
                 return true;
             }
             return false;
@@ -201,7 +201,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void AddFlags(BitWriter writer, uint flags)
         {
-            writer.yo(3, flags, 0u);
+            writer.AddUint(3, flags, 0u);
         }
 
         public void CopyTo(LicenseRecord record)
@@ -218,22 +218,22 @@ namespace com.teldevel.cps.Runtime
 
         public ArraySegment<byte>? GetDataSegment()
         {
-            return _locator.aab(8);
+            return _locator.GetVectorSegment(8);
         }
 
         public static BlobValue CreateReversedDataVector(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
             {
-                writer.VWzU7R8eYexO1(data[i]);
+                writer.AddByte(data[i]);
             }
-            return writer.yj();
+            return writer.EndVector();
         }
 
         public static void StartTable(BitWriter writer)
         {
-            writer.e3QkkqH_O6vhc3rv(4);
+            writer.StartTable(4);
         }
 
         public LicenseTable Bind(int position, CodeStream stream)
@@ -249,7 +249,7 @@ namespace com.teldevel.cps.Runtime
 
         public static MessageResult<LicenseTable> CreateTable(BitWriter writer, uint id, uint size, BlobValue data, uint flags)
         {
-            writer.e3QkkqH_O6vhc3rv(4);
+            writer.StartTable(4);
             AddFlags(writer, flags);
             AddDataOffset(writer, data);
             AddSize(writer, size);
@@ -259,10 +259,10 @@ namespace com.teldevel.cps.Runtime
 
         public bool SetId(uint id)
         {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), id);
                 return true;
             }
             return false;
@@ -341,7 +341,7 @@ namespace com.teldevel.cps.Runtime
     {
         public static bool IsValidLicense(BitReader reader, uint position)
         {
-            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zl(position, 6, 4ul, 4ul, false) && reader.zg(position, 8, 1ul, false) && reader.zl(position, 10, 4ul, 4ul, false) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyField(position, 6, 4ul, 4ul, false) && reader.VerifyVectorOfData(position, 8, 1ul, false) && reader.VerifyField(position, 10, 4ul, 4ul, false) && reader.VerifyTableEnd(position);
         }
     }
 
@@ -352,10 +352,10 @@ namespace com.teldevel.cps.Runtime
 
         public bool SetValueByte(int index, byte value)
         {
-            int offset = _locator.sSXiaP97MZJVKq(8);
+            int offset = _locator.GetFieldOffset(8);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                _locator.GetStream().PutByte(_locator.GetVectorStart(offset) + index, value);
                 return true;
             }
             return false;
@@ -363,45 +363,45 @@ namespace com.teldevel.cps.Runtime
 
         public byte[] GetValueBytes()
         {
-            return _locator.aaf<byte>(8);
+            return _locator.GetVectorArray<byte>(8);
         }
 
         public byte[] GetKeyBytes()
         {
-            return _locator.aaf<byte>(6);
+            return _locator.GetVectorArray<byte>(6);
         }
 
         public static void StartKeyVector(BitWriter writer, int count)
         {
-            writer.urZAlNZAUuthbzq1H(1, count, 1);
+            writer.StartVector(1, count, 1);
         }
 
         public static BlobValue CreateReversedValue(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
             {
-                writer.VWzU7R8eYexO1(data[i]);
+                writer.AddByte(data[i]);
             }
-            return writer.yj();
+            return writer.EndVector();
         }
 
         public int KeyLength
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(6);
+                int offset = _locator.GetFieldOffset(6);
                 if (offset == 0)
                 {
                     return 0;
                 }
-                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+                return _locator.GetVectorLength(offset);
             }
         }
 
         public static MessageResult<ItemTable> CreateRoot(BitWriter writer)
         {
-            return new MessageResult<ItemTable>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<ItemTable>(writer.EndTable());
         }
 
         public static ItemTable AttachRoot(CodeStream stream)
@@ -416,14 +416,14 @@ namespace com.teldevel.cps.Runtime
 
         public static BlobValue CreateBlob(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
-            writer.UQBUQY5dI<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Length, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
 
         public static MessageResult<ItemTable> CreateItem(BitWriter writer, uint id, BlobValue key, BlobValue value)
         {
-            writer.e3QkkqH_O6vhc3rv(3);
+            writer.StartTable(3);
             AddValue(writer, value);
             AddKey(writer, key);
             AddId(writer, id);
@@ -432,17 +432,17 @@ namespace com.teldevel.cps.Runtime
 
         public static void StartItem(BitWriter writer)
         {
-            writer.e3QkkqH_O6vhc3rv(3);
+            writer.StartTable(3);
         }
 
         public static void AddId(BitWriter writer, uint id)
         {
-            writer.yo(0, id, 0u);
+            writer.AddUint(0, id, 0u);
         }
 
         public static void StartValueVector(BitWriter writer, int count)
         {
-            writer.urZAlNZAUuthbzq1H(1, count, 1);
+            writer.StartVector(1, count, 1);
         }
 
         public static MessageResult<ItemTable> FromRecord(BitWriter writer, ItemRecord record)
@@ -469,10 +469,10 @@ namespace com.teldevel.cps.Runtime
 
         public bool SetId(uint id)
         {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), id);
                 return true;
             }
             return false;
@@ -480,22 +480,22 @@ namespace com.teldevel.cps.Runtime
 
         public ArraySegment<byte>? GetKeySegment()
         {
-            return _locator.aab(6);
+            return _locator.GetVectorSegment(6);
         }
 
         public byte GetKeyByte(int index)
         {
-            int offset = _locator.sSXiaP97MZJVKq(6);
+            int offset = _locator.GetFieldOffset(6);
             if (offset == 0)
             {
                 return 0;
             }
-            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+            return _locator.GetStream().Get(_locator.GetVectorStart(offset) + index);
         }
 
         public static void AddValue(BitWriter writer, BlobValue value)
         {
-            writer.whGvnVyk4jHfvEl(2, value.RGzDTGZy3vF, 0);
+            writer.AddOffset(2, value.Value, 0);
         }
 
         public void CopyTo(ItemRecord record)
@@ -515,32 +515,32 @@ namespace com.teldevel.cps.Runtime
 
         public ArraySegment<byte>? GetValueSegment()
         {
-            return _locator.aab(8);
+            return _locator.GetVectorSegment(8);
         }
 
         public static BlobValue CreateValueBlob(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
-            writer.UQBUQY5dI<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Length, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
 
         public byte GetValueByte(int index)
         {
-            int offset = _locator.sSXiaP97MZJVKq(8);
+            int offset = _locator.GetFieldOffset(8);
             if (offset == 0)
             {
                 return 0;
             }
-            return _locator.y0l21tjAS6VW().xf(_locator.aac(offset) + index);
+            return _locator.GetStream().Get(_locator.GetVectorStart(offset) + index);
         }
 
         public bool SetKeyByte(int index, byte value)
         {
-            int offset = _locator.sSXiaP97MZJVKq(6);
+            int offset = _locator.GetFieldOffset(6);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().fz_rjDWME(_locator.aac(offset) + index, value);
+                _locator.GetStream().PutByte(_locator.GetVectorStart(offset) + index, value);
                 return true;
             }
             return false;
@@ -548,7 +548,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public ItemRecord CreateRecord()
@@ -560,34 +560,34 @@ namespace com.teldevel.cps.Runtime
 
         public static BlobValue CreateReversedKey(BitWriter writer, byte[] data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Length, 1);
+            writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
             {
-                writer.VWzU7R8eYexO1(data[i]);
+                writer.AddByte(data[i]);
             }
-            return writer.yj();
+            return writer.EndVector();
         }
 
         public static void AddKey(BitWriter writer, BlobValue key)
         {
-            writer.whGvnVyk4jHfvEl(1, key.RGzDTGZy3vF, 0);
+            writer.AddOffset(1, key.Value, 0);
         }
 
         public static ItemTable Attach(CodeStream stream, ItemTable table)
         {
-            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public uint Id
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(4);
+                int offset = _locator.GetFieldOffset(4);
                 if (offset == 0)
                 {
                     return 0u;
                 }
-                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+                return _locator.GetStream().GetUint(offset + _locator.GetPosition());
             }
         }
 
@@ -599,16 +599,16 @@ namespace com.teldevel.cps.Runtime
 
         public static BlobValue CreateBlobSegment(BitWriter writer, ArraySegment<byte> data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
-            writer.xC9Q1ODGn<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Count, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
 
         public CodeStream Buffer
         {
             get
             {
-                return _locator.y0l21tjAS6VW();
+                return _locator.GetStream();
             }
         }
 
@@ -616,34 +616,34 @@ namespace com.teldevel.cps.Runtime
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(8);
+                int offset = _locator.GetFieldOffset(8);
                 if (offset == 0)
                 {
                     return 0;
                 }
-                return _locator.YuA_QZB6JeazO9Gx2C(offset);
+                return _locator.GetVectorLength(offset);
             }
         }
 
         public static BlobValue CreatePointerBlob(BitWriter writer, nint data, int length)
         {
-            writer.urZAlNZAUuthbzq1H(1, length, 1);
-            writer.b5zUyHRXf<byte>(data, length);
-            return writer.yj();
+            writer.StartVector(1, length, 1);
+            writer.Add<byte>(data, length);
+            return writer.EndVector();
         }
 
         public static BlobValue CreateRawBlob(BitWriter writer, nint data, int length)
         {
-            writer.urZAlNZAUuthbzq1H(1, length, 1);
-            writer.b5zUyHRXf<byte>(data, length);
-            return writer.yj();
+            writer.StartVector(1, length, 1);
+            writer.Add<byte>(data, length);
+            return writer.EndVector();
         }
 
         public static BlobValue CreateSegmentBlob(BitWriter writer, ArraySegment<byte> data)
         {
-            writer.urZAlNZAUuthbzq1H(1, data.Count, 1);
-            writer.xC9Q1ODGn<byte>(data);
-            return writer.yj();
+            writer.StartVector(1, data.Count, 1);
+            writer.Add<byte>(data);
+            return writer.EndVector();
         }
     }
 
@@ -704,7 +704,7 @@ namespace com.teldevel.cps.Runtime
     {
         public static bool IsValidItem(BitReader reader, uint position)
         {
-            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zg(position, 6, 1ul, false) && reader.zg(position, 8, 1ul, false) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyVectorOfData(position, 6, 1ul, false) && reader.VerifyVectorOfData(position, 8, 1ul, false) && reader.VerifyTableEnd(position);
         }
     }
 
@@ -715,7 +715,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void StartTable(BitWriter writer)
         {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
 
         public void CopyTo(ChildRecord record)
@@ -730,7 +730,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public static MessageResult<ChildTable> FromRecord(BitWriter writer, ChildRecord record)
@@ -750,10 +750,10 @@ namespace com.teldevel.cps.Runtime
 
         public bool SetId(uint id)
         {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0)
             {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), id);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), id);
                 return true;
             }
             return false;
@@ -763,12 +763,12 @@ namespace com.teldevel.cps.Runtime
         {
             get
             {
-                int offset = _locator.sSXiaP97MZJVKq(4);
+                int offset = _locator.GetFieldOffset(4);
                 if (offset == 0)
                 {
                     return 0u;
                 }
-                return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+                return _locator.GetStream().GetUint(offset + _locator.GetPosition());
             }
         }
 
@@ -783,23 +783,23 @@ namespace com.teldevel.cps.Runtime
         {
             get
             {
-                return _locator.y0l21tjAS6VW();
+                return _locator.GetStream();
             }
         }
 
         public static ChildTable AttachRoot(CodeStream stream, ChildTable table)
         {
-            return table.Bind(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public static MessageResult<ChildTable> CreateRoot(BitWriter writer)
         {
-            return new MessageResult<ChildTable>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<ChildTable>(writer.EndTable());
         }
 
         public static void AddId(BitWriter writer, uint id)
         {
-            writer.yo(0, id, 0u);
+            writer.AddUint(0, id, 0u);
         }
 
         public void Initialize(int position, CodeStream stream)
@@ -809,7 +809,7 @@ namespace com.teldevel.cps.Runtime
 
         public static MessageResult<ChildTable> CreateTable(BitWriter writer, uint id)
         {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             AddId(writer, id);
             return CreateRoot(writer);
         }
@@ -842,7 +842,7 @@ namespace com.teldevel.cps.Runtime
     {
         public static bool IsValidChild(BitReader reader, uint position)
         {
-            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyTableEnd(position);
         }
     }
 }

@@ -5,8 +5,8 @@ namespace com.teldevel.cps.Runtime
 	public static class OffsetVerifier
 	{
 		public static bool VerifyOffset(BitReader reader, uint elemOff)
-		{if(!reader.zt(elemOff)){return false;}
-if(!reader.zs(elemOff)){return false;}return true;
+		{if(!reader.VerifyTableStart(elemOff)){return false;}
+if(!reader.VerifyTableEnd(elemOff)){return false;}return true;
 		}
 	}
 }

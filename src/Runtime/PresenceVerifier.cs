@@ -5,8 +5,8 @@ namespace com.teldevel.cps.Runtime
 	public static class PresenceVerifier
 	{
 		public static bool VerifyPresence(BitReader reader, uint elemOff)
-		{if(!reader.zt(elemOff)){return false;}
-if(!reader.zs(elemOff)){return false;}return true;
+		{if(!reader.VerifyTableStart(elemOff)){return false;}
+if(!reader.VerifyTableEnd(elemOff)){return false;}return true;
 		}
 	}
 }

@@ -9,12 +9,12 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void RegisterStubSchema()
 		{
-			Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+			Initializer.EnsureInitialized();
 		}
 
 		public static void StartStub(BitWriter writer)
 		{
-			writer.e3QkkqH_O6vhc3rv(0);
+			writer.StartTable(0);
 		}
 
 		public static MessageResult<StubTable> PackStub(BitWriter writer, StubTableBuilder value)
@@ -29,7 +29,7 @@ namespace com.teldevel.cps.Runtime
 
 		public CodeStream Buffer()
 		{
-			return locator.y0l21tjAS6VW();
+			return locator.GetStream();
 		}
 
 		public void Initialize(int position, CodeStream stream)
@@ -45,7 +45,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static StubTable ReadStub(CodeStream stream, StubTable value)
 		{
-			return value.Assign((stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu()), stream);
+			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
 		}
 
 		public StubTableBuilder CreateBuilder()
@@ -66,7 +66,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static MessageResult<StubTable> EndStub(BitWriter writer)
 		{
-			return new MessageResult<StubTable>(writer.suvwjF3dFQVrOT());
+			return new MessageResult<StubTable>(writer.EndTable());
 		}
 	}
 

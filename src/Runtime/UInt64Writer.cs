@@ -3,12 +3,12 @@ namespace com.teldevel.cps.Runtime {
         private FieldLocator _locator;
 
         public ulong Value() {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset == 0) {
                 return 0ul;
             }
 
-            return _locator.y0l21tjAS6VW().xo(offset + _locator.p7vdmR_zCWYrFDEL());
+            return _locator.GetStream().GetUlong(offset + _locator.GetPosition());
         }
 
         public UInt64Holder ToHolder() {
@@ -26,7 +26,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public static UInt64Writer Read(CodeStream stream) {
@@ -38,9 +38,9 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public bool Write(ulong value) {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0) {
-                _locator.y0l21tjAS6VW().xe(offset + _locator.p7vdmR_zCWYrFDEL(), value);
+                _locator.GetStream().PutUlong(offset + _locator.GetPosition(), value);
                 return true;
             }
 
@@ -48,11 +48,11 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public static UInt64Writer ReadFrom(CodeStream stream, UInt64Writer target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public UInt64Writer BindTo(int position, CodeStream stream) {
@@ -65,21 +65,21 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<UInt64Writer> Start(BitWriter writer) {
-            return new MessageResult<UInt64Writer>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<UInt64Writer>(writer.EndTable());
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
 
         public static MessageResult<UInt64Writer> WriteValue(BitWriter writer, ulong value) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             WriteRaw(writer, value);
             return Start(writer);
         }
 
         public static void WriteRaw(BitWriter writer, ulong value) {
-            writer.EVwDkId1sWpCRs(0, value, 0ul);
+            writer.AddUlong(0, value, 0ul);
         }
     }
 }

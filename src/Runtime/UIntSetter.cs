@@ -3,7 +3,7 @@ namespace com.teldevel.cps.Runtime {
         private FieldLocator _locator;
 
         public static MessageResult<UIntSetter> Create(BitWriter writer, uint value) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             WriteUInt(writer, value);
             return Start(writer);
         }
@@ -17,7 +17,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
 
         public void CopyTo(UIntHolder2 holder) {
@@ -25,11 +25,11 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<UIntSetter> Start(BitWriter writer) {
-            return new MessageResult<UIntSetter>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<UIntSetter>(writer.EndTable());
         }
 
         public static UIntSetter ReadFrom(CodeStream stream, UIntSetter target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public UIntHolder2 ToHolder() {
@@ -39,7 +39,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public UIntSetter BindTo(int position, CodeStream stream) {
@@ -48,18 +48,18 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public uint Value() {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset == 0) {
                 return 0u;
             }
 
-            return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            return _locator.GetStream().GetUint(offset + _locator.GetPosition());
         }
 
         public bool Write(uint value) {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0) {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), value);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), value);
                 return true;
             }
 
@@ -67,7 +67,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void WriteUInt(BitWriter writer, uint value) {
-            writer.yo(0, value, 0u);
+            writer.AddUint(0, value, 0u);
         }
 
         public static MessageResult<UIntSetter> WriteFromHolder(BitWriter writer, UIntHolder2 holder) {
@@ -79,7 +79,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
     }
 }

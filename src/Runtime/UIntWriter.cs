@@ -3,11 +3,11 @@ namespace com.teldevel.cps.Runtime {
         private FieldLocator _locator;
 
         public static UIntWriter ReadSlot(CodeStream stream, UIntWriter target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public static void WriteUInt(BitWriter writer, uint value) {
-            writer.yo(0, value, 0u);
+            writer.AddUint(0, value, 0u);
         }
 
         public static MessageResult<UIntWriter> WriteFromCell(BitWriter writer, UIntCell cell) {
@@ -19,15 +19,15 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<UIntWriter> Create(BitWriter writer, uint value) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
             WriteUInt(writer, value);
             return Start(writer);
         }
 
         public bool Write(uint value) {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset != 0) {
-                _locator.y0l21tjAS6VW().AwVmOzB3M7CIk(offset + _locator.p7vdmR_zCWYrFDEL(), value);
+                _locator.GetStream().PutUint(offset + _locator.GetPosition(), value);
                 return true;
             }
 
@@ -40,7 +40,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public static UIntWriter Load(CodeStream stream) {
@@ -62,24 +62,24 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static MessageResult<UIntWriter> Start(BitWriter writer) {
-            return new MessageResult<UIntWriter>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<UIntWriter>(writer.EndTable());
         }
 
         public uint Value() {
-            int offset = _locator.sSXiaP97MZJVKq(4);
+            int offset = _locator.GetFieldOffset(4);
             if (offset == 0) {
                 return 0u;
             }
 
-            return _locator.y0l21tjAS6VW().xc(offset + _locator.p7vdmR_zCWYrFDEL());
+            return _locator.GetStream().GetUint(offset + _locator.GetPosition());
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(1);
+            writer.StartTable(1);
         }
     }
 }

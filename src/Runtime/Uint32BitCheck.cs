@@ -1,7 +1,7 @@
 namespace com.teldevel.cps.Runtime {
     public static class Uint32BitCheck {
         public static bool IsValidBit(BitReader reader, uint position) {
-            return reader.zt(position) && reader.zl(position, 4, 1ul, 1ul, false) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 1ul, 1ul, false) && reader.VerifyTableEnd(position);
         }
     }
 }

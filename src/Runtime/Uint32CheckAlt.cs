@@ -1,7 +1,7 @@
 namespace com.teldevel.cps.Runtime {
     public static class Uint32CheckAlt {
         public static bool IsValid(BitReader reader, uint position) {
-            return reader.zt(position) && reader.zl(position, 4, 4ul, 4ul, false) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyTableEnd(position);
         }
     }
 }

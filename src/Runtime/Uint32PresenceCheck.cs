@@ -1,7 +1,7 @@
 namespace com.teldevel.cps.Runtime {
     public static class Uint32PresenceCheck {
         public static bool IsPresent(BitReader reader, uint position) {
-            return reader.zt(position) && reader.zs(position);
+            return reader.VerifyTableStart(position) && reader.VerifyTableEnd(position);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public CodeStream Stream() {
-            return _locator.y0l21tjAS6VW();
+            return _locator.GetStream();
         }
 
         public VoidWriter BindTo(int position, CodeStream stream) {
@@ -34,15 +34,15 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static VoidWriter ReadFrom(CodeStream stream, VoidWriter target) {
-            return target.BindTo(stream.xn(stream.bqKACSUxXc0KybeWKu()) + stream.bqKACSUxXc0KybeWKu(), stream);
+            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
         }
 
         public static void Close() {
-            Initializer._CiJC3_U5Sok0xm6k2JJ3ZU7U();
+            Initializer.EnsureInitialized();
         }
 
         public static MessageResult<VoidWriter> Start(BitWriter writer) {
-            return new MessageResult<VoidWriter>(writer.suvwjF3dFQVrOT());
+            return new MessageResult<VoidWriter>(writer.EndTable());
         }
 
         public void Bind(int position, CodeStream stream) {
@@ -50,7 +50,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Begin(BitWriter writer) {
-            writer.e3QkkqH_O6vhc3rv(0);
+            writer.StartTable(0);
         }
     }
 }
