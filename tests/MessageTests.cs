@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using com.teldevel.cps.Runtime;
 
 namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
@@ -16,7 +17,7 @@ public class MessageTests
     {
         TableBuilder request = new TableBuilder();
         request.SetUnionTable(message);
-        BitWriter writer = new BitWriter(1024);
+        FlatBufferBuilder writer = new FlatBufferBuilder(1024);
         writer.Finish(RootTable.Unpack(writer, request).Value);
         return writer.SizedByteArray();
     }
@@ -27,7 +28,7 @@ public class MessageTests
         builder.SetWriter(new UnionValue());
         builder.Writer().SetKind(kind);
         builder.Writer().SetValue(value);
-        BitWriter writer = new BitWriter(64);
+        FlatBufferBuilder writer = new FlatBufferBuilder(64);
         writer.Finish(Envelope.PackBuilder(writer, builder).Value);
         return writer.SizedByteArray();
     }
@@ -57,8 +58,8 @@ public class MessageTests
     {
         CodeStream stream = new CodeStream(Request(message));
         FieldLocator root = new FieldLocator(stream.GetInt(0), stream);
-        Assert.Equal((byte)message.Kind(), stream.GetByte(At(root, 4)));
-        Assert.True(new BitReader(stream).VerifyUnionField((uint)root.GetPosition(), 4, 6, TagValidator.Verify, true));
+        Assert.Equal((byte)message.Kind(), stream.Get(At(root, 4)));
+        Assert.True(new Verifier(stream).VerifyUnionField((uint)root.GetPosition(), 4, 6, TagValidator.Verify, true));
         Assert.Equal(expected, read(root));
     }
 
@@ -91,7 +92,7 @@ public class MessageTests
         Assert.Equal(read(sent), read(received));
     }
 
-    private static bool Verify(byte[] bytes) => new BitReader(new CodeStream(bytes)).VerifyBuffer(null, false, (reader, position) => EnvelopeVerifier.VerifyEnvelope((BitReader)reader, position));
+    private static bool Verify(byte[] bytes) => new Verifier(new CodeStream(bytes)).VerifyBuffer(null, false, EnvelopeVerifier.VerifyEnvelope);
 
     [Fact]
     public void M3_EnvelopeVerifierRejectsTruncatedOrCorruptedReply()

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct Block16Writer : IEncodable {
         private KeyBlockLocator _locator;
@@ -28,9 +29,9 @@ namespace com.teldevel.cps.Runtime {
             _locator = new KeyBlockLocator(position, stream);
         }
 
-        public static MessageResult<Block16Writer> WriteFromBlock(BitWriter writer, ByteBlock block) {
+        public static Offset<Block16Writer> WriteFromBlock(FlatBufferBuilder writer, ByteBlock block) {
             if (block == null) {
-                return default(MessageResult<Block16Writer>);
+                return default(Offset<Block16Writer>);
             }
 
             byte[] bytes = block.Bytes();
@@ -45,13 +46,13 @@ namespace com.teldevel.cps.Runtime {
             return _locator.GetStream().Get(_locator.GetPosition() + index);
         }
 
-        public static MessageResult<Block16Writer> WriteBytes(BitWriter writer, byte[] bytes) {
+        public static Offset<Block16Writer> WriteBytes(FlatBufferBuilder writer, byte[] bytes) {
             writer.Prep(1, 16);
             for (int index = 16; index > 0; index--) {
                 writer.PutByte(bytes[index - 1]);
             }
 
-            return new MessageResult<Block16Writer>(writer.Offset);
+            return new Offset<Block16Writer>(writer.Offset);
         }
     }
 }

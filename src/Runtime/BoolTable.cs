@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -7,26 +8,26 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		private FieldLocator locator;
-		public static void StartBool(BitWriter writer)
+		public static void StartBool(FlatBufferBuilder writer)
 		{
 			writer.StartTable(1);
 		}
 
-		public static void AddValue(BitWriter writer, bool value)
+		public static void AddValue(FlatBufferBuilder writer, bool value)
 		{
 			writer.AddBool(0, value, false);
 		}
 
 		public static void RegisterBoolSchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		public static MessageResult<BoolTable> PackBool(BitWriter writer, BoolBuilder value)
+		public static Offset<BoolTable> PackBool(FlatBufferBuilder writer, BoolBuilder value)
 		{
 			if(value == null)
 			{
-				return default(MessageResult<BoolTable>);
+				return default(Offset<BoolTable>);
 			}
 			BoolBuilder builder = value;
 			return CreateBool(writer, builder.GetValue());
@@ -61,7 +62,7 @@ namespace com.teldevel.cps.Runtime
 			return ReadBool(stream, default(BoolTable));
 		}
 
-		public static MessageResult<BoolTable> CreateBool(BitWriter writer, bool value)
+		public static Offset<BoolTable> CreateBool(FlatBufferBuilder writer, bool value)
 		{
 			writer.StartTable(1);
 			AddValue(writer, value);
@@ -86,7 +87,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static BoolTable ReadBool(CodeStream stream, BoolTable value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public BoolBuilder CreateBuilder()
@@ -101,9 +102,9 @@ namespace com.teldevel.cps.Runtime
 			builder.SetValue(Value());
 		}
 
-		public static MessageResult<BoolTable> EndBool(BitWriter writer)
+		public static Offset<BoolTable> EndBool(FlatBufferBuilder writer)
 		{
-			return new MessageResult<BoolTable>(writer.EndTable());
+			return new Offset<BoolTable>(writer.EndTable());
 		}
 	}
 

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct BoolWriter : IEncodable {
         private FieldLocator _locator;
@@ -13,14 +14,14 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static BoolWriter Load(CodeStream stream, BoolWriter target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public void Bind(int position, CodeStream stream) {
             _locator = new FieldLocator(position, stream);
         }
 
-        public static MessageResult<BoolWriter> Create(BitWriter writer, bool value) {
+        public static Offset<BoolWriter> Create(FlatBufferBuilder writer, bool value) {
             writer.StartTable(1);
             WriteBool(writer, value);
             return Start(writer);
@@ -30,7 +31,7 @@ namespace com.teldevel.cps.Runtime {
             box.SetIsSet(Value());
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(1);
         }
 
@@ -54,8 +55,8 @@ namespace com.teldevel.cps.Runtime {
             return box;
         }
 
-        public static MessageResult<BoolWriter> Start(BitWriter writer) {
-            return new MessageResult<BoolWriter>(writer.EndTable());
+        public static Offset<BoolWriter> Start(FlatBufferBuilder writer) {
+            return new Offset<BoolWriter>(writer.EndTable());
         }
 
         public CodeStream Stream() {
@@ -63,10 +64,10 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
-        public static void WriteBool(BitWriter writer, bool value) {
+        public static void WriteBool(FlatBufferBuilder writer, bool value) {
             writer.AddBool(0, value, false);
         }
 
@@ -74,9 +75,9 @@ namespace com.teldevel.cps.Runtime {
             return Load(stream, default(BoolWriter));
         }
 
-        public static MessageResult<BoolWriter> WriteFromBox(BitWriter writer, BoolBox2 box) {
+        public static Offset<BoolWriter> WriteFromBox(FlatBufferBuilder writer, BoolBox2 box) {
             if (box == null) {
-                return default(MessageResult<BoolWriter>);
+                return default(Offset<BoolWriter>);
             }
 
             return Create(writer, box.IsSet());

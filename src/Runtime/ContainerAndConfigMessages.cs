@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,14 +10,14 @@ namespace com.teldevel.cps.Runtime
     {
         private FieldLocator mLocator;
 
-        public static void WriteValueField( BitWriter dataSegment, MessageResult<BinaryValue> payload )
+        public static void WriteValueField( FlatBufferBuilder dataSegment, Offset<BinaryValue> payload )
         {
             dataSegment.AddOffset( 0, payload.Value, 0 );
         }
 
         public static ContainerMessage Parse( CodeStream aByteBuffer, ContainerMessage made )
         {
-            return made.BindTo( aByteBuffer.SkipUntilRead( aByteBuffer.ReadOffset() ) + aByteBuffer.ReadOffset(), aByteBuffer );
+            return made.BindTo( aByteBuffer.GetInt( aByteBuffer.Position ) + aByteBuffer.Position, aByteBuffer );
         }
 
         public void FillHolder( BufferHolder buffer )
@@ -26,7 +27,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntime()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public void Bind( int index, CodeStream bb )
@@ -40,9 +41,9 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static MessageResult<ContainerMessage> WrapValue( BitWriter dataSegment, MessageResult<BinaryValue> payload )
+        public static Offset<ContainerMessage> WrapValue( FlatBufferBuilder dataSegment, Offset<BinaryValue> payload )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
             WriteValueField( dataSegment, payload );
             return CreateWrapper( dataSegment );
         }
@@ -50,17 +51,17 @@ namespace com.teldevel.cps.Runtime
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
-            return mLocator.GetData();
+            return mLocator.GetStream();
         }
 
-        public static MessageResult<ContainerMessage> CreateWrapper( BitWriter dataSegment )
+        public static Offset<ContainerMessage> CreateWrapper( FlatBufferBuilder dataSegment )
         {
-            return new MessageResult<ContainerMessage>( dataSegment.EndInStruct() );
+            return new Offset<ContainerMessage>( dataSegment.EndTable() );
         }
 
-        public static void WriteEmpty( BitWriter dataSegment )
+        public static void WriteEmpty( FlatBufferBuilder dataSegment )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -73,7 +74,7 @@ namespace com.teldevel.cps.Runtime
             }
             BinaryValue value;
             value = default( BinaryValue );
-            return new System.Nullable<BinaryValue>( value.AttachSource( mLocator.Indirect( index + mLocator.GetDataOffsetFromFieldOffset() ), mLocator.GetData() ) );
+            return new System.Nullable<BinaryValue>( value.AttachSource( mLocator.Indirect( index + mLocator.GetPosition() ), mLocator.GetStream() ) );
         }
 
         public BufferHolder CreateHolder()
@@ -83,20 +84,20 @@ namespace com.teldevel.cps.Runtime
             return holder;
         }
 
-        public static MessageResult<ContainerMessage> WriteHolder( BitWriter dataSegment, BufferHolder obj )
+        public static Offset<ContainerMessage> WriteHolder( FlatBufferBuilder dataSegment, BufferHolder obj )
         {
             if( obj == null )
             {
-                return default( MessageResult<ContainerMessage> );
+                return default( Offset<ContainerMessage> );
             }
-            MessageResult<BinaryValue> payload, written;
+            Offset<BinaryValue> payload, written;
             if( obj.GetPayload() != null )
             {
                 written = BinaryValue.WrapBuffer( dataSegment, obj.GetPayload() );
             } else
             {
-                MessageResult<BinaryValue> empty;
-                empty = default( MessageResult<BinaryValue> );
+                Offset<BinaryValue> empty;
+                empty = default( Offset<BinaryValue> );
                 written = empty;
             }
             payload = written;
@@ -133,9 +134,9 @@ namespace com.teldevel.cps.Runtime
 
     public static class PayloadValidator
     {
-        public static bool IsValidEnvelope( BitReader verifier, uint position )
+        public static bool IsValidEnvelope( Verifier verifier, uint position )
         {
-            return verifier.VerifyTableStart( position ) && verifier.VerifyTableField( position, 4, new FieldRule( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTableEnd( position );
+            return verifier.VerifyTableStart( position ) && verifier.VerifyTable( position, 4, new VerifyTableAction( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTableEnd( position );
         }
     }
 
@@ -150,44 +151,44 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static void WriteName( BitWriter dataSegment, MessageResult<BinaryValue> name )
+        public static void WriteName( FlatBufferBuilder dataSegment, Offset<BinaryValue> name )
         {
             dataSegment.AddOffset( 0, name.Value, 0 );
         }
 
-        public static MessageResult<ConfigMessage> WrapConfig( BitWriter dataSegment, ConfigDto obj )
+        public static Offset<ConfigMessage> WrapConfig( FlatBufferBuilder dataSegment, ConfigDto obj )
         {
             if( obj == null )
             {
-                return default( MessageResult<ConfigMessage> );
+                return default( Offset<ConfigMessage> );
             }
-            MessageResult<BinaryValue> name, token, secret, empty, nameResult;
+            Offset<BinaryValue> name, token, secret, empty, nameResult;
             if( obj.GetName() != null )
             {
                 nameResult = BinaryValue.WrapBuffer( dataSegment, obj.GetName() );
             } else
             {
-                empty = default( MessageResult<BinaryValue> );
+                empty = default( Offset<BinaryValue> );
                 nameResult = empty;
             }
             name = nameResult;
-            MessageResult<BinaryValue> tokenResult;
+            Offset<BinaryValue> tokenResult;
             if( obj.GetToken() != null )
             {
                 tokenResult = BinaryValue.WrapBuffer( dataSegment, obj.GetToken() );
             } else
             {
-                empty = default( MessageResult<BinaryValue> );
+                empty = default( Offset<BinaryValue> );
                 tokenResult = empty;
             }
             token = tokenResult;
-            MessageResult<BinaryValue> secretResult;
+            Offset<BinaryValue> secretResult;
             if( obj.GetSecret() != null )
             {
                 secretResult = BinaryValue.WrapBuffer( dataSegment, obj.GetSecret() );
             } else
             {
-                empty = default( MessageResult<BinaryValue> );
+                empty = default( Offset<BinaryValue> );
                 secretResult = empty;
             }
             secret = secretResult;
@@ -202,7 +203,7 @@ namespace com.teldevel.cps.Runtime
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
-            return field.GetData();
+            return field.GetStream();
         }
 
         public ConfigDto ToDto()
@@ -212,7 +213,7 @@ namespace com.teldevel.cps.Runtime
             return dto;
         }
 
-        public static void WriteMetadata( BitWriter dataSegment, MessageResult<KeyBlock> metadata )
+        public static void WriteMetadata( FlatBufferBuilder dataSegment, Offset<KeyBlock> metadata )
         {
             dataSegment.AddStruct( 4, metadata.Value, 0 );
         }
@@ -226,19 +227,19 @@ namespace com.teldevel.cps.Runtime
             o.SetMetadata( PolicyValue().HasValue ? PolicyValue().Value.CreateByteBuffer() : null );
         }
 
-        public static void WriteEmptyTail( BitWriter dataSegment )
+        public static void WriteEmptyTail( FlatBufferBuilder dataSegment )
         {
-            dataSegment.BeginInStruct( 5 );
+            dataSegment.StartTable( 5 );
         }
 
-        public static void WriteAlias( BitWriter dataSegment, MessageResult<BinaryValue> alias )
+        public static void WriteAlias( FlatBufferBuilder dataSegment, Offset<BinaryValue> alias )
         {
             dataSegment.AddOffset( 2, alias.Value, 0 );
         }
 
         public static void InitRuntime()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -251,7 +252,7 @@ namespace com.teldevel.cps.Runtime
             }
             BinaryValue value;
             value = default( BinaryValue );
-            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetDataOffsetFromFieldOffset() ), field.GetData() ) );
+            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetPosition() ), field.GetStream() ) );
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -264,17 +265,17 @@ namespace com.teldevel.cps.Runtime
             }
             Block16Writer value;
             value = default( Block16Writer );
-            return new System.Nullable<Block16Writer>( value.BindTo( index + field.GetDataOffsetFromFieldOffset(), field.GetData() ) );
+            return new System.Nullable<Block16Writer>( value.BindTo( index + field.GetPosition(), field.GetStream() ) );
         }
 
-        public static void WriteLifetime( BitWriter dataSegment, MessageResult<Block16Writer> interval )
+        public static void WriteLifetime( FlatBufferBuilder dataSegment, Offset<Block16Writer> interval )
         {
             dataSegment.AddStruct( 3, interval.Value, 0 );
         }
 
-        public static MessageResult<ConfigMessage> WrapNewConfig( BitWriter dataSegment )
+        public static Offset<ConfigMessage> WrapNewConfig( FlatBufferBuilder dataSegment )
         {
-            return new MessageResult<ConfigMessage>( dataSegment.EndInStruct() );
+            return new Offset<ConfigMessage>( dataSegment.EndTable() );
         }
 
         public static ConfigMessage ParseDefault( CodeStream aByteBuffer )
@@ -282,9 +283,9 @@ namespace com.teldevel.cps.Runtime
             return ParseInto( aByteBuffer, default( ConfigMessage ) );
         }
 
-        public static MessageResult<ConfigMessage> WriteConfig( BitWriter dataSegment, MessageResult<BinaryValue> name, MessageResult<BinaryValue> displayName, MessageResult<BinaryValue> alias, ByteBlock interval, ByteBuffer metadata )
+        public static Offset<ConfigMessage> WriteConfig( FlatBufferBuilder dataSegment, Offset<BinaryValue> name, Offset<BinaryValue> displayName, Offset<BinaryValue> alias, ByteBlock interval, ByteBuffer metadata )
         {
-            dataSegment.BeginInStruct( 5 );
+            dataSegment.StartTable( 5 );
             WriteMetadata( dataSegment, KeyBlock.WriteKeyBytes( dataSegment, metadata ) );
             WriteLifetime( dataSegment, Block16Writer.WriteFromBlock( dataSegment, interval ) );
             WriteAlias( dataSegment, alias );
@@ -303,7 +304,7 @@ namespace com.teldevel.cps.Runtime
             }
             BinaryValue value;
             value = default( BinaryValue );
-            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetDataOffsetFromFieldOffset() ), field.GetData() ) );
+            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetPosition() ), field.GetStream() ) );
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -316,10 +317,10 @@ namespace com.teldevel.cps.Runtime
             }
             BinaryValue value;
             value = default( BinaryValue );
-            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetDataOffsetFromFieldOffset() ), field.GetData() ) );
+            return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetPosition() ), field.GetStream() ) );
         }
 
-        public static void WriteDisplayName( BitWriter dataSegment, MessageResult<BinaryValue> displayName )
+        public static void WriteDisplayName( FlatBufferBuilder dataSegment, Offset<BinaryValue> displayName )
         {
             dataSegment.AddOffset( 1, displayName.Value, 0 );
         }
@@ -334,12 +335,12 @@ namespace com.teldevel.cps.Runtime
             }
             KeyBlock value;
             value = default( KeyBlock );
-            return new System.Nullable<KeyBlock>( value.WithLocation( index + field.GetDataOffsetFromFieldOffset(), field.GetData() ) );
+            return new System.Nullable<KeyBlock>( value.WithLocation( index + field.GetPosition(), field.GetStream() ) );
         }
 
         public static ConfigMessage ParseInto( CodeStream aByteBuffer, ConfigMessage message )
         {
-            return message.AttachCursor( aByteBuffer.SkipUntilRead( aByteBuffer.ReadOffset() ) + aByteBuffer.ReadOffset(), aByteBuffer );
+            return message.AttachCursor( aByteBuffer.GetInt( aByteBuffer.Position ) + aByteBuffer.Position, aByteBuffer );
         }
     }
 
@@ -427,9 +428,9 @@ namespace com.teldevel.cps.Runtime
 
     public static class ConfigValidator
     {
-        public static bool IsValidConfig( BitReader verifier, uint position )
+        public static bool IsValidConfig( Verifier verifier, uint position )
         {
-            return verifier.VerifyTableStart( position ) && verifier.VerifyTableField( position, 4, new FieldRule( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTableField( position, 6, new FieldRule( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTableField( position, 8, new FieldRule( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyFieldAligned( position, 10, 16ul, 1ul, false ) && verifier.VerifyFieldAligned( position, 12, 64ul, 1ul, false ) && verifier.VerifyTableEnd( position );
+            return verifier.VerifyTableStart( position ) && verifier.VerifyTable( position, 4, new VerifyTableAction( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTable( position, 6, new VerifyTableAction( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyTable( position, 8, new VerifyTableAction( FixedFieldValidator.IsValidFlag ), false ) && verifier.VerifyField( position, 10, 16ul, 1ul, false ) && verifier.VerifyField( position, 12, 64ul, 1ul, false ) && verifier.VerifyTableEnd( position );
         }
     }
 
@@ -440,7 +441,7 @@ namespace com.teldevel.cps.Runtime
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
-            return parameters.GetData();
+            return parameters.GetStream();
         }
 
         public bool TrySetByte( int index, byte value )
@@ -448,7 +449,7 @@ namespace com.teldevel.cps.Runtime
             int vectorOffset = parameters.GetFieldOffset( 4 );
             if( vectorOffset != 0 )
             {
-                parameters.GetData().PutByte( parameters.VectorStart( vectorOffset ) + index, value );
+                parameters.GetStream().PutByte( parameters.GetVectorStart( vectorOffset ) + index, value );
                 return true;
             }
             return false;
@@ -456,7 +457,7 @@ namespace com.teldevel.cps.Runtime
 
         public byte[] ToBytes()
         {
-            return parameters.GetMutableArray<byte>( 4 );
+            return parameters.GetVectorArray<byte>( 4 );
         }
 
         public ByteBuffer2 ToByteBuffer()
@@ -466,9 +467,9 @@ namespace com.teldevel.cps.Runtime
             return value;
         }
 
-        public static BlobValue WriteBytes( BitWriter dataSegment, byte[] message )
+        public static VectorOffset WriteBytes( FlatBufferBuilder dataSegment, byte[] message )
         {
-            dataSegment.BeginVector( 1, message.Length, 1 );
+            dataSegment.StartVector( 1, message.Length, 1 );
             for( int position = message.Length - 1; position >= 0; position-- )
             {
                 dataSegment.AddByte( message[position] );
@@ -481,16 +482,16 @@ namespace com.teldevel.cps.Runtime
             parameters = new FieldLocator( index, bb );
         }
 
-        public static MessageResult<BinaryValue> WriteEncoded( BitWriter dataSegment, BlobValue bytes )
+        public static Offset<BinaryValue> WriteEncoded( FlatBufferBuilder dataSegment, VectorOffset bytes )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
             WriteEncodedField( dataSegment, bytes );
             return WrapNewBinary( dataSegment );
         }
 
         public static void PrepareRuntime()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public byte ReadByteAt( int index )
@@ -500,29 +501,29 @@ namespace com.teldevel.cps.Runtime
             {
                 return 0;
             }
-            return parameters.GetData().GetByte( parameters.VectorStart( vectorOffset ) + index );
+            return parameters.GetStream().Get( parameters.GetVectorStart( vectorOffset ) + index );
         }
 
-        public static BlobValue EncodeBytes( BitWriter dataSegment, byte[] message )
+        public static VectorOffset EncodeBytes( FlatBufferBuilder dataSegment, byte[] message )
         {
-            dataSegment.BeginVector( 1, message.Length, 1 );
-            dataSegment.AddArray<byte>( message );
+            dataSegment.StartVector( 1, message.Length, 1 );
+            dataSegment.Add<byte>( message );
             return dataSegment.EndVector();
         }
 
-        public static void WriteEmptyValue( BitWriter dataSegment )
+        public static void WriteEmptyValue( FlatBufferBuilder dataSegment )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
         }
 
-        public static MessageResult<BinaryValue> WrapBuffer( BitWriter dataSegment, ByteBuffer2 obj )
+        public static Offset<BinaryValue> WrapBuffer( FlatBufferBuilder dataSegment, ByteBuffer2 obj )
         {
             if( obj == null )
             {
-                return default( MessageResult<BinaryValue> );
+                return default( Offset<BinaryValue> );
             }
-            BlobValue bytes;
-            bytes = default( BlobValue );
+            VectorOffset bytes;
+            bytes = default( VectorOffset );
             if( obj.GetBytes() != null )
             {
                 byte[] data = obj.GetBytes().ToArray();
@@ -531,9 +532,9 @@ namespace com.teldevel.cps.Runtime
             return WriteEncoded( dataSegment, bytes );
         }
 
-        public static MessageResult<BinaryValue> WrapNewBinary( BitWriter dataSegment )
+        public static Offset<BinaryValue> WrapNewBinary( FlatBufferBuilder dataSegment )
         {
-            return new MessageResult<BinaryValue>( dataSegment.EndInStruct() );
+            return new Offset<BinaryValue>( dataSegment.EndTable() );
         }
 
         public void CopyToBuffer( ByteBuffer2 value )
@@ -545,9 +546,9 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static void WriteLength( BitWriter dataSegment, int length )
+        public static void WriteLength( FlatBufferBuilder dataSegment, int length )
         {
-            dataSegment.BeginVector( 1, length, 1 );
+            dataSegment.StartVector( 1, length, 1 );
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -558,7 +559,7 @@ namespace com.teldevel.cps.Runtime
             {
                 return 0;
             }
-            return parameters.VectorLength( vectorOffset );
+            return parameters.GetVectorLength( vectorOffset );
         }
 
         public static BinaryValue ReadDefault( CodeStream aByteBuffer )
@@ -568,13 +569,13 @@ namespace com.teldevel.cps.Runtime
 
         public static BinaryValue ParseInto( CodeStream aByteBuffer, BinaryValue value )
         {
-            return value.AttachSource( aByteBuffer.SkipUntilRead( aByteBuffer.ReadOffset() ) + aByteBuffer.ReadOffset(), aByteBuffer );
+            return value.AttachSource( aByteBuffer.GetInt( aByteBuffer.Position ) + aByteBuffer.Position, aByteBuffer );
         }
 
-        public static BlobValue EncodeSpan( BitWriter dataSegment, System.IntPtr data, int counter )
+        public static VectorOffset EncodeSpan( FlatBufferBuilder dataSegment, System.IntPtr data, int counter )
         {
-            dataSegment.BeginVector( 1, counter, 1 );
-            dataSegment.FillUp<byte>( data, counter );
+            dataSegment.StartVector( 1, counter, 1 );
+            dataSegment.Add<byte>( data, counter );
             return dataSegment.EndVector();
         }
 
@@ -584,21 +585,21 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static BlobValue EncodeSegment( BitWriter dataSegment, System.ArraySegment<byte> segment )
+        public static VectorOffset EncodeSegment( FlatBufferBuilder dataSegment, System.ArraySegment<byte> segment )
         {
-            dataSegment.BeginVector( 1, segment.Count, 1 );
-            dataSegment.AddSegment<byte>( segment );
+            dataSegment.StartVector( 1, segment.Count, 1 );
+            dataSegment.Add<byte>( segment );
             return dataSegment.EndVector();
         }
 
-        public static void WriteEncodedField( BitWriter dataSegment, BlobValue bytes )
+        public static void WriteEncodedField( FlatBufferBuilder dataSegment, VectorOffset bytes )
         {
             dataSegment.AddOffset( 0, bytes.Value, 0 );
         }
 
         public System.Nullable<System.ArraySegment<byte>> ToSegment()
         {
-            return parameters.GetArraySegment( 4 );
+            return parameters.GetVectorSegment( 4 );
         }
     }
 
@@ -626,9 +627,9 @@ namespace com.teldevel.cps.Runtime
 
     public static class FixedFieldValidator
     {
-        public static bool IsValidFlag( BitReader verifier, uint obj )
+        public static bool IsValidFlag( Verifier verifier, uint obj )
         {
-            return verifier.VerifyTableStart( obj ) && verifier.VerifyField( obj, 4, 1ul, false ) && verifier.VerifyTableEnd( obj );
+            return verifier.VerifyTableStart( obj ) && verifier.VerifyVectorOfData( obj, 4, 1ul, false ) && verifier.VerifyTableEnd( obj );
         }
     }
 
@@ -636,9 +637,9 @@ namespace com.teldevel.cps.Runtime
     {
         private FieldLocator locator;
 
-        public static MessageResult<UIntValue> WrapUint( BitWriter dataSegment, uint value )
+        public static Offset<UIntValue> WrapUint( FlatBufferBuilder dataSegment, uint value )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
             WriteUintField( dataSegment, value );
             return WrapNewUint( dataSegment );
         }
@@ -664,7 +665,7 @@ namespace com.teldevel.cps.Runtime
             int offset = locator.GetFieldOffset( 4 );
             if( offset != 0 )
             {
-                locator.GetData().PutUint( offset + locator.GetDataOffsetFromFieldOffset(), value );
+                locator.GetStream().PutUint( offset + locator.GetPosition(), value );
                 return true;
             }
             return false;
@@ -680,7 +681,7 @@ namespace com.teldevel.cps.Runtime
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
-            return locator.GetData();
+            return locator.GetStream();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -691,41 +692,41 @@ namespace com.teldevel.cps.Runtime
             {
                 return 0u;
             }
-            return locator.GetData().GetUint( offset + locator.GetDataOffsetFromFieldOffset() );
+            return locator.GetStream().GetUint( offset + locator.GetPosition() );
         }
 
         public static void WarmRuntime()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
-        public static void WriteEmptyUint( BitWriter dataSegment )
+        public static void WriteEmptyUint( FlatBufferBuilder dataSegment )
         {
-            dataSegment.BeginInStruct( 1 );
+            dataSegment.StartTable( 1 );
         }
 
-        public static MessageResult<UIntValue> WrapHolder( BitWriter dataSegment, UIntHolder value )
+        public static Offset<UIntValue> WrapHolder( FlatBufferBuilder dataSegment, UIntHolder value )
         {
             if( value == null )
             {
-                return default( MessageResult<UIntValue> );
+                return default( Offset<UIntValue> );
             }
             return WrapUint( dataSegment, value.GetValue() );
         }
 
         public static UIntValue ParseIntoUint( CodeStream aByteBuffer, UIntValue value )
         {
-            return value.AttachReader( aByteBuffer.SkipUntilRead( aByteBuffer.ReadOffset() ) + aByteBuffer.ReadOffset(), aByteBuffer );
+            return value.AttachReader( aByteBuffer.GetInt( aByteBuffer.Position ) + aByteBuffer.Position, aByteBuffer );
         }
 
-        public static void WriteUintField( BitWriter dataSegment, uint value )
+        public static void WriteUintField( FlatBufferBuilder dataSegment, uint value )
         {
-            dataSegment.InsertUInt( 0, value, 0u );
+            dataSegment.AddUint( 0, value, 0u );
         }
 
-        public static MessageResult<UIntValue> WrapNewUint( BitWriter dataSegment )
+        public static Offset<UIntValue> WrapNewUint( FlatBufferBuilder dataSegment )
         {
-            return new MessageResult<UIntValue>( dataSegment.EndInStruct() );
+            return new Offset<UIntValue>( dataSegment.EndTable() );
         }
 
         public void Bind( int index, CodeStream bb )
@@ -758,9 +759,9 @@ namespace com.teldevel.cps.Runtime
 
     public static class FixedWidthValidator
     {
-        public static bool IsValidFixedUint( BitReader verifier, uint position )
+        public static bool IsValidFixedUint( Verifier verifier, uint position )
         {
-            return verifier.VerifyTableStart( position ) && verifier.VerifyFieldAligned( position, 4, 4ul, 4ul, false ) && verifier.VerifyTableEnd( position );
+            return verifier.VerifyTableStart( position ) && verifier.VerifyField( position, 4, 4ul, 4ul, false ) && verifier.VerifyTableEnd( position );
         }
     }
 }

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -7,21 +8,21 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		private FieldLocator locator;
-		public static void StartCounter(BitWriter writer)
+		public static void StartCounter(FlatBufferBuilder writer)
 		{
 			writer.StartTable(1);
 		}
 
 		public static void RegisterCounterSchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		public static MessageResult<CounterTable> PackCounter(BitWriter writer, CounterBuilder value)
+		public static Offset<CounterTable> PackCounter(FlatBufferBuilder writer, CounterBuilder value)
 		{
 			if(value == null)
 			{
-				return default(MessageResult<CounterTable>);
+				return default(Offset<CounterTable>);
 			}
 			CounterBuilder builder = value;
 			return CreateCounter(writer, builder.GetCount());
@@ -56,12 +57,12 @@ namespace com.teldevel.cps.Runtime
 			return ReadCounter(stream, default(CounterTable));
 		}
 
-		public static void AddCountValue(BitWriter writer, int count)
+		public static void AddCountValue(FlatBufferBuilder writer, int count)
 		{
 			writer.AddInt(0, count, 0);
 		}
 
-		public static MessageResult<CounterTable> CreateCounter(BitWriter writer, int count)
+		public static Offset<CounterTable> CreateCounter(FlatBufferBuilder writer, int count)
 		{
 			writer.StartTable(1);
 			AddCountValue(writer, count);
@@ -86,7 +87,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static CounterTable ReadCounter(CodeStream stream, CounterTable value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public CounterBuilder CreateBuilder()
@@ -101,9 +102,9 @@ namespace com.teldevel.cps.Runtime
 			builder.SetCount(Count());
 		}
 
-		public static MessageResult<CounterTable> EndCounter(BitWriter writer)
+		public static Offset<CounterTable> EndCounter(FlatBufferBuilder writer)
 		{
-			return new MessageResult<CounterTable>(writer.EndTable());
+			return new Offset<CounterTable>(writer.EndTable());
 		}
 	}
 

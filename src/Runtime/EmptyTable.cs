@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -7,21 +8,21 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		private FieldLocator locator;
-		public static void StartEmpty(BitWriter writer)
+		public static void StartEmpty(FlatBufferBuilder writer)
 		{
 			writer.StartTable(0);
 		}
 
 		public static void RegisterEmptySchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		public static MessageResult<EmptyTable> PackEmpty(BitWriter writer, EmptyTableBuilder value)
+		public static Offset<EmptyTable> PackEmpty(FlatBufferBuilder writer, EmptyTableBuilder value)
 		{
 			if(value == null)
 			{
-				return default(MessageResult<EmptyTable>);
+				return default(Offset<EmptyTable>);
 			}
 			StartEmpty(writer);
 			return EndEmpty(writer);
@@ -45,7 +46,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static EmptyTable ReadEmpty(CodeStream stream, EmptyTable value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public EmptyTableBuilder CreateBuilder()
@@ -64,9 +65,9 @@ namespace com.teldevel.cps.Runtime
 			return ReadEmpty(stream, default(EmptyTable));
 		}
 
-		public static MessageResult<EmptyTable> EndEmpty(BitWriter writer)
+		public static Offset<EmptyTable> EndEmpty(FlatBufferBuilder writer)
 		{
-			return new MessageResult<EmptyTable>(writer.EndTable());
+			return new Offset<EmptyTable>(writer.EndTable());
 		}
 	}
 

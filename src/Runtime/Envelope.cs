@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -116,23 +117,23 @@ namespace com.teldevel.cps.Runtime
 			return LookupTable<BlobField>().Value;
 		}
 
-		public static MessageResult<Envelope> PackBuilder(BitWriter writer, EnvelopeBuilder builder)
+		public static Offset<Envelope> PackBuilder(FlatBufferBuilder writer, EnvelopeBuilder builder)
 		{
 			if(builder == null)
 			{
-				return default(MessageResult<Envelope>);
+				return default(Offset<Envelope>);
 			}
 			EnvelopeValueType choice = builder.Writer() == null? EnvelopeValueType.None : builder.Writer().Kind();
 			int valueOffset = builder.Writer() == null? 0 : UnionValue.Verify(writer, builder.Writer());
 			return CreateEnvelope(writer, choice, valueOffset);
 		}
 
-		public static MessageResult<Envelope> EndTable(BitWriter writer)
+		public static Offset<Envelope> EndTable(FlatBufferBuilder writer)
 		{
-			return new MessageResult<Envelope>(writer.EndTable());
+			return new Offset<Envelope>(writer.EndTable());
 		}
 
-		public static MessageResult<Envelope> CreateEnvelope(BitWriter writer, EnvelopeValueType choice, int dataOffset)
+		public static Offset<Envelope> CreateEnvelope(FlatBufferBuilder writer, EnvelopeValueType choice, int dataOffset)
 		{
 			writer.StartTable(2);
 			AddCount(writer, dataOffset);
@@ -159,7 +160,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static Envelope ReadRoot(CodeStream stream, Envelope value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public static Envelope FromBuffer(CodeStream stream)
@@ -167,12 +168,12 @@ namespace com.teldevel.cps.Runtime
 			return ReadRoot(stream, default(Envelope));
 		}
 
-		public static void AddCount(BitWriter writer, int dataOffset)
+		public static void AddCount(FlatBufferBuilder writer, int dataOffset)
 		{
 			writer.AddOffset(1, dataOffset, 0);
 		}
 
-		public static void AddUnionType(BitWriter writer, EnvelopeValueType choice)
+		public static void AddUnionType(FlatBufferBuilder writer, EnvelopeValueType choice)
 		{
 			writer.AddByte(0, (byte) choice, 0);
 		}
@@ -258,14 +259,14 @@ namespace com.teldevel.cps.Runtime
 			return new System.Nullable<TTable> (locator.GetUnion<TTable>(lenFieldPos + locator.GetPosition()));
 		}
 
-		public static void StartEnvelope(BitWriter writer)
+		public static void StartEnvelope(FlatBufferBuilder writer)
 		{
 			writer.StartTable(2);
 		}
 
 		public static void RegisterSchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 	}
 

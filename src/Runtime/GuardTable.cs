@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -7,21 +8,21 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
 		private FieldLocator locator;
-		public static void StartGuard(BitWriter writer)
+		public static void StartGuard(FlatBufferBuilder writer)
 		{
 			writer.StartTable(0);
 		}
 
 		public static void RegisterGuardSchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		public static MessageResult<GuardTable> PackGuard(BitWriter writer, GuardBuilder value)
+		public static Offset<GuardTable> PackGuard(FlatBufferBuilder writer, GuardBuilder value)
 		{
 			if(value == null)
 			{
-				return default(MessageResult<GuardTable>);
+				return default(Offset<GuardTable>);
 			}
 			StartGuard(writer);
 			return EndGuard(writer);
@@ -45,7 +46,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static GuardTable ReadGuard(CodeStream stream, GuardTable value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public GuardBuilder CreateBuilder()
@@ -64,9 +65,9 @@ namespace com.teldevel.cps.Runtime
 			return ReadGuard(stream, default(GuardTable));
 		}
 
-		public static MessageResult<GuardTable> EndGuard(BitWriter writer)
+		public static Offset<GuardTable> EndGuard(FlatBufferBuilder writer)
 		{
-			return new MessageResult<GuardTable>(writer.EndTable());
+			return new Offset<GuardTable>(writer.EndTable());
 		}
 	}
 

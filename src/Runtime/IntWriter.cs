@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct IntWriter : IEncodable {
         private FieldLocator _locator;
@@ -17,7 +18,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public bool Write(int value) {
@@ -39,22 +40,22 @@ namespace com.teldevel.cps.Runtime {
             return _locator.GetStream().GetInt(offset + _locator.GetPosition());
         }
 
-        public static void WriteInitial(BitWriter writer, int value) {
+        public static void WriteInitial(FlatBufferBuilder writer, int value) {
             writer.AddInt(0, value, 0);
         }
 
-        public static MessageResult<IntWriter> WriteFromInt(BitWriter writer, int value) {
+        public static Offset<IntWriter> WriteFromInt(FlatBufferBuilder writer, int value) {
             writer.StartTable(1);
             WriteInitial(writer, value);
             return Start(writer);
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(1);
         }
 
         public static IntWriter ReadFrom(CodeStream stream, IntWriter target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public IntWriter BindTo(int position, CodeStream stream) {
@@ -70,13 +71,13 @@ namespace com.teldevel.cps.Runtime {
             holder.SetValue(Value());
         }
 
-        public static MessageResult<IntWriter> Start(BitWriter writer) {
-            return new MessageResult<IntWriter>(writer.EndTable());
+        public static Offset<IntWriter> Start(FlatBufferBuilder writer) {
+            return new Offset<IntWriter>(writer.EndTable());
         }
 
-        public static MessageResult<IntWriter> WriteFromHolder(BitWriter writer, IntHolder holder) {
+        public static Offset<IntWriter> WriteFromHolder(FlatBufferBuilder writer, IntHolder holder) {
             if (holder == null) {
-                return default(MessageResult<IntWriter>);
+                return default(Offset<IntWriter>);
             }
 
             return WriteFromInt(writer, holder.GetValue());

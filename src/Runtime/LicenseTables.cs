@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime
 {
     using System;
@@ -15,7 +16,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public LicenseRecord CreateRecord()
@@ -25,7 +26,7 @@ namespace com.teldevel.cps.Runtime
             return record;
         }
 
-        public static void AddSize(BitWriter writer, uint size)
+        public static void AddSize(FlatBufferBuilder writer, uint size)
         {
             writer.AddUint(1, size, 0u);
         }
@@ -35,20 +36,20 @@ namespace com.teldevel.cps.Runtime
             return _locator.GetVectorArray<byte>(8);
         }
 
-        public static BlobValue CreateBlobOffset(BitWriter writer, nint data, int length)
+        public static VectorOffset CreateBlobOffset(FlatBufferBuilder writer, nint data, int length)
         {
             writer.StartVector(1, length, 1);
             writer.Add<byte>(data, length);
             return writer.EndVector();
         }
 
-        public static MessageResult<LicenseTable> FromRecord(BitWriter writer, LicenseRecord record)
+        public static Offset<LicenseTable> FromRecord(FlatBufferBuilder writer, LicenseRecord record)
         {
             if (record == null)
             {
-                return default(MessageResult<LicenseTable>);
+                return default(Offset<LicenseTable>);
             }
-            BlobValue data = default(BlobValue);
+            VectorOffset data = default(VectorOffset);
             if (record.Data != null)
             {
                 byte[] bytes = record.Data.ToArray();
@@ -57,14 +58,14 @@ namespace com.teldevel.cps.Runtime
             return CreateTable(writer, record.Id, record.Size, data, record.Flags);
         }
 
-        public static void AddId(BitWriter writer, uint id)
+        public static void AddId(FlatBufferBuilder writer, uint id)
         {
             writer.AddUint(0, id, 0u);
         }
 
         public static LicenseTable Attach(CodeStream stream, LicenseTable table)
         {
-            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return table.Bind(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public bool SetFlags(uint flags)
@@ -104,7 +105,7 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static void AddDataOffset(BitWriter writer, BlobValue data)
+        public static void AddDataOffset(FlatBufferBuilder writer, VectorOffset data)
         {
             writer.AddOffset(2, data.Value, 0);
         }
@@ -145,7 +146,7 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static void StartDataVector(BitWriter writer, int count)
+        public static void StartDataVector(FlatBufferBuilder writer, int count)
         {
             writer.StartVector(1, count, 1);
         }
@@ -158,9 +159,9 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static MessageResult<LicenseTable> CreateRoot(BitWriter writer)
+        public static Offset<LicenseTable> CreateRoot(FlatBufferBuilder writer)
         {
-            return new MessageResult<LicenseTable>(writer.EndTable());
+            return new Offset<LicenseTable>(writer.EndTable());
         }
 
         public bool SetSize(uint size)
@@ -174,14 +175,14 @@ namespace com.teldevel.cps.Runtime
             return false;
         }
 
-        public static BlobValue CreateDataVector(BitWriter writer, byte[] data)
+        public static VectorOffset CreateDataVector(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             writer.Add<byte>(data);
             return writer.EndVector();
         }
 
-        public static BlobValue CreateDataSegmentVector(BitWriter writer, ArraySegment<byte> data)
+        public static VectorOffset CreateDataSegmentVector(FlatBufferBuilder writer, ArraySegment<byte> data)
         {
             writer.StartVector(1, data.Count, 1);
             writer.Add<byte>(data);
@@ -199,7 +200,7 @@ namespace com.teldevel.cps.Runtime
             return false;
         }
 
-        public static void AddFlags(BitWriter writer, uint flags)
+        public static void AddFlags(FlatBufferBuilder writer, uint flags)
         {
             writer.AddUint(3, flags, 0u);
         }
@@ -221,7 +222,7 @@ namespace com.teldevel.cps.Runtime
             return _locator.GetVectorSegment(8);
         }
 
-        public static BlobValue CreateReversedDataVector(BitWriter writer, byte[] data)
+        public static VectorOffset CreateReversedDataVector(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
@@ -231,7 +232,7 @@ namespace com.teldevel.cps.Runtime
             return writer.EndVector();
         }
 
-        public static void StartTable(BitWriter writer)
+        public static void StartTable(FlatBufferBuilder writer)
         {
             writer.StartTable(4);
         }
@@ -247,7 +248,7 @@ namespace com.teldevel.cps.Runtime
             return Attach(stream, default(LicenseTable));
         }
 
-        public static MessageResult<LicenseTable> CreateTable(BitWriter writer, uint id, uint size, BlobValue data, uint flags)
+        public static Offset<LicenseTable> CreateTable(FlatBufferBuilder writer, uint id, uint size, VectorOffset data, uint flags)
         {
             writer.StartTable(4);
             AddFlags(writer, flags);
@@ -339,7 +340,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class LicenseTableVerifier
     {
-        public static bool IsValidLicense(BitReader reader, uint position)
+        public static bool IsValidLicense(Verifier reader, uint position)
         {
             return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyField(position, 6, 4ul, 4ul, false) && reader.VerifyVectorOfData(position, 8, 1ul, false) && reader.VerifyField(position, 10, 4ul, 4ul, false) && reader.VerifyTableEnd(position);
         }
@@ -371,12 +372,12 @@ namespace com.teldevel.cps.Runtime
             return _locator.GetVectorArray<byte>(6);
         }
 
-        public static void StartKeyVector(BitWriter writer, int count)
+        public static void StartKeyVector(FlatBufferBuilder writer, int count)
         {
             writer.StartVector(1, count, 1);
         }
 
-        public static BlobValue CreateReversedValue(BitWriter writer, byte[] data)
+        public static VectorOffset CreateReversedValue(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
@@ -399,9 +400,9 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static MessageResult<ItemTable> CreateRoot(BitWriter writer)
+        public static Offset<ItemTable> CreateRoot(FlatBufferBuilder writer)
         {
-            return new MessageResult<ItemTable>(writer.EndTable());
+            return new Offset<ItemTable>(writer.EndTable());
         }
 
         public static ItemTable AttachRoot(CodeStream stream)
@@ -414,14 +415,14 @@ namespace com.teldevel.cps.Runtime
             _locator = new FieldLocator(position, stream);
         }
 
-        public static BlobValue CreateBlob(BitWriter writer, byte[] data)
+        public static VectorOffset CreateBlob(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             writer.Add<byte>(data);
             return writer.EndVector();
         }
 
-        public static MessageResult<ItemTable> CreateItem(BitWriter writer, uint id, BlobValue key, BlobValue value)
+        public static Offset<ItemTable> CreateItem(FlatBufferBuilder writer, uint id, VectorOffset key, VectorOffset value)
         {
             writer.StartTable(3);
             AddValue(writer, value);
@@ -430,35 +431,35 @@ namespace com.teldevel.cps.Runtime
             return CreateRoot(writer);
         }
 
-        public static void StartItem(BitWriter writer)
+        public static void StartItem(FlatBufferBuilder writer)
         {
             writer.StartTable(3);
         }
 
-        public static void AddId(BitWriter writer, uint id)
+        public static void AddId(FlatBufferBuilder writer, uint id)
         {
             writer.AddUint(0, id, 0u);
         }
 
-        public static void StartValueVector(BitWriter writer, int count)
+        public static void StartValueVector(FlatBufferBuilder writer, int count)
         {
             writer.StartVector(1, count, 1);
         }
 
-        public static MessageResult<ItemTable> FromRecord(BitWriter writer, ItemRecord record)
+        public static Offset<ItemTable> FromRecord(FlatBufferBuilder writer, ItemRecord record)
         {
             if (record == null)
             {
-                return default(MessageResult<ItemTable>);
+                return default(Offset<ItemTable>);
             }
-            BlobValue key = default(BlobValue);
-            BlobValue value;
+            VectorOffset key = default(VectorOffset);
+            VectorOffset value;
             if (record.Key != null)
             {
                 byte[] keyBytes = record.Key.ToArray();
                 key = CreateReversedKey(writer, keyBytes);
             }
-            value = default(BlobValue);
+            value = default(VectorOffset);
             if (record.Value != null)
             {
                 byte[] valueBytes = record.Value.ToArray();
@@ -493,7 +494,7 @@ namespace com.teldevel.cps.Runtime
             return _locator.GetStream().Get(_locator.GetVectorStart(offset) + index);
         }
 
-        public static void AddValue(BitWriter writer, BlobValue value)
+        public static void AddValue(FlatBufferBuilder writer, VectorOffset value)
         {
             writer.AddOffset(2, value.Value, 0);
         }
@@ -518,7 +519,7 @@ namespace com.teldevel.cps.Runtime
             return _locator.GetVectorSegment(8);
         }
 
-        public static BlobValue CreateValueBlob(BitWriter writer, byte[] data)
+        public static VectorOffset CreateValueBlob(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             writer.Add<byte>(data);
@@ -548,7 +549,7 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public ItemRecord CreateRecord()
@@ -558,7 +559,7 @@ namespace com.teldevel.cps.Runtime
             return record;
         }
 
-        public static BlobValue CreateReversedKey(BitWriter writer, byte[] data)
+        public static VectorOffset CreateReversedKey(FlatBufferBuilder writer, byte[] data)
         {
             writer.StartVector(1, data.Length, 1);
             for (int i = data.Length - 1; i >= 0; i--)
@@ -568,14 +569,14 @@ namespace com.teldevel.cps.Runtime
             return writer.EndVector();
         }
 
-        public static void AddKey(BitWriter writer, BlobValue key)
+        public static void AddKey(FlatBufferBuilder writer, VectorOffset key)
         {
             writer.AddOffset(1, key.Value, 0);
         }
 
         public static ItemTable Attach(CodeStream stream, ItemTable table)
         {
-            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return table.Bind(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public uint Id
@@ -597,7 +598,7 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static BlobValue CreateBlobSegment(BitWriter writer, ArraySegment<byte> data)
+        public static VectorOffset CreateBlobSegment(FlatBufferBuilder writer, ArraySegment<byte> data)
         {
             writer.StartVector(1, data.Count, 1);
             writer.Add<byte>(data);
@@ -625,21 +626,21 @@ namespace com.teldevel.cps.Runtime
             }
         }
 
-        public static BlobValue CreatePointerBlob(BitWriter writer, nint data, int length)
+        public static VectorOffset CreatePointerBlob(FlatBufferBuilder writer, nint data, int length)
         {
             writer.StartVector(1, length, 1);
             writer.Add<byte>(data, length);
             return writer.EndVector();
         }
 
-        public static BlobValue CreateRawBlob(BitWriter writer, nint data, int length)
+        public static VectorOffset CreateRawBlob(FlatBufferBuilder writer, nint data, int length)
         {
             writer.StartVector(1, length, 1);
             writer.Add<byte>(data, length);
             return writer.EndVector();
         }
 
-        public static BlobValue CreateSegmentBlob(BitWriter writer, ArraySegment<byte> data)
+        public static VectorOffset CreateSegmentBlob(FlatBufferBuilder writer, ArraySegment<byte> data)
         {
             writer.StartVector(1, data.Count, 1);
             writer.Add<byte>(data);
@@ -702,7 +703,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class ItemTableVerifier
     {
-        public static bool IsValidItem(BitReader reader, uint position)
+        public static bool IsValidItem(Verifier reader, uint position)
         {
             return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyVectorOfData(position, 6, 1ul, false) && reader.VerifyVectorOfData(position, 8, 1ul, false) && reader.VerifyTableEnd(position);
         }
@@ -713,7 +714,7 @@ namespace com.teldevel.cps.Runtime
         void IEncodable.Bind(int position, CodeStream stream) => Initialize(position, stream);
         private FieldLocator _locator;
 
-        public static void StartTable(BitWriter writer)
+        public static void StartTable(FlatBufferBuilder writer)
         {
             writer.StartTable(1);
         }
@@ -730,14 +731,14 @@ namespace com.teldevel.cps.Runtime
 
         public static void EnsureRuntimeLoaded()
         {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
-        public static MessageResult<ChildTable> FromRecord(BitWriter writer, ChildRecord record)
+        public static Offset<ChildTable> FromRecord(FlatBufferBuilder writer, ChildRecord record)
         {
             if (record == null)
             {
-                return default(MessageResult<ChildTable>);
+                return default(Offset<ChildTable>);
             }
             return CreateTable(writer, record.Id);
         }
@@ -789,15 +790,15 @@ namespace com.teldevel.cps.Runtime
 
         public static ChildTable AttachRoot(CodeStream stream, ChildTable table)
         {
-            return table.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return table.Bind(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
-        public static MessageResult<ChildTable> CreateRoot(BitWriter writer)
+        public static Offset<ChildTable> CreateRoot(FlatBufferBuilder writer)
         {
-            return new MessageResult<ChildTable>(writer.EndTable());
+            return new Offset<ChildTable>(writer.EndTable());
         }
 
-        public static void AddId(BitWriter writer, uint id)
+        public static void AddId(FlatBufferBuilder writer, uint id)
         {
             writer.AddUint(0, id, 0u);
         }
@@ -807,7 +808,7 @@ namespace com.teldevel.cps.Runtime
             _locator = new FieldLocator(position, stream);
         }
 
-        public static MessageResult<ChildTable> CreateTable(BitWriter writer, uint id)
+        public static Offset<ChildTable> CreateTable(FlatBufferBuilder writer, uint id)
         {
             writer.StartTable(1);
             AddId(writer, id);
@@ -840,7 +841,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class ChildTableVerifier
     {
-        public static bool IsValidChild(BitReader reader, uint position)
+        public static bool IsValidChild(Verifier reader, uint position)
         {
             return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 4ul, 4ul, false) && reader.VerifyTableEnd(position);
         }

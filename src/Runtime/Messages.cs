@@ -48,7 +48,7 @@ namespace com.teldevel.cps.Runtime
 
 	public struct RootTable
 	{
-		public static Offset<RootTable> Unpack(BitWriter writer, TableBuilder builder)
+		public static Offset<RootTable> Unpack(FlatBufferBuilder writer, TableBuilder builder)
 		{
 			int valueOffset = TaggedValue.WriteValue(writer, builder.UnionTable());
 			writer.StartTable(2);
@@ -96,7 +96,7 @@ namespace com.teldevel.cps.Runtime
 			return value as T;
 		}
 
-		public static int Verify(BitWriter writer, UnionValue value)
+		public static int Verify(FlatBufferBuilder writer, UnionValue value)
 		{
 			switch (value.Kind())
 			{
@@ -138,7 +138,7 @@ namespace com.teldevel.cps.Runtime
 
 	public static class UnionVerifier
 	{
-		public static bool VerifyUnionMember(BitReader reader, byte type, uint position)
+		public static bool VerifyUnionMember(Verifier reader, byte type, uint position)
 		{
 			switch ((EnvelopeValueType) type)
 			{
@@ -178,15 +178,15 @@ namespace com.teldevel.cps.Runtime
 
 	public struct IntField
 	{
-		public static MessageResult<IntField> FromBox(BitWriter writer, IntBox2 box)
+		public static Offset<IntField> FromBox(FlatBufferBuilder writer, IntBox2 box)
 		{
 			if (box == null)
 			{
-				return default(MessageResult<IntField>);
+				return default(Offset<IntField>);
 			}
 			writer.StartTable(1);
 			writer.AddInt(0, box.ReadValue(), 0);
-			return new MessageResult<IntField>(writer.EndTable());
+			return new Offset<IntField>(writer.EndTable());
 		}
 	}
 
@@ -206,7 +206,7 @@ namespace com.teldevel.cps.Runtime
 
 	public static class ValueFieldChecks
 	{
-		public static bool IsValidValue(BitReader reader, uint table)
+		public static bool IsValidValue(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyTableEnd(table);
 		}
@@ -214,15 +214,15 @@ namespace com.teldevel.cps.Runtime
 
 	public struct UIntField
 	{
-		public static MessageResult<UIntField> FromBox(BitWriter writer, UIntBox box)
+		public static Offset<UIntField> FromBox(FlatBufferBuilder writer, UIntBox box)
 		{
 			if (box == null)
 			{
-				return default(MessageResult<UIntField>);
+				return default(Offset<UIntField>);
 			}
 			writer.StartTable(1);
-			writer.AddUInt(0, box.ReadValue(), 0u);
-			return new MessageResult<UIntField>(writer.EndTable());
+			writer.AddUint(0, box.ReadValue(), 0u);
+			return new Offset<UIntField>(writer.EndTable());
 		}
 	}
 
@@ -242,7 +242,7 @@ namespace com.teldevel.cps.Runtime
 
 	public static class UIntFieldChecks
 	{
-		public static bool IsValidUInt(BitReader reader, uint table)
+		public static bool IsValidUInt(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyTableEnd(table);
 		}
@@ -250,16 +250,16 @@ namespace com.teldevel.cps.Runtime
 
 	public struct CompositeField
 	{
-		public static MessageResult<CompositeField> FromBox(BitWriter writer, CompositeBox box)
+		public static Offset<CompositeField> FromBox(FlatBufferBuilder writer, CompositeBox box)
 		{
 			if (box == null)
 			{
-				return default(MessageResult<CompositeField>);
+				return default(Offset<CompositeField>);
 			}
 			writer.StartTable(2);
-			writer.AddUInt(0, box.ReadUInt(), 0u);
+			writer.AddUint(0, box.ReadUInt(), 0u);
 			writer.AddUshort(1, box.ReadUShort(), 0);
-			return new MessageResult<CompositeField>(writer.EndTable());
+			return new Offset<CompositeField>(writer.EndTable());
 		}
 	}
 
@@ -290,7 +290,7 @@ namespace com.teldevel.cps.Runtime
 
 	public static class CompositeFieldChecks
 	{
-		public static bool IsValidComposite(BitReader reader, uint table)
+		public static bool IsValidComposite(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyField(table, 6, 2u, 2u, false) && reader.VerifyTableEnd(table);
 		}
@@ -311,16 +311,16 @@ namespace com.teldevel.cps.Runtime
 			return descriptor;
 		}
 
-		public static MessageResult<BlobField> WriteDescriptor(BitWriter writer, ByteBuffer2 descriptor)
+		public static Offset<BlobField> WriteDescriptor(FlatBufferBuilder writer, ByteBuffer2 descriptor)
 		{
 			if (descriptor == null)
 			{
-				return default(MessageResult<BlobField>);
+				return default(Offset<BlobField>);
 			}
-			BlobValue bytes = descriptor.GetBytes() == null ? default(BlobValue) : BinaryValue.EncodeBytes(writer, descriptor.GetBytes().ToArray());
+			VectorOffset bytes = descriptor.GetBytes() == null ? default(VectorOffset) : BinaryValue.EncodeBytes(writer, descriptor.GetBytes().ToArray());
 			writer.StartTable(1);
 			writer.AddOffset(0, bytes.Value, 0);
-			return new MessageResult<BlobField>(writer.EndTable());
+			return new Offset<BlobField>(writer.EndTable());
 		}
 	}
 
@@ -336,19 +336,19 @@ namespace com.teldevel.cps.Runtime
 		{
 			int offset = locator.GetFieldOffset(4);
 			BoolCell cell = new BoolCell();
-			cell.WriteValue(offset != 0 && locator.GetStream().GetByte(offset + locator.GetPosition()) != 0);
+			cell.WriteValue(offset != 0 && locator.GetStream().Get(offset + locator.GetPosition()) != 0);
 			return cell;
 		}
 
-		public static MessageResult<BoolElement> WriteBox(BitWriter writer, BoolCell cell)
+		public static Offset<BoolElement> WriteBox(FlatBufferBuilder writer, BoolCell cell)
 		{
 			if (cell == null)
 			{
-				return default(MessageResult<BoolElement>);
+				return default(Offset<BoolElement>);
 			}
 			writer.StartTable(1);
 			writer.AddBool(0, cell.ReadValue(), false);
-			return new MessageResult<BoolElement>(writer.EndTable());
+			return new Offset<BoolElement>(writer.EndTable());
 		}
 	}
 
@@ -378,19 +378,19 @@ namespace com.teldevel.cps.Runtime
 		{
 			int offset = locator.GetFieldOffset(4);
 			BoolBox box = new BoolBox();
-			box.WriteFlag(offset != 0 && locator.GetStream().GetByte(offset + locator.GetPosition()) != 0);
+			box.WriteFlag(offset != 0 && locator.GetStream().Get(offset + locator.GetPosition()) != 0);
 			return box;
 		}
 
-		public static MessageResult<BoolField2> WriteBox(BitWriter writer, BoolBox box)
+		public static Offset<BoolField2> WriteBox(FlatBufferBuilder writer, BoolBox box)
 		{
 			if (box == null)
 			{
-				return default(MessageResult<BoolField2>);
+				return default(Offset<BoolField2>);
 			}
 			writer.StartTable(1);
 			writer.AddBool(0, box.ReadFlag(), false);
-			return new MessageResult<BoolField2>(writer.EndTable());
+			return new Offset<BoolField2>(writer.EndTable());
 		}
 	}
 

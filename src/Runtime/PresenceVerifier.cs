@@ -1,10 +1,11 @@
+using Google.FlatBuffers;
 using System.Runtime.CompilerServices;
 
 namespace com.teldevel.cps.Runtime
 {
 	public static class PresenceVerifier
 	{
-		public static bool VerifyPresence(BitReader reader, uint elemOff)
+		public static bool VerifyPresence(Verifier reader, uint elemOff)
 		{if(!reader.VerifyTableStart(elemOff)){return false;}
 if(!reader.VerifyTableEnd(elemOff)){return false;}return true;
 		}

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 namespace com.teldevel.cps.Runtime
 {
@@ -7,7 +8,7 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void Bootstrap()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -45,33 +46,33 @@ namespace com.teldevel.cps.Runtime
 			return this;
 		}
 
-		public static MessageResult<OptionalBool> WriteBoolHolder(BitWriter writer, BoolHolder holder)
+		public static Offset<OptionalBool> WriteBoolHolder(FlatBufferBuilder writer, BoolHolder holder)
 		{
 			if (holder == null)
 			{
-				return default(MessageResult<OptionalBool>);
+				return default(Offset<OptionalBool>);
 			}
 			return WriteBool(writer, holder.GetValue());
 		}
 
-		public static MessageResult<OptionalBool> WriteBool(BitWriter writer, bool value)
+		public static Offset<OptionalBool> WriteBool(FlatBufferBuilder writer, bool value)
 		{
 			writer.StartTable(1);
 			AddValue(writer, value);
 			return CreateResult(writer);
 		}
 
-		public static void AddValue(BitWriter writer, bool value)
+		public static void AddValue(FlatBufferBuilder writer, bool value)
 		{
 			writer.AddBool(0, value, 0 != 0);
 		}
 
 		public static OptionalBool ReadAt(CodeStream stream, OptionalBool field)
 		{
-			return field.WithLocation(stream.GetInt(stream.GetPosition()) + stream.GetPosition(), stream);
+			return field.WithLocation(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
-		public static void WriteHeader(BitWriter writer)
+		public static void WriteHeader(FlatBufferBuilder writer)
 		{
 			writer.StartTable(1);
 		}
@@ -84,7 +85,7 @@ namespace com.teldevel.cps.Runtime
 			{
 				return false;
 			}
-			return 0 != locator.GetStream().GetByte(offset + locator.GetPosition());
+			return 0 != locator.GetStream().Get(offset + locator.GetPosition());
 		}
 
 		public void SetLocation(int position, CodeStream stream)
@@ -92,9 +93,9 @@ namespace com.teldevel.cps.Runtime
 			locator = new FieldLocator(position, stream);
 		}
 
-		public static MessageResult<OptionalBool> CreateResult(BitWriter writer)
+		public static Offset<OptionalBool> CreateResult(FlatBufferBuilder writer)
 		{
-			return new MessageResult<OptionalBool>(writer.EndTable());
+			return new Offset<OptionalBool>(writer.EndTable());
 		}
 
 		public static OptionalBool ReadDefault(CodeStream stream)
@@ -124,7 +125,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public static class BoolFieldChecks2
 	{
-		public static bool IsValidBool(BitReader reader, uint table)
+		public static bool IsValidBool(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 1u, 1u, false) && reader.VerifyTableEnd(table);
 		}
@@ -133,7 +134,7 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
-		public static void WriteInt(BitWriter writer, int value)
+		public static void WriteInt(FlatBufferBuilder writer, int value)
 		{
 			writer.AddInt(0, value, 0);
 		}
@@ -148,18 +149,18 @@ namespace com.teldevel.cps.Runtime
 			locator = new FieldLocator(position, stream);
 		}
 
-		public static MessageResult<OptionalInt> WriteIntBox(BitWriter writer, IntBox box)
+		public static Offset<OptionalInt> WriteIntBox(FlatBufferBuilder writer, IntBox box)
 		{
 			if (box == null)
 			{
-				return default(MessageResult<OptionalInt>);
+				return default(Offset<OptionalInt>);
 			}
 			return WriteIntValue(writer, box.GetValue());
 		}
 
-		public static MessageResult<OptionalInt> CreateResult(BitWriter writer)
+		public static Offset<OptionalInt> CreateResult(FlatBufferBuilder writer)
 		{
-			return new MessageResult<OptionalInt>(writer.EndTable());
+			return new Offset<OptionalInt>(writer.EndTable());
 		}
 
 		public OptionalInt WithLocation(int position, CodeStream stream)
@@ -168,7 +169,7 @@ namespace com.teldevel.cps.Runtime
 			return this;
 		}
 
-		public static void WriteHeader(BitWriter writer)
+		public static void WriteHeader(FlatBufferBuilder writer)
 		{
 			writer.StartTable(1);
 		}
@@ -182,7 +183,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static OptionalInt ReadAt(CodeStream stream, OptionalInt field)
 		{
-			return field.WithLocation(stream.GetInt(stream.GetPosition()) + stream.GetPosition(), stream);
+			return field.WithLocation(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
 		public static OptionalInt ReadDefault(CodeStream stream)
@@ -209,7 +210,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static void Bootstrap()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -223,7 +224,7 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetStream().GetInt(offset + locator.GetPosition());
 		}
 
-		public static MessageResult<OptionalInt> WriteIntValue(BitWriter writer, int value)
+		public static Offset<OptionalInt> WriteIntValue(FlatBufferBuilder writer, int value)
 		{
 			writer.StartTable(1);
 			WriteInt(writer, value);
@@ -252,7 +253,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public static class IntFieldChecks
 	{
-		public static bool IsValidInt(BitReader reader, uint table)
+		public static bool IsValidInt(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyTableEnd(table);
 		}
@@ -263,7 +264,7 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void Bootstrap()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		public bool WriteByte(int index, byte value)
@@ -277,27 +278,27 @@ namespace com.teldevel.cps.Runtime
 			return false;
 		}
 
-		public static MessageResult<RecordField> WriteRecord(BitWriter writer, RecordData record)
+		public static Offset<RecordField> WriteRecord(FlatBufferBuilder writer, RecordData record)
 		{
 			if (record == null)
 			{
-				return default(MessageResult<RecordField>);
+				return default(Offset<RecordField>);
 			}
-			StringValue name;
-			BlobValue data;
-			StringValue nameValue;
+			StringOffset name;
+			VectorOffset data;
+			StringOffset nameValue;
 			if (record.GetName() != null)
 			{
 				nameValue = writer.CreateString(record.GetName());
 			}
 			else
 			{
-				StringValue empty;
-				empty = default(StringValue);
+				StringOffset empty;
+				empty = default(StringOffset);
 				nameValue = empty;
 			}
 			name = nameValue;
-			data = default(BlobValue);
+			data = default(VectorOffset);
 			if (record.GetData() != null)
 			{
 				byte[] bytes = record.GetData().ToArray();
@@ -306,10 +307,10 @@ namespace com.teldevel.cps.Runtime
 			return WriteRecordFields(writer, record.GetKind(), name, data);
 		}
 
-		public static BlobValue WriteNativeBytes(BitWriter writer, nint source, int length)
+		public static VectorOffset WriteNativeBytes(FlatBufferBuilder writer, nint source, int length)
 		{
 			writer.StartVector(1, length, 1);
-			writer.AddNative<byte>(source, length);
+			writer.Add<byte>(source, length);
 			return writer.EndVector();
 		}
 
@@ -324,12 +325,12 @@ namespace com.teldevel.cps.Runtime
 			return false;
 		}
 
-		public static void WriteData(BitWriter writer, BlobValue data)
+		public static void WriteData(FlatBufferBuilder writer, VectorOffset data)
 		{
 			writer.AddOffset(2, data.Value, 0);
 		}
 
-		public static void WriteLength(BitWriter writer, int length)
+		public static void WriteLength(FlatBufferBuilder writer, int length)
 		{
 			writer.StartVector(1, length, 1);
 		}
@@ -344,7 +345,7 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetVectorArray<byte>(6);
 		}
 
-		public static BlobValue WriteReversedBytes(BitWriter writer, byte[] bytes)
+		public static VectorOffset WriteReversedBytes(FlatBufferBuilder writer, byte[] bytes)
 		{
 			writer.StartVector(1, bytes.Length, 1);
 			for (int index = bytes.Length - 1; index >= 0; index--)
@@ -359,10 +360,10 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetVectorSegment(8);
 		}
 
-		public static BlobValue WriteBytes(BitWriter writer, byte[] bytes)
+		public static VectorOffset WriteBytes(FlatBufferBuilder writer, byte[] bytes)
 		{
 			writer.StartVector(1, bytes.Length, 1);
-			writer.AddArray<byte>(bytes);
+			writer.Add<byte>(bytes);
 			return writer.EndVector();
 		}
 
@@ -371,7 +372,7 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetVectorSegment(6);
 		}
 
-		public static void WriteStringValue(BitWriter writer, StringValue name)
+		public static void WriteStringValue(FlatBufferBuilder writer, StringOffset name)
 		{
 			writer.AddOffset(1, name.Value, 0);
 		}
@@ -394,7 +395,7 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetVectorLength(offset);
 		}
 
-		public static void WriteInitialTag(BitWriter writer)
+		public static void WriteInitialTag(FlatBufferBuilder writer)
 		{
 			writer.StartTable(3);
 		}
@@ -406,7 +407,7 @@ namespace com.teldevel.cps.Runtime
 			{
 				return 0;
 			}
-			return locator.GetStream().GetByte(locator.GetVectorStart(offset) + index);
+			return locator.GetStream().Get(locator.GetVectorStart(offset) + index);
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -426,7 +427,7 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetString(offset + locator.GetPosition());
 		}
 
-		public static MessageResult<RecordField> WriteRecordFields(BitWriter writer, FieldKind kind, StringValue name, BlobValue data)
+		public static Offset<RecordField> WriteRecordFields(FlatBufferBuilder writer, FieldKind kind, StringOffset name, VectorOffset data)
 		{
 			writer.StartTable(3);
 			WriteData(writer, data);
@@ -446,16 +447,16 @@ namespace com.teldevel.cps.Runtime
 			return (FieldKind) locator.GetStream().GetInt(offset + locator.GetPosition());
 		}
 
-		public static BlobValue WriteSegment(BitWriter writer, System.ArraySegment<byte> segment)
+		public static VectorOffset WriteSegment(FlatBufferBuilder writer, System.ArraySegment<byte> segment)
 		{
 			writer.StartVector(1, segment.Count, 1);
-			writer.AddSegment<byte>(segment);
+			writer.Add<byte>(segment);
 			return writer.EndVector();
 		}
 
 		public static RecordField ReadAt(CodeStream stream, RecordField field)
 		{
-			return field.WithLocation(stream.GetInt(stream.GetPosition()) + stream.GetPosition(), stream);
+			return field.WithLocation(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
 		public RecordField WithLocation(int position, CodeStream stream)
@@ -485,14 +486,14 @@ namespace com.teldevel.cps.Runtime
 			return ReadAt(stream, default(RecordField));
 		}
 
-		public static void WriteKindValue(BitWriter writer, FieldKind kind)
+		public static void WriteKindValue(FlatBufferBuilder writer, FieldKind kind)
 		{
 			writer.AddInt(0, (int) kind, 0);
 		}
 
-		public static MessageResult<RecordField> CreateResult(BitWriter writer)
+		public static Offset<RecordField> CreateResult(FlatBufferBuilder writer)
 		{
-			return new MessageResult<RecordField>(writer.EndTable());
+			return new Offset<RecordField>(writer.EndTable());
 		}
 	}
 	public class RecordData
@@ -545,7 +546,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public static class RecordFieldChecks
 	{
-		public static bool IsValidRecord(BitReader reader, uint table)
+		public static bool IsValidRecord(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 4u, 4u, false) && reader.VerifyString(table, 6, false) && reader.VerifyVectorOfData(table, 8, 1u, false) && reader.VerifyTableEnd(table);
 		}
@@ -568,7 +569,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static void Bootstrap()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		public void SetLocation(int position, CodeStream stream)
@@ -576,11 +577,11 @@ namespace com.teldevel.cps.Runtime
 			locator = new FieldLocator(position, stream);
 		}
 
-		public static MessageResult<EmptyField> WriteEmptyMessage(BitWriter writer, EmptyMessage message)
+		public static Offset<EmptyField> WriteEmptyMessage(FlatBufferBuilder writer, EmptyMessage message)
 		{
 			if (message == null)
 			{
-				return default(MessageResult<EmptyField>);
+				return default(Offset<EmptyField>);
 			}
 			WriteHeader(writer);
 			return CreateResult(writer);
@@ -591,17 +592,17 @@ namespace com.teldevel.cps.Runtime
 			return ReadAt(stream, default(EmptyField));
 		}
 
-		public static MessageResult<EmptyField> CreateResult(BitWriter writer)
+		public static Offset<EmptyField> CreateResult(FlatBufferBuilder writer)
 		{
-			return new MessageResult<EmptyField>(writer.EndTable());
+			return new Offset<EmptyField>(writer.EndTable());
 		}
 
 		public static EmptyField ReadAt(CodeStream stream, EmptyField field)
 		{
-			return field.WithLocation(stream.GetInt(stream.GetPosition()) + stream.GetPosition(), stream);
+			return field.WithLocation(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
-		public static void WriteHeader(BitWriter writer)
+		public static void WriteHeader(FlatBufferBuilder writer)
 		{
 			writer.StartTable(0);
 		}
@@ -625,7 +626,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public static class EmptyFieldChecks
 	{
-		public static bool IsValidEmpty(BitReader reader, uint table)
+		public static bool IsValidEmpty(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyTableEnd(table);
 		}
@@ -634,16 +635,16 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private FieldLocator locator;
-		public static void WriteKeyId(BitWriter writer, MessageResult<Block16Writer> keyId)
+		public static void WriteKeyId(FlatBufferBuilder writer, Offset<Block16Writer> keyId)
 		{
 			writer.AddStruct(0, keyId.Value, 0);
 		}
 
-		public static MessageResult<KeyRecordField> WriteKeyRecord(BitWriter writer, KeyRecord record)
+		public static Offset<KeyRecordField> WriteKeyRecord(FlatBufferBuilder writer, KeyRecord record)
 		{
 			if (record == null)
 			{
-				return default(MessageResult<KeyRecordField>);
+				return default(Offset<KeyRecordField>);
 			}
 			WriteKeyTag(writer);
 			WriteKeyId(writer, Block16Writer.WriteFromBlock(writer, record.GetKeyId()));
@@ -683,14 +684,14 @@ namespace com.teldevel.cps.Runtime
 			return record;
 		}
 
-		public static MessageResult<KeyRecordField> CreateResult(BitWriter writer)
+		public static Offset<KeyRecordField> CreateResult(FlatBufferBuilder writer)
 		{
-			return new MessageResult<KeyRecordField>(writer.EndTable());
+			return new Offset<KeyRecordField>(writer.EndTable());
 		}
 
 		public static KeyRecordField ReadAt(CodeStream stream, KeyRecordField field)
 		{
-			return field.WithLocation(stream.GetInt(stream.GetPosition()) + stream.GetPosition(), stream);
+			return field.WithLocation(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
 		public void LoadInto(KeyRecord record)
@@ -699,7 +700,7 @@ namespace com.teldevel.cps.Runtime
 			record.SetKeyBlock(GetKeyBlock().HasValue ? GetKeyBlock().Value.CreateByteBuffer() : null);
 		}
 
-		public static void WriteKeyBlock(BitWriter writer, MessageResult<KeyBlock> keyBlock)
+		public static void WriteKeyBlock(FlatBufferBuilder writer, Offset<KeyBlock> keyBlock)
 		{
 			writer.AddStruct(1, keyBlock.Value, 0);
 		}
@@ -719,7 +720,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static void Bootstrap()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		public static KeyRecordField ReadDefault(CodeStream stream)
@@ -727,7 +728,7 @@ namespace com.teldevel.cps.Runtime
 			return ReadAt(stream, default(KeyRecordField));
 		}
 
-		public static void WriteKeyTag(BitWriter writer)
+		public static void WriteKeyTag(FlatBufferBuilder writer)
 		{
 			writer.StartTable(2);
 		}
@@ -773,7 +774,7 @@ namespace com.teldevel.cps.Runtime
 	}
 	public static class KeyRecordChecks
 	{
-		public static bool IsValidKeyRecord(BitReader reader, uint table)
+		public static bool IsValidKeyRecord(Verifier reader, uint table)
 		{
 			return reader.VerifyTableStart(table) && reader.VerifyField(table, 4, 16u, 1u, false) && reader.VerifyField(table, 6, 64u, 1u, false) && reader.VerifyTableEnd(table);
 		}
@@ -782,11 +783,11 @@ namespace com.teldevel.cps.Runtime
 	{
 		void IEncodable.Bind(int position, CodeStream stream) => SetLocation(position, stream);
 		private KeyBlockLocator locator;
-		public static MessageResult<KeyBlock> WriteKeyBytes(BitWriter writer, ByteBuffer buffer)
+		public static Offset<KeyBlock> WriteKeyBytes(FlatBufferBuilder writer, ByteBuffer buffer)
 		{
 			if (buffer == null)
 			{
-				return default(MessageResult<KeyBlock>);
+				return default(Offset<KeyBlock>);
 			}
 			byte[] bytes = buffer.GetBytes();
 			return CreateKeyBlock(writer, bytes);
@@ -812,14 +813,14 @@ namespace com.teldevel.cps.Runtime
 			locator.GetStream().PutByte(locator.GetPosition() + index, value);
 		}
 
-		public static MessageResult<KeyBlock> CreateKeyBlock(BitWriter writer, byte[] bytes)
+		public static Offset<KeyBlock> CreateKeyBlock(FlatBufferBuilder writer, byte[] bytes)
 		{
 			writer.Prep(1, 64);
 			for (int index = 64; index > 0; index--)
 			{
 				writer.PutByte(bytes[index - 1]);
 			}
-			return new MessageResult<KeyBlock>(writer.GetOffset());
+			return new Offset<KeyBlock>(writer.Offset);
 		}
 
 		public ByteBuffer CreateByteBuffer()
@@ -837,7 +838,7 @@ namespace com.teldevel.cps.Runtime
 
 		public byte GetByte(int index)
 		{
-			return locator.GetStream().GetByte(locator.GetPosition() + index);
+			return locator.GetStream().Get(locator.GetPosition() + index);
 		}
 
 		public void SetLocation(int position, CodeStream stream)

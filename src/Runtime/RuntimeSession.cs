@@ -133,7 +133,7 @@ namespace com.teldevel.cps.Runtime
       TableBuilder remote_request = new TableBuilder();
       remote_request.SetUnionTable(message);
 
-      BitWriter builder = new BitWriter(1024);
+      FlatBufferBuilder builder = new FlatBufferBuilder(1024);
       Offset<RootTable> root = RootTable.Unpack(builder, remote_request);
       builder.Finish(root.Value);
       byte[] input = builder.SizedByteArray();

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.InteropServices;
 
@@ -15,12 +16,12 @@ namespace com.teldevel.cps.Runtime
 
 		public CodeStream Source()
 		{
-			return _locator.Buffer();
+			return _locator.GetStream();
 		}
 
-		public static MessageResult<SecureHandle> ToOutcome(BitWriter writer)
+		public static Offset<SecureHandle> ToOutcome(FlatBufferBuilder writer)
 		{
-			return new MessageResult<SecureHandle>(writer.EndTable());
+			return new Offset<SecureHandle>(writer.EndTable());
 		}
 
 		public FlagHolder CreateFlag()
@@ -32,10 +33,10 @@ namespace com.teldevel.cps.Runtime
 
 		public bool WriteFlag(bool value)
 		{
-			int offset = _locator.FieldOffset(4);
+			int offset = _locator.GetFieldOffset(4);
 			if (offset != 0)
 			{
-				_locator.Buffer().PutByte(offset + _locator.Position(), ((byte)(value ? 1 : 0)));
+				_locator.GetStream().PutByte(offset + _locator.GetPosition(), ((byte)(value ? 1 : 0)));
 				return true;
 			}
 			else
@@ -46,20 +47,20 @@ namespace com.teldevel.cps.Runtime
 
 		public static SecureHandle ReadFrom(CodeStream stream, SecureHandle handle)
 		{
-			return handle.Bind(stream.GetInt(stream.Position()) + stream.Position(), stream);
+			return handle.Bind(stream.GetInt(stream.Position) + stream.Position, stream);
 		}
 
-		public static void WriteBool(BitWriter writer, bool value)
+		public static void WriteBool(FlatBufferBuilder writer, bool value)
 		{
 			writer.AddBool(0, value, false);
 		}
 
 		public bool IsSet()
 		{
-			var offset = _locator.FieldOffset(4);
+			var offset = _locator.GetFieldOffset(4);
 			if (offset != 0)
 			{
-				return _locator.Buffer().GetByte(offset + _locator.Position()) != 0;
+				return _locator.GetStream().Get(offset + _locator.GetPosition()) != 0;
 			}
 			else
 			{
@@ -67,14 +68,14 @@ namespace com.teldevel.cps.Runtime
 			}
 		}
 
-		public static void WriteMarker(BitWriter writer)
+		public static void WriteMarker(FlatBufferBuilder writer)
 		{
 			writer.StartTable(1);
 		}
 
 		public static void Initialize()
         {
-			Initializer.Run();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
 		public SecureHandle Bind(int position, CodeStream stream)
@@ -83,17 +84,17 @@ namespace com.teldevel.cps.Runtime
 			return this;
 		}
 
-		public static MessageResult<SecureHandle> WriteAndWrap(BitWriter writer, bool value)
+		public static Offset<SecureHandle> WriteAndWrap(FlatBufferBuilder writer, bool value)
         {
             writer.StartTable(1);
             WriteBool(writer, value);
             return ToOutcome(writer);
         }
-        public static MessageResult<SecureHandle> WriteFlagOutcome(BitWriter writer, FlagHolder holder)
+        public static Offset<SecureHandle> WriteFlagOutcome(FlatBufferBuilder writer, FlagHolder holder)
         {
             if (holder == null)
             {
-                return default(MessageResult<SecureHandle>);
+                return default(Offset<SecureHandle>);
             }
             else
             {
@@ -134,7 +135,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class HeaderValidator
 	{
-		public static bool IsValidHeader(BitReader reader, uint position)
+		public static bool IsValidHeader(Verifier reader, uint position)
 		{
 			return reader.VerifyTableStart(position) && reader.VerifyField(position, 4, 1ul, 1ul, false) && reader.VerifyTableEnd(position);
 		}
@@ -248,7 +249,7 @@ namespace com.teldevel.cps.Runtime
 			return As<StubTableBuilder>();
 		}
 
-		public static int WriteValue(BitWriter writer, TaggedValue value)
+		public static int WriteValue(FlatBufferBuilder writer, TaggedValue value)
 		{
 			switch (value.Kind())
 			{
@@ -449,7 +450,7 @@ namespace com.teldevel.cps.Runtime
 	/// <summary>The helper class to validate tagged items.</summary>
 	public static class TagValidator
 	{
-		public static bool Verify(BitReader reader, byte tag, uint position)
+		public static bool Verify(Verifier reader, byte tag, uint position)
 		{
 			var flag = true;
 			switch ((MessageKind)tag)

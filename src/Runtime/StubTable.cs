@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -9,19 +10,19 @@ namespace com.teldevel.cps.Runtime
 		private FieldLocator locator;
 		public static void RegisterStubSchema()
 		{
-			Initializer.EnsureInitialized();
+			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		public static void StartStub(BitWriter writer)
+		public static void StartStub(FlatBufferBuilder writer)
 		{
 			writer.StartTable(0);
 		}
 
-		public static MessageResult<StubTable> PackStub(BitWriter writer, StubTableBuilder value)
+		public static Offset<StubTable> PackStub(FlatBufferBuilder writer, StubTableBuilder value)
 		{
 			if(value == null)
 			{
-				return default(MessageResult<StubTable>);
+				return default(Offset<StubTable>);
 			}
 			StartStub(writer);
 			return EndStub(writer);
@@ -45,7 +46,7 @@ namespace com.teldevel.cps.Runtime
 
 		public static StubTable ReadStub(CodeStream stream, StubTable value)
 		{
-			return value.Assign((stream.GetInt(stream.Position()) + stream.Position()), stream);
+			return value.Assign((stream.GetInt(stream.Position) + stream.Position), stream);
 		}
 
 		public StubTableBuilder CreateBuilder()
@@ -64,9 +65,9 @@ namespace com.teldevel.cps.Runtime
 			return ReadStub(stream, default(StubTable));
 		}
 
-		public static MessageResult<StubTable> EndStub(BitWriter writer)
+		public static Offset<StubTable> EndStub(FlatBufferBuilder writer)
 		{
-			return new MessageResult<StubTable>(writer.EndTable());
+			return new Offset<StubTable>(writer.EndTable());
 		}
 	}
 

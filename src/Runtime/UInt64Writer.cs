@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct UInt64Writer : IEncodable {
         private FieldLocator _locator;
@@ -17,9 +18,9 @@ namespace com.teldevel.cps.Runtime {
             return holder;
         }
 
-        public static MessageResult<UInt64Writer> CreateFrom(BitWriter writer, UInt64Holder holder) {
+        public static Offset<UInt64Writer> CreateFrom(FlatBufferBuilder writer, UInt64Holder holder) {
             if (holder == null) {
-                return default(MessageResult<UInt64Writer>);
+                return default(Offset<UInt64Writer>);
             }
 
             return WriteValue(writer, holder.GetValue());
@@ -48,11 +49,11 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public static UInt64Writer ReadFrom(CodeStream stream, UInt64Writer target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public UInt64Writer BindTo(int position, CodeStream stream) {
@@ -64,21 +65,21 @@ namespace com.teldevel.cps.Runtime {
             _locator = new FieldLocator(position, stream);
         }
 
-        public static MessageResult<UInt64Writer> Start(BitWriter writer) {
-            return new MessageResult<UInt64Writer>(writer.EndTable());
+        public static Offset<UInt64Writer> Start(FlatBufferBuilder writer) {
+            return new Offset<UInt64Writer>(writer.EndTable());
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(1);
         }
 
-        public static MessageResult<UInt64Writer> WriteValue(BitWriter writer, ulong value) {
+        public static Offset<UInt64Writer> WriteValue(FlatBufferBuilder writer, ulong value) {
             writer.StartTable(1);
             WriteRaw(writer, value);
             return Start(writer);
         }
 
-        public static void WriteRaw(BitWriter writer, ulong value) {
+        public static void WriteRaw(FlatBufferBuilder writer, ulong value) {
             writer.AddUlong(0, value, 0ul);
         }
     }

@@ -1,8 +1,9 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct UIntSetter : IEncodable {
         private FieldLocator _locator;
 
-        public static MessageResult<UIntSetter> Create(BitWriter writer, uint value) {
+        public static Offset<UIntSetter> Create(FlatBufferBuilder writer, uint value) {
             writer.StartTable(1);
             WriteUInt(writer, value);
             return Start(writer);
@@ -16,7 +17,7 @@ namespace com.teldevel.cps.Runtime {
             _locator = new FieldLocator(position, stream);
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(1);
         }
 
@@ -24,12 +25,12 @@ namespace com.teldevel.cps.Runtime {
             holder.SetValue(Value());
         }
 
-        public static MessageResult<UIntSetter> Start(BitWriter writer) {
-            return new MessageResult<UIntSetter>(writer.EndTable());
+        public static Offset<UIntSetter> Start(FlatBufferBuilder writer) {
+            return new Offset<UIntSetter>(writer.EndTable());
         }
 
         public static UIntSetter ReadFrom(CodeStream stream, UIntSetter target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public UIntHolder2 ToHolder() {
@@ -66,20 +67,20 @@ namespace com.teldevel.cps.Runtime {
             return false;
         }
 
-        public static void WriteUInt(BitWriter writer, uint value) {
+        public static void WriteUInt(FlatBufferBuilder writer, uint value) {
             writer.AddUint(0, value, 0u);
         }
 
-        public static MessageResult<UIntSetter> WriteFromHolder(BitWriter writer, UIntHolder2 holder) {
+        public static Offset<UIntSetter> WriteFromHolder(FlatBufferBuilder writer, UIntHolder2 holder) {
             if (holder == null) {
-                return default(MessageResult<UIntSetter>);
+                return default(Offset<UIntSetter>);
             }
 
             return Create(writer, holder.GetValue());
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
     }
 }

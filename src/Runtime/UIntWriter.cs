@@ -1,24 +1,25 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct UIntWriter : IEncodable {
         private FieldLocator _locator;
 
         public static UIntWriter ReadSlot(CodeStream stream, UIntWriter target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
-        public static void WriteUInt(BitWriter writer, uint value) {
+        public static void WriteUInt(FlatBufferBuilder writer, uint value) {
             writer.AddUint(0, value, 0u);
         }
 
-        public static MessageResult<UIntWriter> WriteFromCell(BitWriter writer, UIntCell cell) {
+        public static Offset<UIntWriter> WriteFromCell(FlatBufferBuilder writer, UIntCell cell) {
             if (cell == null) {
-                return default(MessageResult<UIntWriter>);
+                return default(Offset<UIntWriter>);
             }
 
             return Create(writer, cell.GetValue());
         }
 
-        public static MessageResult<UIntWriter> Create(BitWriter writer, uint value) {
+        public static Offset<UIntWriter> Create(FlatBufferBuilder writer, uint value) {
             writer.StartTable(1);
             WriteUInt(writer, value);
             return Start(writer);
@@ -40,7 +41,7 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public static UIntWriter Load(CodeStream stream) {
@@ -61,8 +62,8 @@ namespace com.teldevel.cps.Runtime {
             return cell;
         }
 
-        public static MessageResult<UIntWriter> Start(BitWriter writer) {
-            return new MessageResult<UIntWriter>(writer.EndTable());
+        public static Offset<UIntWriter> Start(FlatBufferBuilder writer) {
+            return new Offset<UIntWriter>(writer.EndTable());
         }
 
         public uint Value() {
@@ -78,7 +79,7 @@ namespace com.teldevel.cps.Runtime {
             return _locator.GetStream();
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(1);
         }
     }

@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace com.teldevel.cps.Runtime {
     public struct VoidWriter : IEncodable {
         private FieldLocator _locator;
@@ -20,9 +21,9 @@ namespace com.teldevel.cps.Runtime {
             return this;
         }
 
-        public static MessageResult<VoidWriter> WriteFromContext(BitWriter writer, EmptyContext context) {
+        public static Offset<VoidWriter> WriteFromContext(FlatBufferBuilder writer, EmptyContext context) {
             if (context == null) {
-                return default(MessageResult<VoidWriter>);
+                return default(Offset<VoidWriter>);
             }
 
             Begin(writer);
@@ -34,22 +35,22 @@ namespace com.teldevel.cps.Runtime {
         }
 
         public static VoidWriter ReadFrom(CodeStream stream, VoidWriter target) {
-            return target.BindTo(stream.GetInt(stream.Position()) + stream.Position(), stream);
+            return target.BindTo(stream.GetInt(stream.Position) + stream.Position, stream);
         }
 
         public static void Close() {
-            Initializer.EnsureInitialized();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
-        public static MessageResult<VoidWriter> Start(BitWriter writer) {
-            return new MessageResult<VoidWriter>(writer.EndTable());
+        public static Offset<VoidWriter> Start(FlatBufferBuilder writer) {
+            return new Offset<VoidWriter>(writer.EndTable());
         }
 
         public void Bind(int position, CodeStream stream) {
             _locator = new FieldLocator(position, stream);
         }
 
-        public static void Begin(BitWriter writer) {
+        public static void Begin(FlatBufferBuilder writer) {
             writer.StartTable(0);
         }
     }

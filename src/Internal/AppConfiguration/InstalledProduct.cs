@@ -1,3 +1,4 @@
+using Google.FlatBuffers;
 namespace torneTec.Veos.Components.ApplicationCoreServices.Internal.AppConfiguration
 {
     using System;
@@ -654,10 +655,10 @@ namespace com.teldevel.cps.Runtime
 
         public bool MutateValue(uint value)
         {
-            int offset = table.GetOffset(4);
+            int offset = table.GetFieldOffset(4);
             if (offset != 0)
             {
-                table.GetBuffer().PutUInt(offset + table.GetPosition(), value);
+                table.GetStream().PutUint(offset + table.GetPosition(), value);
                 return true;
             }
 
@@ -669,33 +670,33 @@ namespace com.teldevel.cps.Runtime
             target.SetValue(this.GetValue());
         }
 
-        public static MessageResult<UIntField2> EndUIntField(BitWriter builder)
+        public static Offset<UIntField2> EndUIntField(FlatBufferBuilder builder)
         {
-            return new MessageResult<UIntField2>(builder.EndTable());
+            return new Offset<UIntField2>(builder.EndTable());
         }
 
-        public static MessageResult<UIntField2> Pack(BitWriter builder, UIntValue2 source)
+        public static Offset<UIntField2> Pack(FlatBufferBuilder builder, UIntValue2 source)
         {
             if (source == null)
             {
-                return default(MessageResult<UIntField2>);
+                return default(Offset<UIntField2>);
             }
 
             return CreateUIntField(builder, source.GetValue());
         }
 
-        public static void AddValue(BitWriter builder, uint value)
+        public static void AddValue(FlatBufferBuilder builder, uint value)
         {
-            builder.AddUInt(0, value, 0u);
+            builder.AddUint(0, value, 0u);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream GetByteBuffer()
         {
-            return this.table.GetBuffer();
+            return this.table.GetStream();
         }
 
-        public static void StartUIntField(BitWriter builder)
+        public static void StartUIntField(FlatBufferBuilder builder)
         {
             builder.StartTable(1);
         }
@@ -706,7 +707,7 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static MessageResult<UIntField2> CreateUIntField(BitWriter builder, uint value)
+        public static Offset<UIntField2> CreateUIntField(FlatBufferBuilder builder, uint value)
         {
             builder.StartTable(1);
             AddValue(builder, value);
@@ -715,24 +716,24 @@ namespace com.teldevel.cps.Runtime
 
         public static void ValidateVersion()
         {
-            Initializer.CheckVersion();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public static UIntField2 GetRootAs(CodeStream buffer, UIntField2 target)
         {
-            return target.Assign(buffer.GetInt(buffer.Position()) + buffer.Position(), buffer);
+            return target.Assign(buffer.GetInt(buffer.Position) + buffer.Position, buffer);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public uint GetValue()
         {
-            int offset = this.table.GetOffset(4);
+            int offset = this.table.GetFieldOffset(4);
             if (offset == 0)
             {
                 return 0;
             }
 
-            return this.table.GetBuffer().GetUInt(offset + this.table.GetPosition());
+            return this.table.GetStream().GetUint(offset + this.table.GetPosition());
         }
 
         public UIntValue2 UnPack()
@@ -777,7 +778,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class ReadableRegionCheck
     {
-        public static bool Verify(BitReader verifier, uint position)
+        public static bool Verify(Verifier verifier, uint position)
         {
             return verifier.VerifyTableStart(position) && verifier.VerifyField(position, 4, 4u, 4u, false) && verifier.VerifyTableEnd(position);
         }
@@ -788,7 +789,7 @@ namespace com.teldevel.cps.Runtime
         void IEncodable.Bind(int position, CodeStream stream) => Init(position, stream);
         private FieldLocator table;
 
-        public static void StartBoolField(BitWriter builder)
+        public static void StartBoolField(FlatBufferBuilder builder)
         {
             builder.StartTable(1);
         }
@@ -800,15 +801,15 @@ namespace com.teldevel.cps.Runtime
 
         public static BoolField GetRootAs(CodeStream buffer, BoolField target)
         {
-            return target.Assign(buffer.GetInt(buffer.Position()) + buffer.Position(), buffer);
+            return target.Assign(buffer.GetInt(buffer.Position) + buffer.Position, buffer);
         }
 
-        public static MessageResult<BoolField> EndBoolField(BitWriter builder)
+        public static Offset<BoolField> EndBoolField(FlatBufferBuilder builder)
         {
-            return new MessageResult<BoolField>(builder.EndTable());
+            return new Offset<BoolField>(builder.EndTable());
         }
 
-        public static void AddValue(BitWriter builder, bool value)
+        public static void AddValue(FlatBufferBuilder builder, bool value)
         {
             builder.AddBool(0, value, false);
         }
@@ -825,11 +826,11 @@ namespace com.teldevel.cps.Runtime
             return result;
         }
 
-        public static MessageResult<BoolField> Pack(BitWriter builder, BoolValue source)
+        public static Offset<BoolField> Pack(FlatBufferBuilder builder, BoolValue source)
         {
             if (source == null)
             {
-                return default(MessageResult<BoolField>);
+                return default(Offset<BoolField>);
             }
 
             return CreateBoolField(builder, source.GetValue());
@@ -841,7 +842,7 @@ namespace com.teldevel.cps.Runtime
             return this;
         }
 
-        public static MessageResult<BoolField> CreateBoolField(BitWriter builder, bool value)
+        public static Offset<BoolField> CreateBoolField(FlatBufferBuilder builder, bool value)
         {
             builder.StartTable(1);
             AddValue(builder, value);
@@ -850,15 +851,15 @@ namespace com.teldevel.cps.Runtime
 
         public static void ValidateVersion()
         {
-            Initializer.CheckVersion();
+            FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
         public bool MutateValue(bool value)
         {
-            int offset = this.table.GetOffset(4);
+            int offset = this.table.GetFieldOffset(4);
             if (offset != 0)
             {
-                this.table.GetBuffer().PutByte(offset + this.table.GetPosition(), (byte)(value ? 1 : 0));
+                this.table.GetStream().PutByte(offset + this.table.GetPosition(), (byte)(value ? 1 : 0));
                 return true;
             }
 
@@ -873,19 +874,19 @@ namespace com.teldevel.cps.Runtime
         [System.Runtime.CompilerServices.SpecialName]
         public bool GetValue()
         {
-            int offset = this.table.GetOffset(4);
+            int offset = this.table.GetFieldOffset(4);
             if (offset == 0)
             {
                 return false;
             }
 
-            return this.table.GetBuffer().GetByte(offset + this.table.GetPosition()) != 0;
+            return this.table.GetStream().Get(offset + this.table.GetPosition()) != 0;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public CodeStream GetByteBuffer()
         {
-            return this.table.GetBuffer();
+            return this.table.GetStream();
         }
     }
 
@@ -913,7 +914,7 @@ namespace com.teldevel.cps.Runtime
 
     public static class WritableRegionCheck
     {
-        public static bool Verify(BitReader verifier, uint position)
+        public static bool Verify(Verifier verifier, uint position)
         {
             return verifier.VerifyTableStart(position) && verifier.VerifyField(position, 4, 1u, 1u, false) && verifier.VerifyTableEnd(position);
         }
