@@ -44,7 +44,7 @@ public class AppServicesTests
 
     [Theory]
     [MemberData(nameof(Privileges))]
-    public void V8_DemandIsRefusedOnceWithItsEventAndReleased(string property, string name)
+    public void DemandIsRefusedOnceWithItsEventAndReleased(string property, string name)
     {
         IPrivilegeAccessor privileges = Start().ApplicationServices.PrivilegeController;
         var privilege = (IPrivilege)typeof(IPrivilegeAccessor).GetProperty(property).GetValue(privileges);
@@ -61,7 +61,7 @@ public class AppServicesTests
     }
 
     [Fact]
-    public void V9_PrintAndOnlineManagersHoldTheirHelpFiles()
+    public void PrintAndOnlineManagersHoldTheirHelpFiles()
     {
         string folder = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "Help")).FullName;
         File.WriteAllText(Path.Combine(folder, "Print.pdf"), "print");
@@ -80,15 +80,15 @@ public class AppServicesTests
     }
 
     [Fact]
-    public void V13_LogControllerWritesToTheCentralLog()
+    public void LogControllerWritesToTheCentralLog()
     {
-        string line = "V13 " + Guid.NewGuid();
+        string line = "LogController " + Guid.NewGuid();
         Start().ApplicationServices.LogController.LogFile.WriteLine(line);
         Assert.Contains(File.ReadAllLines(CentralLog.FilePath), written => written.EndsWith(line));
     }
 
     [Fact]
-    public void V10_V11_ArchivesAndKeysComeFromTheInstallation()
+    public void ArchivesAndKeysComeFromTheInstallation()
     {
         IApplicationCoreServices installed = Start();
         string vendor = installed.ApplicationEnvironment.ApplicationVendor;
@@ -114,7 +114,7 @@ public class AppServicesTests
     }
 
     [Fact]
-    public void V12_HooksComeFromTheEnvironmentWhenAsked()
+    public void HooksComeFromTheEnvironmentWhenAsked()
     {
         System.Environment.SetEnvironmentVariable("VEOS_HOOKS_ApplicationExit", "a.sh");
         try

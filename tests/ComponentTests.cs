@@ -25,7 +25,7 @@ public class ComponentTests
     }
 
     [Fact]
-    public void V1_StartedComponentHandsOutItsServices()
+    public void StartedComponentHandsOutItsServices()
     {
         var component = StartComponent();
         Assert.NotNull(Take<ILoggingService>(component));
@@ -35,7 +35,7 @@ public class ComponentTests
     }
 
     [Fact]
-    public void V2_VersionPartsAreTheAssemblyFileVersion()
+    public void VersionPartsAreTheAssemblyFileVersion()
     {
         var version = Take<IApplicationVersionService>(StartComponent());
         var expected = FileVersionInfo.GetVersionInfo(typeof(ApplicationCoreServicesComponent).Assembly.Location);
@@ -43,7 +43,7 @@ public class ComponentTests
     }
 
     [Fact]
-    public void V3_CentralLogNamesTheStartingPart()
+    public void CentralLogNamesTheStartingPart()
     {
         var logging = ((IServiceProvider<ILoggingService>)StartComponent()).GetProvidedServiceInstance();
         string path = CentralLog.FilePath;

@@ -64,7 +64,7 @@ public class CoreServicesTests : IDisposable
     private static string Extension(string type, int patch, int hotfix) => $"{{\"Type\":\"{type}\",\"Version\":\"7.3.2.15\",\"PatchLevel\":{patch},\"HotfixLevel\":{hotfix}}},";
 
     [Fact]
-    public void V4_ConfigurationAndInstalledProductComeFromTheDescription()
+    public void ConfigurationAndInstalledProductComeFromTheDescription()
     {
         string extensions = Extension("Patch", 1, 0) + Extension("Hotfix", 1, 3) + Extension("Hotfix", 2, 1) + Extension("Patch", 2, 0);
         var core = OnInstallation(Installation(extensions.TrimEnd(',')), Start, "beta");
@@ -81,7 +81,7 @@ public class CoreServicesTests : IDisposable
     }
 
     [Fact]
-    public void V4_WithoutDescriptionNoProductIsInstalled()
+    public void WithoutDescriptionNoProductIsInstalled()
     {
         var core = OnInstallation(Folder(), Start);
         var product = core.ApplicationConfiguration.CurrentProduct;
@@ -95,7 +95,7 @@ public class CoreServicesTests : IDisposable
     }
 
     [Fact]
-    public void V5_ApplicationInformationFromAssemblyAndConfiguration()
+    public void ApplicationInformationFromAssemblyAndConfiguration()
     {
         var core = OnInstallation(null, Start);
         var information = core.ApplicationInformation;
@@ -110,7 +110,7 @@ public class CoreServicesTests : IDisposable
     }
 
     [Fact]
-    public void V6_EnvironmentDirectoriesAreRealPaths()
+    public void EnvironmentDirectoriesAreRealPaths()
     {
         string root = Installation(), home = Folder();
         Directory.CreateDirectory(Path.Combine(root, "Config"));
@@ -151,7 +151,7 @@ public class CoreServicesTests : IDisposable
     [InlineData("Shared", true)]
     [InlineData("Unknown", false)]
     [InlineData("SHARED", false)] // Linux: names are case-sensitive
-    public void V7_GlobalResourceIsFoundByName(string name, bool found)
+    public void GlobalResourceIsFoundByName(string name, bool found)
     {
         string root = Installation();
         Directory.CreateDirectory(Path.Combine(root, "Shared"));

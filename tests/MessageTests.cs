@@ -54,7 +54,7 @@ public class MessageTests
     };
 
     [Theory, MemberData(nameof(Requests))]
-    public void M1_RequestKindAndValueComeBack(TaggedValue message, Func<FieldLocator, object> read, object expected)
+    public void RequestKindAndValueComeBack(TaggedValue message, Func<FieldLocator, object> read, object expected)
     {
         CodeStream stream = new CodeStream(Request(message));
         FieldLocator root = new FieldLocator(stream.GetInt(0), stream);
@@ -82,7 +82,7 @@ public class MessageTests
     };
 
     [Theory, MemberData(nameof(Replies))]
-    public void M2_ReplyKindAndValueComeBack(EnvelopeValueType kind, object value, Func<UnionValue, object> read)
+    public void ReplyKindAndValueComeBack(EnvelopeValueType kind, object value, Func<UnionValue, object> read)
     {
         UnionValue sent = new UnionValue();
         sent.SetValue(value);
@@ -95,7 +95,7 @@ public class MessageTests
     private static bool Verify(byte[] bytes) => new Verifier(new CodeStream(bytes)).VerifyBuffer(null, false, EnvelopeVerifier.VerifyEnvelope);
 
     [Fact]
-    public void M3_EnvelopeVerifierRejectsTruncatedOrCorruptedReply()
+    public void EnvelopeVerifierRejectsTruncatedOrCorruptedReply()
     {
         byte[] bytes = Reply(EnvelopeValueType.ItemTable, With(new ItemRecord(), v => { v.SetId(1); v.SetKey(Bytes(0xA1, 0xA2, 0xA3)); v.SetValue(Bytes(4)); }));
         Assert.True(Verify(bytes));

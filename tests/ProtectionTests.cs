@@ -9,7 +9,7 @@ namespace torneTec.Veos.Components.ApplicationCoreServices.Tests;
 public class ProtectionTests
 {
     [Fact]
-    public void P1_LoadsRuntimeFromAssemblyFolderAndLibraryPath()
+    public void LoadsRuntimeFromAssemblyFolderAndLibraryPath()
     {
         Assert.NotNull(RuntimeSession.GetInstance());
         string folder = Directory.CreateTempSubdirectory().FullName;
@@ -33,7 +33,7 @@ public class ProtectionTests
     }
 
     [Fact]
-    public void P2_StartEndsInRefusal()
+    public void StartEndsInRefusal()
     {
         Exception e = Assert.ThrowsAny<Exception>(RuntimeBootstrap.Initialize);
         Assert.Equal("Could not initialize cpsrt session", e.Message);
@@ -55,7 +55,7 @@ public class ProtectionTests
     }
 
     [Fact]
-    public void P6_VerifiesChainWithCheckedNames()
+    public void VerifiesChainWithCheckedNames()
     {
         ECDsa rootKey = ECDsa.Create(), productionKey = ECDsa.Create(), lpkKey = ECDsa.Create();
         var ca = new X509BasicConstraintsExtension(true, false, 0, true);
@@ -74,7 +74,7 @@ public class ProtectionTests
     [InlineData("CN=LPK, O=6001348", "LPK", "6001348")]
     [InlineData("O=TELDEVEL-SYSTEMS", "", "TELDEVEL-SYSTEMS")]
     [InlineData("CN=LPK, OU=\"A, B\", OU=C, O=6001348", "LPK", "6001348")]
-    public void P6_ParserReadsCommonNameAndOrganization(string name, string commonName, string organization)
+    public void ParserReadsCommonNameAndOrganization(string name, string commonName, string organization)
     {
         Assert.Equal(commonName, DistinguishedNameParser.GetCommonName(name));
         Assert.Equal(organization, DistinguishedNameParser.GetOrganization(name));
