@@ -48,7 +48,6 @@ namespace com.teldevel.cps.Runtime
             return CreateWrapper( dataSegment );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
             return mLocator.GetStream();
@@ -64,7 +63,6 @@ namespace com.teldevel.cps.Runtime
             dataSegment.StartTable( 1 );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<BinaryValue> Payload()
         {
             int index = mLocator.GetFieldOffset( 4 );
@@ -114,7 +112,6 @@ namespace com.teldevel.cps.Runtime
     {
         private ByteBuffer2 payload;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBuffer2 GetPayload()
         {
             return payload;
@@ -125,7 +122,6 @@ namespace com.teldevel.cps.Runtime
             SetPayload( null );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetPayload( ByteBuffer2 value )
         {
             payload = value;
@@ -200,7 +196,6 @@ namespace com.teldevel.cps.Runtime
             field = new FieldLocator( index, bb );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
             return field.GetStream();
@@ -242,7 +237,6 @@ namespace com.teldevel.cps.Runtime
             FlatBufferConstants.FLATBUFFERS_25_2_10();
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<BinaryValue> SecretBlob()
         {
             int index = field.GetFieldOffset( 8 );
@@ -255,7 +249,6 @@ namespace com.teldevel.cps.Runtime
             return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetPosition() ), field.GetStream() ) );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<Block16Writer> Interval()
         {
             int index = field.GetFieldOffset( 10 );
@@ -294,7 +287,6 @@ namespace com.teldevel.cps.Runtime
             return WrapNewConfig( dataSegment );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<BinaryValue> Token()
         {
             int index = field.GetFieldOffset( 6 );
@@ -307,7 +299,6 @@ namespace com.teldevel.cps.Runtime
             return new System.Nullable<BinaryValue>( value.AttachSource( field.Indirect( index + field.GetPosition() ), field.GetStream() ) );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<BinaryValue> Name()
         {
             int index = field.GetFieldOffset( 4 );
@@ -325,7 +316,6 @@ namespace com.teldevel.cps.Runtime
             dataSegment.AddOffset( 1, displayName.Value, 0 );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Nullable<KeyBlock> PolicyValue()
         {
             int index = field.GetFieldOffset( 12 );
@@ -356,43 +346,36 @@ namespace com.teldevel.cps.Runtime
 
         private ByteBuffer metadata;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetSecret( ByteBuffer2 value )
         {
             secret = value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetMetadata( ByteBuffer value )
         {
             metadata = value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetToken( ByteBuffer2 value )
         {
             token = value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBuffer2 GetName()
         {
             return name;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetInterval( ByteBlock value )
         {
             interval = value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBuffer2 GetSecret()
         {
             return secret;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBuffer GetMetadata()
         {
             return metadata;
@@ -407,19 +390,16 @@ namespace com.teldevel.cps.Runtime
             SetMetadata( new ByteBuffer() );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBuffer2 GetToken()
         {
             return token;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetName( ByteBuffer2 value )
         {
             name = value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ByteBlock GetInterval()
         {
             return interval;
@@ -438,7 +418,6 @@ namespace com.teldevel.cps.Runtime
     {
         private FieldLocator parameters;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
             return parameters.GetStream();
@@ -551,7 +530,6 @@ namespace com.teldevel.cps.Runtime
             dataSegment.StartVector( 1, length, 1 );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public int Length()
         {
             int vectorOffset = parameters.GetFieldOffset( 4 );
@@ -607,7 +585,6 @@ namespace com.teldevel.cps.Runtime
     {
         private System.Collections.Generic.List<byte> bytes;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public System.Collections.Generic.List<byte> GetBytes()
         {
             return bytes;
@@ -618,7 +595,6 @@ namespace com.teldevel.cps.Runtime
             SetBytes( null );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetBytes( System.Collections.Generic.List<byte> value )
         {
             bytes = value;
@@ -678,13 +654,11 @@ namespace com.teldevel.cps.Runtime
             return value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream Source()
         {
             return locator.GetStream();
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public uint Value()
         {
             int offset = locator.GetFieldOffset( 4 );
@@ -744,13 +718,11 @@ namespace com.teldevel.cps.Runtime
             SetValue( 0u );
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public uint GetValue()
         {
             return value;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetValue( uint value )
         {
             this.value = value;

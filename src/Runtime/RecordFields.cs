@@ -11,7 +11,6 @@ namespace com.teldevel.cps.Runtime
 			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
@@ -77,7 +76,6 @@ namespace com.teldevel.cps.Runtime
 			writer.StartTable(1);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public bool GetValue()
 		{
 			int offset = locator.GetFieldOffset(4);
@@ -111,13 +109,11 @@ namespace com.teldevel.cps.Runtime
 			SetValue(false);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetValue(bool newValue)
 		{
 			value = newValue;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public bool GetValue()
 		{
 			return value;
@@ -191,7 +187,6 @@ namespace com.teldevel.cps.Runtime
 			return ReadAt(stream, default(OptionalInt));
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
@@ -213,7 +208,6 @@ namespace com.teldevel.cps.Runtime
 			FlatBufferConstants.FLATBUFFERS_25_2_10();
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public int GetValue()
 		{
 			int offset = locator.GetFieldOffset(4);
@@ -234,13 +228,11 @@ namespace com.teldevel.cps.Runtime
 	public class IntBox
 	{
 		private int value;
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetValue(int newValue)
 		{
 			value = newValue;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public int GetValue()
 		{
 			return value;
@@ -384,7 +376,6 @@ namespace com.teldevel.cps.Runtime
 			return record;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public int GetCount()
 		{
 			int offset = locator.GetFieldOffset(8);
@@ -410,13 +401,11 @@ namespace com.teldevel.cps.Runtime
 			return locator.GetStream().Get(locator.GetVectorStart(offset) + index);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetName()
 		{
 			int offset = locator.GetFieldOffset(6);
@@ -436,7 +425,6 @@ namespace com.teldevel.cps.Runtime
 			return CreateResult(writer);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public FieldKind GetKind()
 		{
 			int offset = locator.GetFieldOffset(4);
@@ -501,37 +489,31 @@ namespace com.teldevel.cps.Runtime
 		private FieldKind kind;
 		private string name;
 		private System.Collections.Generic.List<byte> data;
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetName(string newName)
 		{
 			name = newName;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetKind(FieldKind newKind)
 		{
 			kind = newKind;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public System.Collections.Generic.List<byte> GetData()
 		{
 			return data;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public FieldKind GetKind()
 		{
 			return kind;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetName()
 		{
 			return name;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetData(System.Collections.Generic.List<byte> newData)
 		{
 			data = newData;
@@ -561,7 +543,6 @@ namespace com.teldevel.cps.Runtime
 			return this;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
@@ -652,7 +633,6 @@ namespace com.teldevel.cps.Runtime
 			return CreateResult(writer);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public System.Nullable<Block16Writer> GetKeyId()
 		{
 			int offset = locator.GetFieldOffset(4);
@@ -671,7 +651,6 @@ namespace com.teldevel.cps.Runtime
 			return this;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
@@ -705,7 +684,6 @@ namespace com.teldevel.cps.Runtime
 			writer.AddStruct(1, keyBlock.Value, 0);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public System.Nullable<KeyBlock> GetKeyBlock()
 		{
 			int offset = locator.GetFieldOffset(6);
@@ -742,25 +720,21 @@ namespace com.teldevel.cps.Runtime
 	{
 		private ByteBlock keyId;
 		private ByteBuffer keyBlock;
-		[System.Runtime.CompilerServices.SpecialName]
 		public ByteBuffer GetKeyBlock()
 		{
 			return keyBlock;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetKeyId(ByteBlock newKeyId)
 		{
 			keyId = newKeyId;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetKeyBlock(ByteBuffer newKeyBlock)
 		{
 			keyBlock = newKeyBlock;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public ByteBlock GetKeyId()
 		{
 			return keyId;
@@ -793,7 +767,6 @@ namespace com.teldevel.cps.Runtime
 			return CreateKeyBlock(writer, bytes);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public CodeStream GetBuffer()
 		{
 			return locator.GetStream();
@@ -854,13 +827,11 @@ namespace com.teldevel.cps.Runtime
 			SetBytes(new byte[64]);
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetBytes(byte[] newBytes)
 		{
 			bytes = newBytes;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public byte[] GetBytes()
 		{
 			return bytes;

@@ -690,7 +690,6 @@ namespace com.teldevel.cps.Runtime
             builder.AddUint(0, value, 0u);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream GetByteBuffer()
         {
             return this.table.GetStream();
@@ -724,7 +723,6 @@ namespace com.teldevel.cps.Runtime
             return target.Assign(buffer.GetInt(buffer.Position) + buffer.Position, buffer);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public uint GetValue()
         {
             int offset = this.table.GetFieldOffset(4);
@@ -758,7 +756,6 @@ namespace com.teldevel.cps.Runtime
     {
         private uint value;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public uint GetValue()
         {
             return this.value;
@@ -769,7 +766,6 @@ namespace com.teldevel.cps.Runtime
             this.SetValue(0u);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetValue(uint newValue)
         {
             this.value = newValue;
@@ -871,7 +867,6 @@ namespace com.teldevel.cps.Runtime
             this.table = new FieldLocator(position, buffer);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool GetValue()
         {
             int offset = this.table.GetFieldOffset(4);
@@ -883,7 +878,6 @@ namespace com.teldevel.cps.Runtime
             return this.table.GetStream().Get(offset + this.table.GetPosition()) != 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public CodeStream GetByteBuffer()
         {
             return this.table.GetStream();
@@ -894,7 +888,6 @@ namespace com.teldevel.cps.Runtime
     {
         private bool value;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetValue(bool newValue)
         {
             this.value = newValue;
@@ -905,7 +898,6 @@ namespace com.teldevel.cps.Runtime
             this.SetValue(false);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool GetValue()
         {
             return this.value;
