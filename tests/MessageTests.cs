@@ -18,7 +18,7 @@ public class MessageTests
         TableBuilder request = new TableBuilder();
         request.SetUnionTable(message);
         FlatBufferBuilder writer = new FlatBufferBuilder(1024);
-        writer.Finish(RootTable.Unpack(writer, request).Value);
+        writer.Finish(RootTable.Pack(writer, request).Value);
         return writer.SizedByteArray();
     }
 

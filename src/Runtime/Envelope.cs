@@ -124,7 +124,7 @@ namespace com.teldevel.cps.Runtime
 				return default(Offset<Envelope>);
 			}
 			EnvelopeValueType choice = builder.Writer() == null? EnvelopeValueType.None : builder.Writer().Kind();
-			int valueOffset = builder.Writer() == null? 0 : UnionValue.Verify(writer, builder.Writer());
+			int valueOffset = builder.Writer() == null? 0 : UnionValue.Pack(writer, builder.Writer());
 			return CreateEnvelope(writer, choice, valueOffset);
 		}
 

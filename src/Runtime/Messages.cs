@@ -48,7 +48,7 @@ namespace com.teldevel.cps.Runtime
 
 	public struct RootTable
 	{
-		public static Offset<RootTable> Unpack(FlatBufferBuilder writer, TableBuilder builder)
+		public static Offset<RootTable> Pack(FlatBufferBuilder writer, TableBuilder builder)
 		{
 			int valueOffset = TaggedValue.WriteValue(writer, builder.UnionTable());
 			writer.StartTable(2);
@@ -96,7 +96,7 @@ namespace com.teldevel.cps.Runtime
 			return value as T;
 		}
 
-		public static int Verify(FlatBufferBuilder writer, UnionValue value)
+		public static int Pack(FlatBufferBuilder writer, UnionValue value)
 		{
 			switch (value.Kind())
 			{

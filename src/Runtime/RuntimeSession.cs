@@ -134,7 +134,7 @@ namespace com.teldevel.cps.Runtime
       remote_request.SetUnionTable(message);
 
       FlatBufferBuilder builder = new FlatBufferBuilder(1024);
-      Offset<RootTable> root = RootTable.Unpack(builder, remote_request);
+      Offset<RootTable> root = RootTable.Pack(builder, remote_request);
       builder.Finish(root.Value);
       byte[] input = builder.SizedByteArray();
 
